@@ -1,0 +1,15 @@
+namespace Garderio.Workbench.UI.Classes
+{
+    /// <summary>
+    /// Stages are listed in the order an update runs, ending in completion or timeout.
+    /// </summary>
+    public enum FirmwareUpdateStage
+    {
+        Downloading,
+        PreparingToUpdate,
+        BeginningUpdate,
+        Updating,
+        UpdateComplete,
+        UpdateTimedOut
+    }
+}
