@@ -11,8 +11,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NLog;
-using Workbench.Core;
-using Workbench.Core.Classes;
 using Workbench.Core.Printers;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;

@@ -2,7 +2,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
 using Workbench.Core.Enums;
-using Workbench.Core.Extension;
 using Workbench.Core.Printers;
 using Workbench.UI.Properties;
 using System;

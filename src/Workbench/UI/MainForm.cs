@@ -1,4 +1,3 @@
-using AbcnetLib;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -18,22 +17,10 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Workbench.Core.CLI;
-using Workbench.Core.DataProces;
-using Workbench.Core.Models.XML;
 using Workbench.Core.Printers;
-using Workbench.Core.Printers.Exceptions;
-using Workbench.Core.XmlSerialization;
 using Workbench.UI.Classes;
-using Workbench.UI.CLR;
 using Workbench.UI.Controls;
-using Workbench.UI.Models.XML;
-using Workbench.UI.Preferences;
 using Workbench.UI.Properties;
-using Workbench.UI.Services;
-using Workbench.Core.Printers.Classes;
-using Workbench.UI.Helpers;
-using Workbench.Core.Printers.Jetstream;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Workbench.UI

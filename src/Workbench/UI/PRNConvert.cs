@@ -1,8 +1,5 @@
 using System;
 using System.Collections;
-using Workbench.Services;
-using Workbench.Objects;
-using Workbench.Common;
 using Garderio.Common.GarderioEvents;
 using Garderio.Common.PrinterJobDataParser;
 

@@ -27,11 +27,9 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTab;
 using NLog;
 using Workbench.Core.Printers;
-using Workbench.Properties;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Controls.User_Controls.LEDControl;
-using Workbench.UI.Controls.User_Controls.Ribbon;
 using Workbench.UI.Properties;
 
 namespace Workbench.UI

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Workbench.Core;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -15,12 +14,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using HID.ProductUpdater;
 using HID.ProductUpdater.Client;
 using NLog;
-using Workbench.Core.Extensions;
 using Workbench.Core.Printers;
-using Workbench.Core.Printers.Components.Firmware;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;
-using Workbench.UI.Extensions;
 using Workbench.UI.Properties;
 
 namespace Workbench.UI

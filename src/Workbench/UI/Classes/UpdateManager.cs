@@ -15,7 +15,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using Workbench.Core.Properties;
 
 namespace Workbench.UI.Classes
 {

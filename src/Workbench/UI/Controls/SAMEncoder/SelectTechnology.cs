@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Workbench.Core;
-using Workbench.Core.Enums;
 
 namespace Workbench.UI.Controls.SAMEncoder
 {
