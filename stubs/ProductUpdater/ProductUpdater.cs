@@ -218,9 +218,17 @@ namespace HID.ProductUpdater
             }
         }
 
+        /// <summary>Raises a download event; a subscriber's exception does not fail the download.</summary>
         void Raise(EventHandler<DownloadEventArgs> handler)
         {
-            handler?.Invoke(this, new DownloadEventArgs { FileName = LocalFilePath, RemoteFilePath = RemoteFilePath, Update = Update });
+            try
+            {
+                handler?.Invoke(this, new DownloadEventArgs { FileName = LocalFilePath, RemoteFilePath = RemoteFilePath, Update = Update });
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine("Download event handler failed: " + ex);
+            }
         }
     }
 }
@@ -255,6 +263,9 @@ namespace HID.ProductUpdater.Client
         public string Regex { get; set; }
         public List<string> ChangeLogEntries { get; set; }
         public Download Download { get; set; }
+
+        /// <summary>The updates grid's Product field: the update's name.</summary>
+        public string Product { get { return Name; } }
 
         /// <summary>Set when the server's entry could not be read.</summary>
         public bool Error { get; set; }

@@ -106,9 +106,9 @@ namespace Workbench.UI
                     if (p.Download != null && p.Download.Status != DownloadStatus.Complete && p.Download.Status != DownloadStatus.Downloading)
                     {
                         p.Download.Update = p;
-                        p.Download.DownloadUpdated += Download_DownloadUpdated;
-                        p.Download.DownloadFailed += Download_DownloadFailed;
-                        p.Download.DownloadComplete += Download_DownloadComplete;
+                        p.Download.DownloadUpdated += DownloadProgressChanged;
+                        p.Download.DownloadFailed += DownloadStatusChanged;
+                        p.Download.DownloadComplete += DownloadUpdateComplete;
                         if (!File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(p)))
                         {
                             //Create download Dir if not present

@@ -43,18 +43,18 @@ namespace Workbench.UI
 
 			// The "all models" entry is always inserted first by LoadModelList, so index 0 with
 			// that text means no single model is chosen and no per-printer list is shown.
-			if (H4Choi5SWM.SelectedIndex == 0 && H4Choi5SWM.SelectedItem.ToString() == Resources.AllModels)
+			if (modelList.SelectedIndex == 0 && modelList.SelectedItem.ToString() == Resources.AllModels)
 			{
 				printerCheckList.Items.Add(Resources.UpdateAllGarderioPrinters.Replace("Garderio Electronics", Global.CompanyName));
 				hasPrinterSelection = false;
 			}
 			else
 			{
-				printerCheckList.Items.Add(string.Format(Resources.UpdateAllModelPrinters, H4Choi5SWM.SelectedItem));
+				printerCheckList.Items.Add(string.Format(Resources.UpdateAllModelPrinters, modelList.SelectedItem));
 
 				// The model-specific header line is added before this check, so even with no
 				// selection the list keeps one entry.
-				if (H4Choi5SWM.ItemCount == 0 || H4Choi5SWM.SelectedItem == null)
+				if (modelList.ItemCount == 0 || modelList.SelectedItem == null)
 				{
 					hasPrinterSelection = false;
 					return;
@@ -90,34 +90,34 @@ namespace Workbench.UI
 
 		private bool MatchesSelectedModel(IWorkbenchPrinter printer)
 		{
-			return printer.Model.DisplayName == H4Choi5SWM.SelectedItem.ToString();
+			return printer.Model.DisplayName == modelList.SelectedItem.ToString();
 		}
 
 		// Fill the model list drop-down control with models
 		private void LoadModelList()
 		{
-			var selectedModel = H4Choi5SWM.SelectedItem;
+			var selectedModel = modelList.SelectedItem;
 
 			// Used to stop update notifications menu from refreshing while it's being refreshed
 			isLoadingModels = true;
-			if (H4Choi5SWM.ItemCount > 0)
-				H4Choi5SWM.Items.Clear();
+			if (modelList.ItemCount > 0)
+				modelList.Items.Clear();
 
 			// Add all models option to show all available updates
-			H4Choi5SWM.Items.Add(Resources.AllModels);
+			modelList.Items.Add(Resources.AllModels);
 			// Models are sorted then reversed, giving descending display-name order; Distinct
 			// drops models that share a display name.
 			foreach (var s in PrinterManager.Instance.LoadedModels.OrderBy(a => a.DisplayName).Reverse().Select(m => m.DisplayName).Distinct())
 			{
-				if (H4Choi5SWM != null && !string.IsNullOrEmpty(s))
-					H4Choi5SWM.Items.Add(s);
+				if (modelList != null && !string.IsNullOrEmpty(s))
+					modelList.Items.Add(s);
 			}
 
 			// The previous selection is restored only if that model is still loaded; otherwise the
 			// selection left by the refill stays.
-			if (H4Choi5SWM.Items.Contains(selectedModel))
+			if (modelList.Items.Contains(selectedModel))
 			{
-				H4Choi5SWM.SelectedItem = selectedModel;
+				modelList.SelectedItem = selectedModel;
 			}
 
 			// Done updating notifications drop-down
@@ -147,7 +147,7 @@ namespace Workbench.UI
 
 		private bool MatchesModel(Model model)
 		{
-			return model.DisplayName == H4Choi5SWM.SelectedItem.ToString();
+			return model.DisplayName == modelList.SelectedItem.ToString();
 		}
 
 		private void EnableReleaseLink()
@@ -162,9 +162,9 @@ namespace Workbench.UI
 			// The status text is set before the handlers are attached, so the grid shows the
 			// current state before any event arrives.
 			u.Download.StatusMessage = Workbench.UI.Classes.UpdateManager.GetDownloadStringFromStatus(u.Download.Status);
-			u.Download.DownloadUpdated += DownloadUpdated;
-			u.Download.DownloadComplete += DownloadFinished;
-			u.Download.DownloadFailed += DownloadFail;
+			u.Download.DownloadUpdated += DownloadProgressChanged;
+			u.Download.DownloadComplete += DownloadUpdateComplete;
+			u.Download.DownloadFailed += DownloadStatusChanged;
 		}
 		#endregion
 
@@ -193,9 +193,9 @@ namespace Workbench.UI
 			if (u.Download == null ||
 				(u.Download.Status == DownloadStatus.Complete || u.Download.Status == DownloadStatus.Downloading)) return;
 
-			u.Download.DownloadUpdated += DownloadUpdated;
-			u.Download.DownloadComplete += DownloadFinished;
-			u.Download.DownloadFailed += DownloadFail;
+			u.Download.DownloadUpdated += DownloadProgressChanged;
+			u.Download.DownloadComplete += DownloadUpdateComplete;
+			u.Download.DownloadFailed += DownloadStatusChanged;
 
 			// Only download when there is no local copy and no download has run yet
 			if (!File.Exists(Workbench.UI.Classes.UpdateManager.Instance.GetFinalDownloadLocation(u)))

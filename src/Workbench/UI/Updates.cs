@@ -31,9 +31,9 @@ namespace Workbench.UI
 	{
 		#region Grid Downloads
 
-		private void UpgradeFirmwareChanged(object sender, EventArgs e)
+		private void OnFirmwareListSelectedIndexChanged(object sender, EventArgs e)
 		{
-			this.btnResetDefaults.Enabled = true;
+			this.applyButton.Enabled = true;
 			this.RefreshPrinters();
 			this.DisplayFirmware();
 		}
@@ -43,9 +43,9 @@ namespace Workbench.UI
 			var selectedModel = this.GetSelectedModel();
 			if (selectedModel != null && Classes.UpdateManager.Instance.ProductUpdates != null && Classes.UpdateManager.Instance.ProductUpdates.Count > 0)
 			{
-				if (Classes.UpdateManager.Instance.ProductUpdates.Any(x => x.ProductId == Convert.ToInt32(selectedModel.FirmwareProductID)))
+				if (Classes.UpdateManager.Instance.ProductUpdates.Any(x => x.ProductID == Convert.ToInt32(selectedModel.FirmwareProductID)))
 				{
-					var printerToUpdate = Classes.UpdateManager.Instance.ProductUpdates.First(x => x.ProductId == Convert.ToInt32(selectedModel.FirmwareProductID));
+					var printerToUpdate = Classes.UpdateManager.Instance.ProductUpdates.First(x => x.ProductID == Convert.ToInt32(selectedModel.FirmwareProductID));
 					if (printerToUpdate != null)
 					{
 						this.InvokeOnUIThread(this.UpdateFirmwareDescription);
@@ -61,27 +61,27 @@ namespace Workbench.UI
 		private void ApplyUpdate(IWorkbenchPrinter printer)
 		{
 			int printerProductID = Convert.ToInt32(printer.Model.FirmwareProductID);
-			if (ceUpgradeFirmware.Checked)
+			if (useCustomFileCheck.Checked)
 			{
 				// Upgrade all the printers to a specific version
-				if (File.Exists(firmwareFilePath))
+				if (File.Exists(customFirmwarePath))
 				{
 					// Subscribes before UpgradeFirmware so status changes raised from the start of
 					// the upgrade reach this control.
 					printer.Firmware.FirmwareUpdateStatusChange += this.OnFirmwareUpdateStatusChanged;
-					printer.Firmware.UpgradeFirmware(firmwareFilePath, ceUpgradeDefault.Checked);
+					printer.Firmware.UpgradeFirmware(customFirmwarePath, showAllCheck.Checked);
 				}
 				else
 				{
 					XtraMessageBox.Show(Resources.PleaseSelectFirmwareFile);
 				}
 			}
-			else if (!printer.Connected && ceUpgradeDefault.Checked && File.Exists(this.defaultFirmwareUpdateSelected))
+			else if (!printer.Connected && showAllCheck.Checked && File.Exists(this.downloadedFirmwarePath))
 			{
 				// Upgrade to the default firmware
-				logger.Info("{0} not connected attempting to load default firmware: {1}", printer.InstalledName, this.defaultFirmwareUpdateSelected);
+				logger.Info("{0} not connected attempting to load default firmware: {1}", printer.InstalledName, this.downloadedFirmwarePath);
 				printer.Firmware.FirmwareUpdateStatusChange += this.OnFirmwareUpdateStatusChanged;
-				printer.Firmware.UpgradeFirmware(this.defaultFirmwareUpdateSelected, true);
+				printer.Firmware.UpgradeFirmware(this.downloadedFirmwarePath, true);
 			}
 			else if (Classes.UpdateManager.Instance.ProductUpdates == null)
 			{
@@ -92,7 +92,7 @@ namespace Workbench.UI
 			{
 				// A disconnected printer goes on only when the default upgrade is checked;
 				// otherwise it is skipped silently.
-				if (!printer.Connected && !ceUpgradeDefault.Checked)
+				if (!printer.Connected && !showAllCheck.Checked)
 					return;
 
 				if (String.IsNullOrEmpty(printer.Firmware.Version))
@@ -147,21 +147,21 @@ namespace Workbench.UI
 
 		#region Check Changed Events
 
-		private void CheckedListBoxControl1ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
+		private void OnPrinterItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
 		{
-			if (clbxUpdates.CheckedIndices.Count == 0) return;
-			btnResetDefaults.Enabled = true;
+			if (printerCheckList.CheckedIndices.Count == 0) return;
+			applyButton.Enabled = true;
 
 			// Index 0 is the "all printers" entry. Checking it while others are checked clears
 			// every other item and hides the default-firmware option.
-			if (e.Index == 0 && clbxUpdates.CheckedItemsCount > 1)
+			if (e.Index == 0 && printerCheckList.CheckedItemsCount > 1)
 			{
 				// Select all
-				foreach (var item in clbxUpdates.Items)
-					if (clbxUpdates.Items.IndexOf(item) > 0)
+				foreach (var item in printerCheckList.Items)
+					if (printerCheckList.Items.IndexOf(item) > 0)
 						((CheckedListBoxItem)item).CheckState = CheckState.Unchecked;
-				clbxUpdates.Items[e.Index].CheckState = CheckState.Checked;
-				ceUpgradeDefault.Visible = false;
+				printerCheckList.Items[e.Index].CheckState = CheckState.Checked;
+				showAllCheck.Visible = false;
 			}
 
 			// Checking a single printer clears the "all" entry, so the two selections never
@@ -169,26 +169,26 @@ namespace Workbench.UI
 			if (e.Index > 0)
 			{
 				// Single item
-				clbxUpdates.Items[0].CheckState = CheckState.Unchecked;
-				ceUpgradeDefault.Visible = true;
+				printerCheckList.Items[0].CheckState = CheckState.Unchecked;
+				showAllCheck.Visible = true;
 			}
 		}
 
 		/// <summary>
-		/// Handles the checked change from ceUpgradeDefault
+		/// Handles the checked change from showAllCheck
 		/// </summary>
-		private void CeUpgradeDefaultCheckedChanged(object sender, EventArgs e)
+		private void OnShowAllChanged(object sender, EventArgs e)
 		{
-			if (ceUpgradeDefault.Checked)
+			if (showAllCheck.Checked)
 			{
 				// Installing the default firmware implies a firmware upgrade, so that box is
 				// forced on and the driver option is disabled.
-				ceUpgradeFirmware.Checked = true;
-				ceDriverEnable.Enabled = false;
+				useCustomFileCheck.Checked = true;
+				useLatestFirmwareCheck.Enabled = false;
 			}
 			else
 			{
-				ceDriverEnable.Enabled = true;
+				useLatestFirmwareCheck.Enabled = true;
 			}
 		}
 
@@ -196,35 +196,35 @@ namespace Workbench.UI
 
 		#region Click Events
 
-		private void OpenLinkHandler(object sender, OpenLinkEventArgs e)
+		private void OnPrinterLinkClick(object sender, OpenLinkEventArgs e)
 		{
-			if (FirmwareUpdateStatusList == null || !FirmwareUpdateStatusList.Any(x => x.Stage == FirmwareUpdateStage.UpdateTimedOut ||
+			if (firmwareStatuses == null || !firmwareStatuses.Any(x => x.Stage == FirmwareUpdateStage.UpdateTimedOut ||
 																							x.Stage == FirmwareUpdateStage.UpdateComplete))
 			{
 				// A non-null empty list means nothing needed updating. A null list, or one with no
 				// finished or timed-out entries, gets the "nothing to remove" message.
-				if (FirmwareUpdateStatusList != null && FirmwareUpdateStatusList.Count == 0)
+				if (firmwareStatuses != null && firmwareStatuses.Count == 0)
 					XtraMessageBox.Show(Resources.AllProductsUpToDate);
 				else
 					XtraMessageBox.Show(Workbench.Core.Properties.Resources.Updates_hyp_removeCompletedUpdates_OpenLink_There_are_no_updates_to_remove_);
 			}
 			else
 			{
-				// Iterates over a copy because entries are removed from FirmwareUpdateStatusList
+				// Iterates over a copy because entries are removed from firmwareStatuses
 				// inside the loop.
-				List<FirmwareUpdateStatus> userActionList = FirmwareUpdateStatusList.ToList();
+				List<FirmwareUpdateStatus> userActionList = firmwareStatuses.ToList();
 				foreach (FirmwareUpdateStatus printer in userActionList)
 				{
 					if (printer.Stage == FirmwareUpdateStage.UpdateTimedOut || printer.Stage == FirmwareUpdateStage.UpdateComplete)
 					{
-						FirmwareUpdateStatus removeFirmwareUpdateStatus = FirmwareUpdateStatusList.FirstOrDefault(x => x.InstalledName == printer.InstalledName);
+						FirmwareUpdateStatus removeFirmwareUpdateStatus = firmwareStatuses.FirstOrDefault(x => x.InstalledName == printer.InstalledName);
 						if (removeFirmwareUpdateStatus != null)
 						{
-							FirmwareUpdateStatusList.Remove(removeFirmwareUpdateStatus);
+							firmwareStatuses.Remove(removeFirmwareUpdateStatus);
 						}
 					}
 				}
-				this.gridControl2.RefreshDataSource();
+				this.FirmwareGrid.RefreshDataSource();
 			}
 		}
 
@@ -232,13 +232,13 @@ namespace Workbench.UI
 
 		#region Misc
 
-		private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
+		private void OnSelectedPageChanged(object sender, TabPageChangedEventArgs e)
 		{
 			// The remove-finished link only applies to the status list on the second page.
-			hypRemoveFinishedUpdates.Visible = xtraTabControl1.SelectedTabPage == xtraTabPage2;
+			printerLink.Visible = tabControl.SelectedTabPage == printersTabPage;
 			// The keep-printer-on hint appears only on the first page and only when a firmware
 			// upgrade is selected.
-			lblKeepPrinterOn.Visible = xtraTabControl1.SelectedTabPage == xtraTabPage1 && ceUpgradeFirmware.Checked;
+			statusLabel.Visible = tabControl.SelectedTabPage == updatesTabPage && useCustomFileCheck.Checked;
 		}
 
 		#endregion
@@ -291,7 +291,7 @@ namespace Workbench.UI
 
 			// Queued on the UI thread without waiting, so the download callback is not held up by
 			// the editor refresh.
-			grdUpdates.BeginInvoke((MethodInvoker)(() => RefreshEditor(productUpdate)));
+			updatesGrid.BeginInvoke((MethodInvoker)(() => RefreshUpdateGrid()));
 
 			RefreshGrid();
 		}
@@ -370,7 +370,7 @@ namespace Workbench.UI
 				printerToChange.Firmware.SetFirmwareUpdateStatus(status);
 				// OnCheckProgress runs on a task so this status callback returns without waiting
 				// for it.
-				Task.Factory.StartNew(() => OnCheckProgress());
+				Task.Factory.StartNew(() => RefreshFirmwareStatus());
 			}
 		}
 
@@ -381,9 +381,9 @@ namespace Workbench.UI
 		/// <summary>
 		/// Show or hide firmware updates
 		/// </summary>
-		private void ceFirmwareUpdates_CheckedChanged(object sender, EventArgs e)
+		private void OnShowFirmwareChanged(object sender, EventArgs e)
 		{
-			Properties.Settings.Default.ShowFirmwareUpdates = ceFirmwareUpdates.Checked;
+			Properties.Settings.Default.ShowFirmwareUpdates = showFirmwareCheck.Checked;
 			Properties.Settings.Default.Save();
 
 			LoadProductUpdates();
@@ -392,9 +392,9 @@ namespace Workbench.UI
 		/// <summary>
 		/// Show or hide driver updates
 		/// </summary>
-		private void ceDriverUpdates_CheckedChanged(object sender, EventArgs e)
+		private void OnShowDriverChanged(object sender, EventArgs e)
 		{
-			Properties.Settings.Default.ShowDriverUpdates = ceDriverUpdates.Checked;
+			Properties.Settings.Default.ShowDriverUpdates = showDriverCheck.Checked;
 			Properties.Settings.Default.Save();
 
 			LoadProductUpdates();
@@ -403,9 +403,9 @@ namespace Workbench.UI
 		/// <summary>
 		/// Show or hide software updates
 		/// </summary>
-		private void ceSoftwareUpdates_CheckedChanged(object sender, EventArgs e)
+		private void OnShowSoftwareChanged(object sender, EventArgs e)
 		{
-			Properties.Settings.Default.ShowSoftwareUpdates = ceSoftwareUpdates.Checked;
+			Properties.Settings.Default.ShowSoftwareUpdates = showSoftwareCheck.Checked;
 			Properties.Settings.Default.Save();
 
 			LoadProductUpdates();
@@ -415,9 +415,9 @@ namespace Workbench.UI
 
 		#region Tooltips
 
-		private void gvUpdates_GetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
+		private void OnGetActiveObjectInfo(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e)
 		{
-			if (e.SelectedControl != this.grdUpdates)
+			if (e.SelectedControl != this.updatesGrid)
 				return;
 
 			ToolTipControlInfo info = null;
@@ -425,16 +425,16 @@ namespace Workbench.UI
 
 			try
 			{
-				GridHitInfo hitInfo = gvUpdates.CalcHitInfo(e.ControlMousePosition);
-				gvUpdates.GetRowCellValue(hitInfo.RowHandle, "ChangeLogEntries");
+				GridHitInfo hitInfo = UpdateGridView.CalcHitInfo(e.ControlMousePosition);
+				UpdateGridView.GetRowCellValue(hitInfo.RowHandle, "ChangeLogEntries");
 				if (hitInfo.HitTest == GridHitTest.RowCell)
 				{
 					// The tooltip id includes the row handle, so moving to another row is seen as
 					// a new tooltip.
 					info = new ToolTipControlInfo(GridHitTest.RowCell.ToString() + hitInfo.RowHandle.ToString(), "");
 
-					string productName = gvUpdates.GetRowCellValue(hitInfo.RowHandle, GridColumnProductName).ToString();
-					string productVersion = gvUpdates.GetRowCellValue(hitInfo.RowHandle, "NewVersion").ToString();
+					string productName = UpdateGridView.GetRowCellValue(hitInfo.RowHandle, GridColumnProductName).ToString();
+					string productVersion = UpdateGridView.GetRowCellValue(hitInfo.RowHandle, "NewVersion").ToString();
 
 					hintText.Items.AddTitle(String.Format(Resources.UpdatesProductChanges, productName, productVersion));
 
@@ -465,7 +465,7 @@ namespace Workbench.UI
 
 		#region Grid Updating Functions
 
-		private void hypRefresh_OpenLink(object sender, OpenLinkEventArgs e) //Refresh Link
+		private void OnReleaseNotesLinkClick(object sender, OpenLinkEventArgs e) //Refresh Link
 		{
 			logger.Debug("Force downloading to start...");
 
@@ -481,12 +481,12 @@ namespace Workbench.UI
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void gvUpdates_CustomColumnDisplayText(object sender, CustomColumnDataEventArgs e)
+		private void OnCustomUnboundColumnData(object sender, CustomColumnDataEventArgs e)
 		{
 			if (!e.IsGetData) return;
 			if (e.Column.FieldName == GridColumnChangeLog)
 			{
-				string changelogText = gvUpdates.GetRowCellValue(e.ListSourceRowIndex, gvUpdates.Columns[GridColumnChangeLog]).ToString();
+				string changelogText = UpdateGridView.GetRowCellValue(e.ListSourceRowIndex, UpdateGridView.Columns[GridColumnChangeLog]).ToString();
 				if (String.IsNullOrEmpty(changelogText)) return;
 				if (((ProductUpdate)e.Row).ChangeLogEntries != null && ((ProductUpdate)e.Row).ChangeLogEntries.Any())
 				{

@@ -37,6 +37,13 @@ namespace Workbench.UI
         private List<CheckedListBoxItem> checkedItems;
         private System.Windows.Forms.Timer pollTimer = new System.Windows.Forms.Timer();
         private List<FirmwareUpdateStatus> firmwareStatuses;
+        private bool installing;
+        // Field and column names of the updates grid (Updates.resx) that Updates.cs reads
+        private const string GridColumnProductName = "Product";
+        private const string GridColumnChangeLog = "ChangeLog";
+        private const string GridColumnProductProgress = "Progress";
+        private const string GridColumnDownload = "Action";
+        private const string GridColumnReleaseDate = "ReleaseDate";
 
         #endregion
 
@@ -133,7 +140,7 @@ namespace Workbench.UI
                 showFirmwareCheck.Checked = Properties.Settings.Default.ShowFirmwareUpdates;
                 showSoftwareCheck.Checked = Properties.Settings.Default.ShowSoftwareUpdates;
 
-                UpdateManager.Instance.ProductUpdater.UpdatesAvailable += Instance_ProductUpdateAvailable;
+                UpdateManager.Instance.ProductUpdater.UpdatesAvailable += UpdatesFinished;
                 UpdateManager.Instance.DownloadStatusChanged += OnDownloadStatusChanged;
                 // A null update list disables the release notes link; otherwise the grid is filled
                 // straight away.
@@ -246,9 +253,9 @@ namespace Workbench.UI
                     {
                         // Handlers are attached on every load, so an update's download that is
                         // loaded again gets the same handlers once more.
-                        productUpdate.Download.DownloadUpdated += ProductUpdateDownload_DownloadUpdated;
-                        productUpdate.Download.DownloadComplete += ProductUpdateDownload_DownloadFinished;
-                        productUpdate.Download.DownloadFailed += ProductUpdateDownload_DownloadFailed;
+                        productUpdate.Download.DownloadUpdated += DownloadProgressChanged;
+                        productUpdate.Download.DownloadComplete += DownloadUpdateComplete;
+                        productUpdate.Download.DownloadFailed += DownloadStatusChanged;
                     }
                 }
 
@@ -546,8 +553,12 @@ namespace Workbench.UI
         void ApplyFirmwareToPrinter(IWorkbenchPrinter printer)
         {
            // The firmware update is started and not awaited, so any exception stays inside the
-           // task.
-           Task.Factory.StartNew(() => printer.UpdateFirmware(), TaskCreationOptions.LongRunning);
+           // task. Its stages come back as rows of the firmware grid; a custom file is flashed as chosen.
+           printer.Firmware.FirmwareUpdateStatusChange += OnFirmwareUpdateStatusChanged;
+           if (useCustomFileCheck.Checked)
+               printer.Firmware.UpgradeFirmware(firmwarePath, false);
+           else
+               Task.Factory.StartNew(() => printer.UpdateFirmware(), TaskCreationOptions.LongRunning);
         }
 
         #endregion
