@@ -9,7 +9,7 @@ namespace ColorVariants
     /// A row of cellCount cells across totalSize, where the middle cell holds the base color and
     /// the rest step away from it by the chosen adjustment.
     /// </summary>
-    internal class ColorVariationStrip
+    internal class ColorWheel
     {
         private AdjustOption adjustOption;
         private HSLColor baseColor;
@@ -113,7 +113,7 @@ namespace ColorVariants
             RebuildCells();
         }
 
-        public ColorVariationStrip(float width, float height)
+        public ColorWheel(float width, float height)
         {
             baseColor = new HSLColor(Color.DodgerBlue);
             luminosityStep = 5;
