@@ -114,6 +114,15 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Image Files|*.bmp;*.jpg;*.jpeg;*.gif;*.png|.
+        /// </summary>
+        internal static string BitmapFilter {
+            get {
+                return ResourceManager.GetString("BitmapFilter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap C30_Cleaning {
@@ -159,6 +168,15 @@ namespace Workbench.UI.Properties {
         internal static string CardSample_SampleText {
             get {
                 return ResourceManager.GetString("CardSample_SampleText", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Arial.
+        /// </summary>
+        internal static string CardSampleFontName {
+            get {
+                return ResourceManager.GetString("CardSampleFontName", resourceCulture);
             }
         }
         
@@ -254,6 +272,15 @@ namespace Workbench.UI.Properties {
         internal static string ColorAssistPrintColorLine {
             get {
                 return ResourceManager.GetString("ColorAssistPrintColorLine", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ColorAssist could not print the selected swatches..
+        /// </summary>
+        internal static string ColorAssistPrintFailed {
+            get {
+                return ResourceManager.GetString("ColorAssistPrintFailed", resourceCulture);
             }
         }
         
@@ -752,6 +779,24 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Change Log.
+        /// </summary>
+        internal static string Hyperlink {
+            get {
+                return ResourceManager.GetString("Hyperlink", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  .
+        /// </summary>
+        internal static string HyperLinkSeperator {
+            get {
+                return ResourceManager.GetString("HyperLinkSeperator", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap iClass_48x48 {
@@ -1230,6 +1275,15 @@ namespace Workbench.UI.Properties {
             get {
                 object obj = ResourceManager.GetObject("NetworkUpdate", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to New updates are available..
+        /// </summary>
+        internal static string NewUpdatesAvailable {
+            get {
+                return ResourceManager.GetString("NewUpdatesAvailable", resourceCulture);
             }
         }
         
@@ -1731,6 +1785,15 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to en-US.
+        /// </summary>
+        internal static string RibbonEmpty {
+            get {
+                return ResourceManager.GetString("RibbonEmpty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Encoding.
         /// </summary>
         internal static string RibbonEncodingCaption {
@@ -2148,6 +2211,15 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Unable to locate update file {0}..
+        /// </summary>
+        internal static string UnableToLocateUpdateFile {
+            get {
+                return ResourceManager.GetString("UnableToLocateUpdateFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Unable to save advanced settings for model.
         /// </summary>
         internal static string UnableToSaveAdvancedSettings {
@@ -2379,6 +2451,24 @@ namespace Workbench.UI.Properties {
         internal static string WorkbenchUpdate {
             get {
                 return ResourceManager.GetString("WorkbenchUpdate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0}\{1}\SecureImaging.xml.
+        /// </summary>
+        internal static string XMLSecureImagingConfigFile {
+            get {
+                return ResourceManager.GetString("XMLSecureImagingConfigFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0}\{1}\SecureImaging_SS.xml.
+        /// </summary>
+        internal static string XMLSecureImagingConfigFile_SS {
+            get {
+                return ResourceManager.GetString("XMLSecureImagingConfigFile_SS", resourceCulture);
             }
         }
     }
