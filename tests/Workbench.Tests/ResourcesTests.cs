@@ -1,0 +1,31 @@
+using System.Drawing;
+using Workbench.UI.Controls;
+using Xunit;
+
+namespace Workbench.Tests
+{
+    public class ResourcesTests
+    {
+        // A new text item on a card layout shows its default caption, which comes from the
+        // Properties resources, in blue.
+        [Fact]
+        public void NewTextItemDrawsItsDefaultCaption()
+        {
+            using (Bitmap canvas = new Bitmap(200, 60))
+            using (Graphics g = Graphics.FromImage(canvas))
+            {
+                g.Clear(Color.White);
+                new DrawText(new Rectangle(0, 0, 200, 60)).Draw(g);
+
+                int blue = 0;
+                for (int x = 0; x < canvas.Width; x++)
+                    for (int y = 0; y < canvas.Height; y++)
+                    {
+                        Color c = canvas.GetPixel(x, y);
+                        if (c.B > 128 && c.R < 128) blue++;
+                    }
+                Assert.True(blue > 20);
+            }
+        }
+    }
+}
