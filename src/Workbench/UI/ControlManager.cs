@@ -164,7 +164,7 @@ namespace Workbench.UI
             Control control = null;
             // Returns null when nothing matches, so callers treat null as "not on screen" and
             // create the control.
-            if (type is IWorkbenchControl)
+            if (typeof(IWorkbenchControl).IsAssignableFrom(type))
             {
                 control = MainPanel.Controls.OfType<WorkbenchControl>().Where(c => c.GetType() == type).Select(item => item).FirstOrDefault();
             }
@@ -181,8 +181,8 @@ namespace Workbench.UI
 
         private void DefaultRibbonVisibility()
         {
-            ParentForm.rpTabPrintJob.Visible = false;
-            ParentForm.rpTabPreferences.Visible = false;
+            ParentForm.ribbonPageCategory2.Visible = false;
+            ParentForm.page_colorAssist.Visible = false;
         }
 
         private void SetRibbonVisibility(RibbonPage page)
@@ -266,13 +266,14 @@ namespace Workbench.UI
                 IWorkbenchControl control = FindWorkbenchControl(controlType);
                 // Redraw stays suspended while controls are shown, created or added, and resumes
                 // after this branch.
-                ParentForm.SuspendRedraw();
+                ParentForm.SuspendDrawing();
 
                 if (control != null)
                 {
                     // An instance that is already on screen is reused and refreshed instead of
                     // being created again.
                     SetVisible((WorkbenchControl)control, true);
+                    ((WorkbenchControl)control).BringToFront();
 
                     CurrentControl = (WorkbenchControl)control;
                     control.UpdateControl(_cancelToken);
@@ -421,7 +422,7 @@ namespace Workbench.UI
                     MainPanel.Controls[MainPanel.Controls.IndexOf(CurrentControl)].BringToFront();
 
                 }
-                ParentForm.ResumeRedraw();
+                ParentForm.ResumeDrawing();
                 ParentForm.HideWaitForm();
                 // Optional tabs are hidden first, then only the tab of the current control is
                 // shown and selected.

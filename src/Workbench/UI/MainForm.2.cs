@@ -58,6 +58,21 @@ namespace Workbench.UI
             Task.Factory.StartNew(() => CheckFirmwareUpdate(connectionAttempt));
         }
 
+        /// <summary>
+        /// Runs off the UI thread. While the current printer is being flashed, it waits the given
+        /// delay and re-reads the firmware version once the printer answers again.
+        /// </summary>
+        private void CheckFirmwareUpdate(int connectionDelayMs)
+        {
+            var printer = CurrentPrinter;
+            if (printer == null || !printer.Firmware.UpdateInProgress) return;
+
+            Thread.Sleep(connectionDelayMs);
+
+            if (printer.Connected)
+                printer.Firmware.GetFirmwareVersion();
+        }
+
         void HideUpdateCheckStatus(object sender, EventArgs e)
         {
             this.ShowCheckingForUpdates(false);
@@ -144,8 +159,8 @@ namespace Workbench.UI
                 // and null arguments.
                 if (!PrinterManager.Instance.Startup)
                 {
-                    if (connectionRestoredHandler != null)
-                        connectionRestoredHandler(null, null);
+                    if (CurrentPrinterConnectionRestored != null)
+                        CurrentPrinterConnectionRestored(null, null);
                 }
 
                 SetPanelVisibility(false);
@@ -161,10 +176,10 @@ namespace Workbench.UI
             }
 
             // Raised whether or not the new printer was connected.
-            if (LastUserSelectionChange != null)
+            if (OnPrinterChanged != null)
             {
                 var eventArgs = new PrinterEventArgs {Printer = newSelectedPrinter};
-                LastUserSelectionChange(this, eventArgs);
+                OnPrinterChanged(this, eventArgs);
             }
         }
 
@@ -368,11 +383,6 @@ namespace Workbench.UI
             else action();
         }
 
-        public void ShowWaitForm()
-        {
-            InvokeOnUIThread(() => { });
-        }
-
         public void HideWaitForm()
         {
             // EndUpdate and the cursor reset run before the try, so they happen even if closing
@@ -469,9 +479,21 @@ namespace Workbench.UI
             }
         }
 
+        private bool IsLastUsedPrinter(IWorkbenchPrinter printer)
+        {
+            return printer.InstalledName == LastUsedPrinterName;
+        }
+
         private void SetPanelVisibility(bool isVisible)
         {
             InvokeOnUIThread(() => ApplyPanelVisibility(isVisible));
+        }
+
+        private void ApplyPanelVisibility(bool isVisible)
+        {
+            // The loading panel lies over the screens while it is shown.
+            panelControl.Visible = isVisible;
+            if (isVisible) panelControl.BringToFront();
         }
 
         public void EnablePrinterControls(bool enable)
@@ -515,6 +537,11 @@ namespace Workbench.UI
 
         }
 
+        private void ApplyDocumentCaption(IWorkbenchPrinter printer)
+        {
+            ribbon.ApplicationDocumentCaption = printer.InstalledName;
+        }
+
         public void ChangeControl(Type controlType)
         {
             SetStatusBar(string.Empty, 6000);
@@ -535,7 +562,7 @@ namespace Workbench.UI
             toolbarButton2.Down = false;
             toolbarButton20.Down = false;
             colorAssistItem.Down = false;
-            barbtnHomeAbout.Down = false;
+            homeButton.Down = false;
         }
 
         public void ToPreviousControl()
@@ -553,16 +580,16 @@ namespace Workbench.UI
         {
             InvokeOnUIThread(() =>
             {
-                updateStatus.Text = text;
+                statusItem.Caption = text;
 
                 // Empty text stops the reset timer and any other text restarts it. The delay is
                 // only stored, after the timer has been started.
                 if (text.Equals(string.Empty))
-                    resetTimer.Stop();
+                    statusTimer.Stop();
                 else
-                    resetTimer.Start();
+                    statusTimer.Start();
 
-                defaultDelayMs = delay;
+                defaultDelayMs = (short)delay;
             });
         }
 
@@ -571,8 +598,8 @@ namespace Workbench.UI
             InvokeOnUIThread(() =>
             {
                 ribbon.Enabled = enabled;
-                printerMapPanel.Enabled = enabled;
-                statusHelpBar.Enabled = enabled;
+                mainPanel.Enabled = enabled;
+                ribbonStatusBar.Enabled = enabled;
                 Enabled = enabled;
 
             });
@@ -595,7 +622,7 @@ namespace Workbench.UI
         private void OnHomeNavigationClick(object sender, ItemClickEventArgs e)
         {
             ChangeControl(typeof(Home));
-            barbtnHomeAbout.Down = true;
+            homeButton.Down = true;
         }
 
         private void OnPrinterInfoNavigationClick(object sender, ItemClickEventArgs e)
@@ -665,7 +692,7 @@ namespace Workbench.UI
             colorAssistItem.Down = true;
         }
 
-        private void OnOptionsClick(object sender, ItemClickEventArgs e)
+        private void OnOptionsClick(object sender, EventArgs e)
         {
             ChangeControl(typeof(Options));
         }
@@ -841,6 +868,19 @@ namespace Workbench.UI
             RefreshPrinterAvailability();
 
             cachedState = null;
+        }
+
+        /// <summary>
+        /// Item 0 is the entry for all models; every other item is a single model.
+        /// </summary>
+        private bool IsModelItemSelected(CheckedListBoxItem item)
+        {
+            return GetModelItemIndex(item) > 0;
+        }
+
+        private int GetModelItemIndex(CheckedListBoxItem item)
+        {
+            return modelList.Items.IndexOf(item);
         }
 
         private void OnPrinterNameConfirmed(object sender, EventArgs e)

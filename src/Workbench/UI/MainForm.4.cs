@@ -1,6 +1,7 @@
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
+using DevExpress.XtraWaitForm;
 using Workbench.Core.Enums;
 using Workbench.Core.Printers;
 using Workbench.UI.Properties;
@@ -43,7 +44,7 @@ namespace Workbench.UI
                 CurrentPrinter.Firmware.UpdateInProgress = false;
             }
 
-            UpdateSelectPrinterDropDown();
+            RefreshPrinterList();
 
             //If the user had a printer selected on their last session, re-select it
             if (!string.IsNullOrEmpty(LastUsedPrinterName) &&
@@ -55,6 +56,15 @@ namespace Workbench.UI
             }
 
             StartStickyScrolling(false);
+        }
+
+        /// <summary>
+        /// Shows the loading panel while the current printer's connection is lost, and hides it
+        /// once the printer is back.
+        /// </summary>
+        private void StartStickyScrolling(bool start)
+        {
+            ApplyPanelVisibility(start);
         }
 
         /// <summary>
@@ -178,7 +188,7 @@ namespace Workbench.UI
         /// <summary>
         /// Disables the main form controls and shows the wait form.
         /// </summary>
-        private void ShowWaitForm()
+        public void ShowWaitForm()
         {
             // When the form is hidden, nothing happens: the cursor and controls stay unchanged and
             // no wait form appears.

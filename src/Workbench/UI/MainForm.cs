@@ -78,41 +78,41 @@ namespace Workbench.UI
         private RibbonPageGroup ribbonGroup4;
         private RibbonPageGroup ribbonGroup5;
         private RibbonPageGroup ribbonGroup6;
-        internal RibbonPage homeRibbonPage;
-        internal BarEditItem editItem2;
-        internal BarButtonItem toolbarButton6;
-        internal BarEditItem editItem3;
-        internal BarButtonItem toolbarButton7;
-        internal BarEditItem editItem4;
-        internal BarEditItem editItem5;
-        internal BarEditItem editItem6;
-        internal BarEditItem editItem7;
-        internal BarEditItem editItem8;
-        internal BarEditItem editItem9;
-        internal BarButtonItem toolbarButton8;
-        internal BarEditItem editItem10;
+        internal RibbonPage ribbonPageCategory2;
+        internal BarEditItem rpeTextColor;
+        internal BarButtonItem ckbSaveSettings;
+        internal BarEditItem ckbPrimarySettings;
+        internal BarButtonItem ckbLoadSettings;
+        internal BarEditItem rpeFontNameSelector;
+        internal BarEditItem rpeFontSize;
+        internal BarEditItem btnEnableImaging;
+        internal BarEditItem ckbResinText;
+        internal BarEditItem CkbDualSided;
+        internal BarEditItem rpeNumberCopies;
+        internal BarButtonItem btnExportCardImage;
+        internal BarEditItem ckbSinglePrint;
         internal RepositoryItemColorEdit colorRepository;
-        internal RepositoryItemCheckEdit checkRepository1;
+        internal RepositoryItemCheckEdit repositoryItemCheckText;
         internal RepositoryItemFontEdit fontRepository;
-        internal RepositoryItemCheckEdit checkRepository2;
-        internal RepositoryItemCheckEdit checkRepository3;
-        internal RepositoryItemCheckEdit checkRepository4;
-        internal RepositoryItemCheckEdit checkRepository5;
-        internal RepositoryItemSpinEdit spinRepository2;
-        internal BarButtonItem toolbarButton9;
+        internal RepositoryItemCheckEdit repositoryItemCheckResinText;
+        internal RepositoryItemCheckEdit repositoryItemCheckFPanel;
+        internal RepositoryItemCheckEdit repositoryItemCheckSinglePrint;
+        internal RepositoryItemCheckEdit repositoryItemCheckDualSided;
+        internal RepositoryItemSpinEdit repositoryItemSpinFontSize;
+        internal BarButtonItem ckbSaveSettingsAs;
         private BarButtonItem toolbarButton10;
         private BarButtonItem toolbarButton11;
         private RibbonPageGroup ribbonGroup7;
-        internal BarButtonItem toolbarButton12;
-        internal BarButtonItem toolbarButton13;
-        internal BarButtonItem toolbarButton14;
-        internal BarEditItem editItem11;
+        internal BarButtonItem btn_DevSwatchesLoadPalette;
+        internal BarButtonItem btn_deleteSwatch;
+        internal BarButtonItem btn_addCustomColor;
+        internal BarEditItem btn_packageSetting;
         private RibbonPageGroup ribbonGroup8;
         private RibbonPageGroup ribbonGroup9;
-        internal BarButtonItem toolbarButton15;
-        internal RibbonPage ribbonPage2;
+        internal BarButtonItem btn_printSwatchesPanel;
+        internal RibbonPage page_colorAssist;
         internal RepositoryItemRadioGroup radioGroupRepository;
-        internal BarButtonItem toolbarButton16;
+        internal BarButtonItem barBtn_AddSwatchesPanel;
         private BarButtonItem superTipButton;
         private BarButtonItem toolbarButton17;
         private BarButtonItem toolbarButton18;
@@ -139,9 +139,11 @@ namespace Workbench.UI
         private LabelControl labelControl;
         private PictureEdit pictureEdit;
         internal BarButtonItem utopiaButton;
-        internal RepositoryItemCheckEdit checkRepository6;
-        internal BarEditItem editItem12;
+        internal RepositoryItemCheckEdit repositoryItemCheckBarcode;
+        internal BarEditItem ckbShowBarcode;
         private BarButtonItem swiftIdItem;
+        private LabelControl checkingForUpdatesLabel;
+        private PictureEdit verticalPictureEditHeader;
 
         [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
         private static extern int SetForegroundWindow(int hWnd);
@@ -342,7 +344,7 @@ namespace Workbench.UI
             // 
             // Register update event handlers here
             // 
-            UpdateManager.Instance.NewUpdatesAvailable += UpdateManager_NewUpdatesAvailable;
+            UpdateManager.Instance.NewUpdatesAvailable += OnUpdatesFound;
             UpdateManager.Instance.ProductsUpToDate += OnNoUpdatesFound;
             UpdateManager.Instance.CheckingForUpdates += ShowUpdateCheckStatus;
             UpdateManager.Instance.CheckingForUpdatesComplete += HideUpdateCheckStatus;
@@ -450,7 +452,7 @@ namespace Workbench.UI
         {
             if (CurrentPrinter == null)
             {
-                TogglePrinterControls(false);
+                EnablePrinterControls(false);
             }
             else
                 this.InvokeOnUIThread(() =>
