@@ -1,7 +1,6 @@
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
-using DevExpress.XtraWaitForm;
 using Workbench.Core.Enums;
 using Workbench.Core.Printers;
 using Workbench.UI.Properties;
