@@ -2220,6 +2220,15 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Unable to read the printer job file {0}..
+        /// </summary>
+        internal static string UnableToParsePRNFile {
+            get {
+                return ResourceManager.GetString("UnableToParsePRNFile", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Unable to save advanced settings for model.
         /// </summary>
         internal static string UnableToSaveAdvancedSettings {
