@@ -40,7 +40,7 @@ namespace Workbench.UI
         private bool installing;
         // Field and column names of the updates grid (Updates.resx) that Updates.cs reads
         private const string GridColumnProductName = "Product";
-        private const string GridColumnChangeLog = "ChangeLog";
+        private const string GridColumnChangeLog = "ChangeLogEntries";
         private const string GridColumnProductProgress = "Progress";
         private const string GridColumnDownload = "Action";
         private const string GridColumnReleaseDate = "ReleaseDate";
