@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Workbench.UI.Properties;
 using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Classes;
-using Workbench.Utils;
 using Workbench.Core;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -21,10 +20,6 @@ using System.Configuration;
 using Workbench.Core.Printers;
 using System.IO.Compression;
 using Workbench.Core.Utility;
-using HID.ProductUpdater.Client.Classes.WorkbenchUpdates;
-using Workbench.UI.Classes.Helpers;
-using Workbench.Classes;
-using Workbench.UI.Controls.UpdateControls;
 using System.Diagnostics.Contracts;
 
 namespace Workbench.UI

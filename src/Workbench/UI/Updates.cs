@@ -1,5 +1,4 @@
 using NLog;
-using Workbench.Core.Interfaces;
 using Workbench.Core.Printers;
 using Workbench.UI.Classes;
 using System;
