@@ -1,4 +1,4 @@
-namespace Garderio.Workbench.UI.Classes
+namespace Workbench.Core.Printers.Components.Firmware
 {
     /// <summary>
     /// Stages are listed in the order an update runs, ending in completion or timeout.
