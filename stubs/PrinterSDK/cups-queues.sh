@@ -11,13 +11,16 @@ conf=/etc/cups/cups-files.conf
 command -v cupsd >/dev/null || { echo "cups is not installed (apt-get install cups)" >&2; exit 1; }
 mkdir -p "$out"
 chmod 1777 "$out"
-grep -q '^FileDevice Yes' "$conf" || echo 'FileDevice Yes' >> "$conf"
-if ! lpstat -r >/dev/null 2>&1 || lpstat -r 2>&1 | grep -q 'not running'; then
+added=
+grep -q '^FileDevice Yes' "$conf" || { echo 'FileDevice Yes' >> "$conf"; added=1; }
+if lpstat -r 2>&1 | grep -q 'not running'; then
     cupsd
     for _ in $(seq 50); do lpstat -r 2>&1 | grep -q 'not running' || break; sleep 0.1; done
+elif [ -n "$added" ]; then
+    echo "FileDevice was just enabled: restart cupsd for file:// queues to work" >&2
 fi
 
 for name in $(grep -o 'InstalledName="[^"]*"' "$data" | cut -d'"' -f2); do
-    lpadmin -p "$name" -E -v "file://$out/$name.ps" -m drv:///sample.drv/generic.ppd
+    lpadmin -p "$name" -E -v "file://$out/$name.ps" -m drv:///sample.drv/generic.ppd 2> >(grep -v deprecated >&2)
     echo "queue $name -> $out/$name.ps"
 done
