@@ -21,17 +21,13 @@ namespace Garderio.PrinterSDK
             this.printerName = printerName;
         }
 
-        public bool Exists { get { return Read(p => true, false); } }
-        public string InstalledName { get { return Read(p => (string)p.Attribute("InstalledName"), null); } }
         public string NetworkName { get { return Attr("NetworkName"); } }
         public string Model { get { return Attr("Model"); } }
         public string Serial { get { return Attr("Serial"); } }
-        public string Status { get { return Attr("Status"); } }
         public string DriverVersion { get { return Attr("DriverVersion"); } }
         public bool Shared { get { return Attr("Shared") == "true"; } }
         public bool Connected { get { return Attr("Connected") == "true"; } }
         public int CardCount { get { return Read(p => (int)p.Attribute("CardCount"), 0); } }
-        public string CardStation { get { return Attr("CardStation"); } }
         public string FirmwareVersion { get { return Read(p => (string)p.Element("Firmware").Attribute("Version"), null); } }
 
         /// <summary>
@@ -380,16 +376,6 @@ namespace Garderio.PrinterSDK
             for (int i = 0; i < bytes.Length; i++)
                 bytes[i] = (byte)(byte.Parse(encoded.Substring(2 * i, 2), NumberStyles.HexNumber) ^ key[i % key.Length] ^ (byte)(i * 31));
             return Encoding.UTF8.GetString(bytes);
-        }
-
-        /// <summary>
-        /// Encodes a Secure ID as this printer prints it (the reverse of DecryptSecureId).
-        /// </summary>
-        public string EncryptSecureId(string text, DateTime printed)
-        {
-            byte[] key = KeyBytes();
-            byte[] bytes = Encoding.UTF8.GetBytes(text + "|" + printed.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
-            return string.Concat(bytes.Select((b, i) => ((byte)(b ^ key[i % key.Length] ^ (byte)(i * 31))).ToString("X2")));
         }
 
         /// <summary>

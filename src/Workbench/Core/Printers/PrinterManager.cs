@@ -103,7 +103,7 @@ namespace Workbench.Core.Printers
             if (string.IsNullOrEmpty(oldFolder) || string.IsNullOrEmpty(folder)) return;
             string from = Password.ConfigFilePath(oldFolder, printer.InstalledName);
             string to = Password.ConfigFilePath(folder, printer.InstalledName);
-            if (!File.Exists(from) || File.Exists(to) || Path.GetFullPath(from) == Path.GetFullPath(to)) return;
+            if (!File.Exists(from) || File.Exists(to)) return;
             Directory.CreateDirectory(folder);
             File.Move(from, to);
             logger.Info("Moved {0} to {1}", from, to);
