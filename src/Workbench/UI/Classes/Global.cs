@@ -466,7 +466,7 @@ namespace Workbench.UI.Classes
             // Sometimes, the input version has something other than numbers or periods in it; filter out the periods and digits
             input = new string(Array.FindAll<char>(input.ToCharArray(), (c => (char.IsDigit(c) || c == '.'))));
 
-            bool processedOK = Version.TryParse(input, out result);
+            bool processedOK = System.Version.TryParse(input, out result);
             return processedOK;
         }
 
