@@ -1,0 +1,286 @@
+// Stands in for DevExpress WinForms: DevExpress.XtraEditors.Controls and .Mask (enums, items, event args, localizer).
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils.Localization;
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan }
+    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+
+    public class MaskProperties
+    {
+        public AutoCompleteType AutoComplete { get; set; }
+        public bool BeepOnError { get; set; }
+        public string EditMask { get; set; } = "";
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public MaskType MaskType { get; set; }
+        public char PlaceHolder { get; set; } = '_';
+        public bool SaveLiteral { get; set; } = true;
+        public bool ShowPlaceHolders { get; set; } = true;
+        public bool UseMaskAsDisplayFormat { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum CheckStyles { Standard, Radio, UserDefined }
+    public enum StyleIndeterminate { Inactive, Unchecked, Grayed }
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
+    public enum PictureStoreMode { Default, Image, ByteArray }
+    public enum ProgressViewStyle { Default, Broken, Solid }
+    public enum ResizeMode { Default, FrameResize, LiveResize }
+    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Undo, Redo, Delete, Minus, Plus, OK, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, DropDown, Search, Clear, Separator }
+    public enum StringId { XtraMessageBoxOkButtonText, XtraMessageBoxCancelButtonText, XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText, XtraMessageBoxAbortButtonText, XtraMessageBoxRetryButtonText, XtraMessageBoxIgnoreButtonText }
+
+    /// <summary>Texts of the editors; Active is the one in use.</summary>
+    public class Localizer : XtraLocalizer<StringId>
+    {
+        private static Localizer active = new Localizer();
+
+        public static Localizer Active
+        {
+            get { return active; }
+            set { active = value ?? new Localizer(); }
+        }
+
+        public override string GetLocalizedString(StringId id)
+        {
+            string name = id.ToString();
+            return name.StartsWith("XtraMessageBox") ? "&" + name.Substring(14, name.Length - 24) : base.GetLocalizedString(id);
+        }
+    }
+
+    public class EditorButton
+    {
+        public EditorButton()
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+        }
+
+        public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
+        public string Caption { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton b in buttons)
+            {
+                Add(b);
+            }
+        }
+    }
+
+    /// <summary>Collection that tells its owner of every change.</summary>
+    public class NotifyingCollection<T> : Collection<T>
+    {
+        internal event Action Changed;
+
+        public void AddRange(T[] items)
+        {
+            foreach (T item in items)
+            {
+                base.InsertItem(Count, item);
+            }
+
+            Changed?.Invoke();
+        }
+
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void SetItem(int index, T item) { base.SetItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
+    }
+
+    public class ComboBoxItem
+    {
+        public ComboBoxItem()
+        {
+        }
+
+        public ComboBoxItem(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+
+        public override string ToString() => Value?.ToString() ?? "";
+    }
+
+    public class ComboBoxItemCollection : NotifyingCollection<object>
+    {
+        private int updating;
+
+        public void BeginUpdate() => updating++;
+        public void EndUpdate() => updating--;
+
+        /// <summary>True when the item or the Value of one of the ComboBoxItems equals value.</summary>
+        public new bool Contains(object value)
+        {
+            return this.Any(i => Equals(i, value) || (i is ComboBoxItem c && Equals(c.Value, value)));
+        }
+    }
+
+    public class RadioGroupItem
+    {
+        public RadioGroupItem()
+        {
+        }
+
+        public RadioGroupItem(object value, string description)
+        {
+            Value = value;
+            Description = description;
+        }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public bool Enabled { get; set; } = true;
+
+        public override string ToString() => Description ?? Value?.ToString() ?? "";
+    }
+
+    public class RadioGroupItemCollection : NotifyingCollection<RadioGroupItem>
+    {
+    }
+
+    public class CheckedListBoxItem
+    {
+        private CheckState checkState;
+
+        public CheckedListBoxItem()
+        {
+        }
+
+        public CheckedListBoxItem(object value) : this(value, CheckState.Unchecked)
+        {
+        }
+
+        public CheckedListBoxItem(object value, bool isChecked) : this(value, isChecked ? CheckState.Checked : CheckState.Unchecked)
+        {
+        }
+
+        public CheckedListBoxItem(object value, string description) : this(value)
+        {
+            Description = description;
+        }
+
+        public CheckedListBoxItem(object value, CheckState checkState)
+        {
+            Value = value;
+            this.checkState = checkState;
+        }
+
+        internal CheckedListBoxControl Owner { get; set; }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public bool Enabled { get; set; } = true;
+
+        /// <summary>Setting it on a listed item changes the list and raises its ItemCheck.</summary>
+        public CheckState CheckState
+        {
+            get { return checkState; }
+            set
+            {
+                if (Owner != null)
+                {
+                    Owner.SetItemCheckState(Owner.Items.IndexOf(this), value);
+                }
+                else
+                {
+                    checkState = value;
+                }
+            }
+        }
+
+        internal void SetState(CheckState state) => checkState = state;
+
+        public override string ToString() => Description ?? Value?.ToString() ?? "";
+    }
+
+    public class CheckedListBoxItemCollection : NotifyingCollection<CheckedListBoxItem>
+    {
+        public CheckedListBoxItem Add(object value) => Add(value, false);
+
+        public CheckedListBoxItem Add(object value, bool isChecked)
+        {
+            CheckedListBoxItem item = value as CheckedListBoxItem ?? new CheckedListBoxItem(value, isChecked);
+            base.Add(item);
+            return item;
+        }
+
+        public List<object> GetCheckedValues()
+        {
+            return this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
+        }
+
+        public int IndexOf(object value)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                if (ReferenceEquals(this[i], value) || Equals(this[i].Value, value))
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+    }
+
+    public class OpenLinkEventArgs : EventArgs
+    {
+        public OpenLinkEventArgs(object link)
+        {
+            EditValue = link;
+        }
+
+        public object EditValue { get; set; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
+
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, CheckState state)
+        {
+            Index = index;
+            State = state;
+        }
+
+        public int Index { get; }
+        public CheckState State { get; }
+    }
+
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+}

@@ -1,0 +1,669 @@
+// Stands in for DevExpress WinForms: DevExpress.XtraEditors editors, built on System.Windows.Forms controls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum NavigatorButtonsTextLocation { None, Center, Begin, End }
+
+    public class TextEdit : TextBox
+    {
+        public TextEdit()
+        {
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
+        public object MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public bool EnterMoveNextControl { get; set; }
+
+        public object EditValue
+        {
+            get { return Text; }
+            set { Text = value?.ToString() ?? ""; }
+        }
+
+        private void ApplyProperties()
+        {
+            ReadOnly = Properties.ReadOnly;
+            MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
+            PasswordChar = Properties.PasswordChar;
+            UseSystemPasswordChar = Properties.UseSystemPasswordChar;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EditValueChanged?.Invoke(this, e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !Multiline)
+            {
+                Parent?.SelectNextControl(this, true, true, true, true);
+            }
+        }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            Multiline = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
+        public bool AllowFocus { get; set; } = true;
+        public ImageLocation ImageLocation { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public class SimpleButtonImageOptions
+    {
+        public Image Image { get; set; }
+        public ImageLocation Location { get; set; }
+    }
+
+    public class LabelControl : Label
+    {
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool AllowHtmlString { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public LabelAutoSizeMode AutoSizeMode { get; set; } = LabelAutoSizeMode.Default;
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
+
+    public class GroupControl : GroupBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool ShowCaption { get; set; } = true;
+        public BorderStyles BorderStyle { get; set; }
+        public Image ContentImage { get; set; }
+        public bool UseDisabledStatePainter { get; set; } = true;
+    }
+
+    public class PanelControl : Panel
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public new BorderStyles BorderStyle { get; set; }
+        public Image ContentImage { get; set; }
+        public bool UseDisabledStatePainter { get; set; } = true;
+    }
+
+    public class XtraForm : Form
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
+    }
+
+    /// <summary>Check box; with CheckStyle Radio the edits of one RadioGroupIndex under one parent are exclusive.</summary>
+    public class CheckEdit : CheckBox
+    {
+        public CheckEdit()
+        {
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
+        public object MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+
+        public object EditValue
+        {
+            get { return Checked; }
+            set { Checked = value is bool b ? b : value != null && Convert.ToBoolean(value); }
+        }
+
+        private bool IsRadio => Properties.CheckStyle == CheckStyles.Radio;
+
+        private void ApplyProperties()
+        {
+            Text = Properties.Caption;
+            AutoCheck = !IsRadio;
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (IsRadio)
+            {
+                Checked = true;
+            }
+
+            base.OnClick(e);
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (Checked && IsRadio && Parent != null)
+            {
+                foreach (CheckEdit other in Parent.Controls.OfType<CheckEdit>())
+                {
+                    if (other != this && other.IsRadio && other.Properties.RadioGroupIndex == Properties.RadioGroupIndex)
+                    {
+                        other.Checked = false;
+                    }
+                }
+            }
+
+            base.OnCheckedChanged(e);
+            Properties.RaiseCheckedChanged(this, e);
+            EditValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>Decimal spin editor; MinValue and MaxValue both 0 mean no limits.</summary>
+    public class SpinEdit : NumericUpDown
+    {
+        public SpinEdit()
+        {
+            Minimum = decimal.MinValue;
+            Maximum = decimal.MaxValue;
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
+        public object MenuManager { get; set; }
+
+        public new decimal Value
+        {
+            get { return base.Value; }
+            set { base.Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
+        }
+
+        public object EditValue
+        {
+            get { return Value; }
+            set { Value = value == null ? 0m : Convert.ToDecimal(value); }
+        }
+
+        private void ApplyProperties()
+        {
+            bool limited = Properties.MinValue != 0m || Properties.MaxValue != 0m;
+            Minimum = limited ? Properties.MinValue : decimal.MinValue;
+            Maximum = limited ? Properties.MaxValue : decimal.MaxValue;
+            ReadOnly = Properties.ReadOnly;
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, e);
+            Properties.RaiseEditValueChanged(this, e);
+        }
+    }
+
+    /// <summary>Combo box whose items are Properties.Items; DisableTextEditor makes it a drop-down list.</summary>
+    public class ComboBoxEdit : ComboBox
+    {
+        public ComboBoxEdit()
+        {
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
+        public object MenuManager { get; set; }
+
+        public object EditValue
+        {
+            get { return SelectedItem ?? Text; }
+            set
+            {
+                int index = Properties.Items.IndexOf(value);
+                if (index >= 0 || value == null)
+                {
+                    SelectedIndex = index;
+                }
+                else if (DropDownStyle != ComboBoxStyle.DropDownList)
+                {
+                    Text = value.ToString();
+                }
+            }
+        }
+
+        private void ApplyProperties()
+        {
+            DropDownStyle = Properties.TextEditStyle == TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+            if (!Items.Cast<object>().SequenceEqual(Properties.Items))
+            {
+                object selected = SelectedItem;
+                base.Items.Clear();
+                base.Items.AddRange(Properties.Items.ToArray());
+                SelectedIndex = selected == null ? -1 : Items.IndexOf(selected);
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            Properties.RaiseSelectedValueChanged(this, e);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EditValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>Link text; a click raises OpenLink. Properties.Caption, when set, is shown instead of the text.</summary>
+    public class HyperLinkEdit : LinkLabel
+    {
+        private string editText = "";
+
+        public HyperLinkEdit()
+        {
+            Properties.PropertiesChanged += ShowText;
+        }
+
+        public event OpenLinkEventHandler OpenLink;
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemHyperLinkEdit Properties { get; } = new RepositoryItemHyperLinkEdit();
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+
+        public override string Text
+        {
+            get { return editText; }
+            set
+            {
+                editText = value ?? "";
+                ShowText();
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public object EditValue
+        {
+            get { return editText; }
+            set { Text = value?.ToString(); }
+        }
+
+        private void ShowText()
+        {
+            base.Text = Properties.Caption.Length > 0 ? Properties.Caption : editText;
+        }
+
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            OpenLink?.Invoke(this, new OpenLinkEventArgs(EditValue));
+        }
+    }
+
+    public class PictureEdit : PictureBox
+    {
+        public PictureEdit()
+        {
+            Properties.PropertiesChanged += () => SizeMode = ToSizeMode(Properties.SizeMode);
+        }
+
+        public event EventHandler ImageChanged;
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+        public object MenuManager { get; set; }
+
+        public new Image Image
+        {
+            get { return base.Image; }
+            set
+            {
+                base.Image = value;
+                ImageChanged?.Invoke(this, EventArgs.Empty);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>An Image or the bytes of one.</summary>
+        public object EditValue
+        {
+            get { return Image; }
+            set
+            {
+                if (value is byte[] bytes)
+                {
+                    Image = Image.FromStream(new System.IO.MemoryStream(bytes));
+                }
+                else
+                {
+                    Image = value as Image;
+                }
+            }
+        }
+
+        private static PictureBoxSizeMode ToSizeMode(PictureSizeMode mode)
+        {
+            switch (mode)
+            {
+                case PictureSizeMode.Stretch: return PictureBoxSizeMode.StretchImage;
+                case PictureSizeMode.Zoom:
+                case PictureSizeMode.Squeeze: return PictureBoxSizeMode.Zoom;
+                default: return PictureBoxSizeMode.Normal;
+            }
+        }
+    }
+
+    public class ListBoxControl : ListBox
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Checked list of CheckedListBoxItems; ItemCheck is raised after the item's CheckState changed.</summary>
+    public class CheckedListBoxControl : CheckedListBox
+    {
+        private bool syncing;
+
+        public CheckedListBoxControl()
+        {
+            Items.Changed += SyncItems;
+        }
+
+        public new event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+
+        public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new List<CheckedListBoxItem> CheckedItems => Items.Where(i => i.CheckState == CheckState.Checked).ToList();
+        public new List<int> CheckedIndices => Enumerable.Range(0, Items.Count).Where(i => Items[i].CheckState == CheckState.Checked).ToList();
+        public int CheckedItemsCount => CheckedIndices.Count;
+
+        public object GetItemValue(int index) => Items[index].Value;
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        private void SyncItems()
+        {
+            syncing = true;
+            base.Items.Clear();
+            foreach (CheckedListBoxItem item in Items)
+            {
+                item.Owner = this;
+                base.Items.Add(item, item.CheckState);
+            }
+
+            syncing = false;
+        }
+
+        protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            if (syncing || ice.Index < 0 || ice.Index >= Items.Count)
+            {
+                return;
+            }
+
+            Items[ice.Index].SetState(ice.NewValue);
+            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
+        }
+    }
+
+    /// <summary>Radio buttons for Properties.Items; EditValue is the Value of the chosen item.</summary>
+    public class RadioGroup : Panel
+    {
+        private readonly List<RadioButton> buttons = new List<RadioButton>();
+        private int selectedIndex = -1;
+
+        public RadioGroup()
+        {
+            Properties.PropertiesChanged += BuildButtons;
+        }
+
+        public event EventHandler SelectedIndexChanged;
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
+        public object MenuManager { get; set; }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                if (value == selectedIndex || value < -1 || value >= Properties.Items.Count)
+                {
+                    return;
+                }
+
+                selectedIndex = value;
+                for (int i = 0; i < buttons.Count; i++)
+                {
+                    buttons[i].Checked = i == value;
+                }
+
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public object EditValue
+        {
+            get { return selectedIndex >= 0 ? Properties.Items[selectedIndex].Value : null; }
+            set
+            {
+                int index = -1;
+                for (int i = 0; i < Properties.Items.Count; i++)
+                {
+                    if (Equals(Properties.Items[i].Value, value))
+                    {
+                        index = i;
+                        break;
+                    }
+                }
+
+                SelectedIndex = index;
+            }
+        }
+
+        private void BuildButtons()
+        {
+            if (buttons.Count == Properties.Items.Count && buttons.Select(b => b.Tag).SequenceEqual(Properties.Items))
+            {
+                return;
+            }
+
+            Controls.Clear();
+            buttons.Clear();
+            int columns = Properties.Columns > 0 ? Properties.Columns : 1;
+            int rows = (Properties.Items.Count + columns - 1) / Math.Max(1, columns);
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                int index = i;
+                RadioButton button = new RadioButton { Text = Properties.Items[i].ToString(), Tag = Properties.Items[i], AutoSize = true, Checked = i == selectedIndex };
+                button.Location = new Point(4 + (i / Math.Max(1, rows)) * 120, 2 + (i % Math.Max(1, rows)) * 22);
+                button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
+                buttons.Add(button);
+                Controls.Add(button);
+            }
+        }
+    }
+
+    public class TrackBarControl : TrackBar
+    {
+        public TrackBarControl()
+        {
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
+
+        public new int Value
+        {
+            get { return base.Value; }
+            set { base.Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
+        }
+
+        public object EditValue
+        {
+            get { return Value; }
+            set { Value = Convert.ToInt32(value); }
+        }
+
+        private void ApplyProperties()
+        {
+            SetRange(Properties.Minimum, Properties.Maximum);
+            TickFrequency = Properties.TickFrequency;
+            LargeChange = Properties.LargeChange;
+            SmallChange = Properties.SmallChange;
+            Orientation = Properties.Orientation;
+            TickStyle = Properties.TickStyle;
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>Two track bars, the lower and upper end of a TrackBarRange.</summary>
+    public class RangeTrackBarControl : Control
+    {
+        private readonly TrackBar low = new TrackBar { Dock = DockStyle.Top };
+        private readonly TrackBar high = new TrackBar { Dock = DockStyle.Top };
+        private bool setting;
+
+        public RangeTrackBarControl()
+        {
+            Controls.Add(high);
+            Controls.Add(low);
+            low.ValueChanged += (s, e) => OnMoved(true);
+            high.ValueChanged += (s, e) => OnMoved(false);
+            Properties.PropertiesChanged += ApplyProperties;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemRangeTrackBar Properties { get; } = new RepositoryItemRangeTrackBar();
+
+        public TrackBarRange Value
+        {
+            get { return new TrackBarRange(low.Value, high.Value); }
+            set
+            {
+                setting = true;
+                int min = Math.Min(Properties.Maximum, Math.Max(Properties.Minimum, value.Minimum));
+                int max = Math.Min(Properties.Maximum, Math.Max(min, value.Maximum));
+                low.Value = min;
+                high.Value = max;
+                setting = false;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public object EditValue
+        {
+            get { return Value; }
+            set { Value = value is TrackBarRange r ? r : default(TrackBarRange); }
+        }
+
+        private void ApplyProperties()
+        {
+            low.SetRange(Properties.Minimum, Properties.Maximum);
+            high.SetRange(Properties.Minimum, Properties.Maximum);
+            low.TickFrequency = high.TickFrequency = Properties.TickFrequency;
+            low.TickStyle = high.TickStyle = Properties.TickStyle;
+        }
+
+        private void OnMoved(bool lowMoved)
+        {
+            if (setting)
+            {
+                return;
+            }
+
+            if (low.Value > high.Value)
+            {
+                setting = true;
+                if (lowMoved)
+                {
+                    high.Value = low.Value;
+                }
+                else
+                {
+                    low.Value = high.Value;
+                }
+
+                setting = false;
+            }
+
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public class DXErrorProvider : ErrorProvider
+    {
+        public DXErrorProvider()
+        {
+        }
+
+        public DXErrorProvider(IContainer container) : base(container)
+        {
+        }
+
+        public void ClearErrors() => Clear();
+    }
+}
