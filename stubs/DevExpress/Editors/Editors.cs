@@ -103,17 +103,6 @@ namespace DevExpress.XtraEditors
 
     public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
 
-    public class GroupControl : GroupBox
-    {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool ShowCaption { get; set; } = true;
-        public BorderStyles BorderStyle { get; set; }
-        public Image ContentImage { get; set; }
-        public bool UseDisabledStatePainter { get; set; } = true;
-    }
-
     public class PanelControl : Panel
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -121,6 +110,46 @@ namespace DevExpress.XtraEditors
         public new BorderStyles BorderStyle { get; set; }
         public Image ContentImage { get; set; }
         public bool UseDisabledStatePainter { get; set; } = true;
+    }
+
+    /// <summary>Panel with its caption drawn over the content.</summary>
+    public class GroupControl : PanelControl
+    {
+        private bool showCaption = true;
+
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+
+        public bool ShowCaption
+        {
+            get { return showCaption; }
+            set { showCaption = value; PerformLayout(); Invalidate(); }
+        }
+
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle r = base.DisplayRectangle;
+                int h = showCaption ? Font.Height + 6 : 0;
+                return new Rectangle(r.X, r.Y + h, r.Width, Math.Max(0, r.Height - h));
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (showCaption)
+            {
+                TextRenderer.DrawText(e.Graphics, Text, Font, new Point(4, 3), ForeColor);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, Width - 1, Height - 1);
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
+        }
     }
 
     public class XtraForm : Form
