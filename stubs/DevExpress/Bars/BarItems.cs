@@ -1,0 +1,555 @@
+// Stands in for DevExpress WinForms bars (DevExpress.XtraBars): bar items and their links, shown as ToolStrip items.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+    public enum BarItemEventFireMode { Default, Immediate, Postponed }
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarStaticItemSize { None, Content, Spring }
+    public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        {
+            Item = item;
+            Link = link;
+        }
+
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+
+    public class BarItemImageOptions
+    {
+        private Image image;
+        private Image largeImage;
+
+        internal event Action Changed;
+
+        public Image Image { get { return image; } set { image = value; Changed?.Invoke(); } }
+        public Image LargeImage { get { return largeImage; } set { largeImage = value; Changed?.Invoke(); } }
+    }
+
+    /// <summary>Base of the bar items. Each link (place in a page group, menu or status bar) shows the item as a ToolStrip item.</summary>
+    public abstract class BarItem : Component
+    {
+        private string caption = "";
+        private bool enabled = true;
+        private BarItemVisibility visibility;
+        private SuperToolTip superTip;
+        private string hint;
+        internal readonly List<BarItemLink> Links = new List<BarItemLink>();
+
+        protected BarItem()
+        {
+            ImageOptions.Changed += UpdateLinks;
+        }
+
+        public event ItemClickEventHandler ItemClick;
+
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public Guid CategoryGuid { get; set; }
+        public object Tag { get; set; }
+        public int MergeOrder { get; set; }
+        public BarItemEventFireMode ItemClickFireMode { get; set; }
+        public RibbonItemStyles RibbonStyle { get; set; }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public StateAppearances ItemAppearance { get; } = new StateAppearances();
+        public StateAppearances ItemInMenuAppearance { get; } = new StateAppearances();
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public RibbonControl Ribbon { get; internal set; }
+
+        public string Caption { get { return caption; } set { caption = value ?? ""; UpdateLinks(); } }
+        public string Hint { get { return hint; } set { hint = value; UpdateLinks(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; UpdateLinks(); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateLinks(); } }
+        public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; UpdateLinks(); } }
+        public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
+
+        /// <summary>Clicks the item as its first link would.</summary>
+        public void PerformClick() => OnClick(Links.FirstOrDefault());
+
+        protected virtual void OnClick(BarItemLink link) => ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+
+        internal virtual BarItemLink CreateLink() => new BarItemLink(this);
+
+        internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            ToolStripItem view = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            view.Click += (s, e) => OnClick(link);
+            return view;
+        }
+
+        internal virtual void UpdateView(ToolStripItem view)
+        {
+            bool large = RibbonStyle == RibbonItemStyles.Large || (RibbonStyle == RibbonItemStyles.Default && Glyph == null);
+            Image image = large ? LargeGlyph ?? Glyph : Glyph ?? LargeGlyph;
+            view.Text = Caption;
+            view.Image = image;
+            view.Enabled = Enabled;
+            view.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
+            view.ToolTipText = SuperTip?.ToString() ?? Hint;
+            if (Alignment != BarItemLinkAlignment.Default)
+            {
+                view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            }
+
+            if (image != null && image.Height > 16 && !(view is ToolStripMenuItem))
+            {
+                view.ImageScaling = ToolStripItemImageScaling.None;
+                view.TextImageRelation = TextImageRelation.ImageAboveText;
+            }
+        }
+
+        /// <summary>Shows the current state in every link's ToolStrip item.</summary>
+        internal void UpdateLinks()
+        {
+            foreach (BarItemLink link in Links)
+            {
+                if (link.View != null)
+                {
+                    UpdateView(link.View);
+                }
+            }
+        }
+    }
+
+    /// <summary>One place where an item is shown.</summary>
+    public class BarItemLink
+    {
+        internal BarItemLink(BarItem item)
+        {
+            Item = item;
+        }
+
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+        internal ToolStripItem View { get; private set; }
+
+        internal ToolStripItem CreateView(bool inMenu)
+        {
+            View = Item.CreateView(this, inMenu);
+            Item.UpdateView(View);
+            return View;
+        }
+    }
+
+    public class BarItemLinkCollection : IEnumerable<BarItemLink>
+    {
+        private readonly List<BarItemLink> links = new List<BarItemLink>();
+
+        internal event Action Changed;
+
+        public int Count => links.Count;
+        public BarItemLink this[int index] => links[index];
+
+        public BarItemLink Add(BarItem item) => Add(item, false);
+
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            BarItemLink link = item.CreateLink();
+            link.BeginGroup = beginGroup;
+            item.Links.Add(link);
+            links.Add(link);
+            Changed?.Invoke();
+            return link;
+        }
+
+        public void Clear()
+        {
+            foreach (BarItemLink link in links)
+            {
+                link.Item.Links.Remove(link);
+            }
+
+            links.Clear();
+            Changed?.Invoke();
+        }
+
+        /// <summary>Makes the ToolStrip items of all links, with separators before the links that begin a group.</summary>
+        internal void CreateViews(ToolStripItemCollection target, bool inMenu)
+        {
+            foreach (BarItemLink link in links)
+            {
+                if (link.BeginGroup && target.Count > 0)
+                {
+                    target.Add(new ToolStripSeparator());
+                }
+
+                target.Add(link.CreateView(inMenu));
+            }
+        }
+
+        public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => links.GetEnumerator();
+    }
+
+    public class BarItems : Collection<BarItem>
+    {
+        private readonly RibbonControl ribbon;
+
+        internal BarItems(RibbonControl ribbon)
+        {
+            this.ribbon = ribbon;
+        }
+
+        public void AddRange(BarItem[] items)
+        {
+            foreach (BarItem item in items)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, BarItem item)
+        {
+            base.InsertItem(index, item);
+            item.Ribbon = ribbon;
+        }
+    }
+
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false)
+        {
+        }
+
+        public LinkPersistInfo(BarItem item, bool beginGroup)
+        {
+            Item = item;
+            BeginGroup = beginGroup;
+        }
+
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+
+    /// <summary>Push button; with ButtonStyle Check a click toggles Down before ItemClick is raised.</summary>
+    public class BarButtonItem : BarItem
+    {
+        private bool down;
+
+        public BarButtonStyle ButtonStyle { get; set; }
+        public object DropDownControl { get; set; }
+        public bool AllowAllUp { get; set; }
+
+        public bool Down
+        {
+            get { return down; }
+            set { down = value; UpdateLinks(); }
+        }
+
+        protected override void OnClick(BarItemLink link)
+        {
+            if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
+            {
+                Down = !Down;
+            }
+
+            base.OnClick(link);
+        }
+
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            if (!(DropDownControl is GalleryDropDown gallery))
+            {
+                return base.CreateView(link, inMenu);
+            }
+
+            ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            gallery.Gallery.CreateMenuItems(view.DropDownItems);
+            view.DropDownOpening += (s, e) => gallery.Gallery.CreateMenuItems(view.DropDownItems);
+            return view;
+        }
+
+        internal override void UpdateView(ToolStripItem view)
+        {
+            base.UpdateView(view);
+            if (view is ToolStripButton button)
+            {
+                button.Checked = Down;
+            }
+            else if (view is ToolStripMenuItem menuItem)
+            {
+                menuItem.Checked = Down;
+            }
+        }
+    }
+
+    /// <summary>Text (and glyph) shown in a bar or status bar.</summary>
+    public class BarStaticItem : BarItem
+    {
+        private int width;
+
+        public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
+        public StringAlignment TextAlignment { get; set; }
+        public bool ShowImageInToolbar { get; set; } = true;
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; UpdateLinks(); }
+        }
+
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            ToolStripLabel view = new ToolStripStatusLabel();
+            view.Click += (s, e) => OnClick(link);
+            return view;
+        }
+
+        internal override void UpdateView(ToolStripItem view)
+        {
+            base.UpdateView(view);
+            view.ImageScaling = ToolStripItemImageScaling.SizeToFit;
+            view.TextImageRelation = TextImageRelation.ImageBeforeText;
+            view.AutoSize = AutoSize != BarStaticItemSize.None || Width == 0;
+            if (!view.AutoSize)
+            {
+                view.Width = Width;
+            }
+        }
+    }
+
+    /// <summary>Sub-menu of item links; Popup is raised before the links are shown.</summary>
+    public class BarSubItem : BarItem
+    {
+        public event EventHandler Popup;
+
+        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public Collection<LinkPersistInfo> LinksPersistInfo { get; } = new LinkPersistInfoCollection();
+
+        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
+
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            FillDropDown(view);
+            view.DropDownOpening += (s, e) =>
+            {
+                Popup?.Invoke(this, EventArgs.Empty);
+                FillDropDown(view);
+            };
+            return view;
+        }
+
+        private void FillDropDown(ToolStripDropDownItem view)
+        {
+            view.DropDownItems.Clear();
+            ItemLinks.CreateViews(view.DropDownItems, true);
+            if (view.DropDownItems.Count == 0)
+            {
+                // An empty entry lets the menu open, so that Popup can fill it.
+                view.DropDownItems.Add(new ToolStripMenuItem { Enabled = false });
+            }
+        }
+
+        private class LinkPersistInfoCollection : Collection<LinkPersistInfo>
+        {
+        }
+    }
+
+    /// <summary>In-place editor in a bar: the repository item in Edit decides the editor, EditValue is shared by all links.</summary>
+    public class BarEditItem : BarItem
+    {
+        private object editValue;
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItem Edit { get; set; }
+        public int EditHeight { get; set; }
+        public int EditWidth { get; set; }
+        public bool AutoHideEdit { get; set; } = true;
+        public bool AllowRightClickInMenu { get; set; } = true;
+        public HorzAlignment CaptionAlignment { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
+
+        public object EditValue
+        {
+            get
+            {
+                return editValue;
+            }
+
+            set
+            {
+                if (Equals(editValue, value))
+                {
+                    return;
+                }
+
+                editValue = value;
+                foreach (BarItemLink link in Links)
+                {
+                    (link as BarEditItemLink)?.Editor?.SetValue(value);
+                }
+
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void BeginUpdate()
+        {
+        }
+
+        public void EndUpdate() => UpdateLinks();
+
+        internal override BarItemLink CreateLink() => new BarEditItemLink(this);
+
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            BarEditItemLink editLink = (BarEditItemLink)link;
+            InPlaceEditor editor = InPlaceEditor.Create(Edit);
+            editor.SetValue(EditValue);
+            editor.ValueChanged += () => EditValue = editor.GetValue();
+            editLink.Editor = editor;
+
+            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, BackColor = Color.Transparent, Margin = Padding.Empty };
+            Label label = new Label { AutoSize = true, Anchor = AnchorStyles.Left, TextAlign = ContentAlignment.MiddleLeft };
+            label.Click += (s, e) => OnClick(link);
+            editor.Control.Width = EditWidth > 0 ? EditWidth : Math.Max(editor.Control.Width, 100);
+            if (EditHeight > 0)
+            {
+                editor.Control.Height = EditHeight;
+            }
+
+            panel.Controls.Add(label);
+            panel.Controls.Add(editor.Control);
+            return new ToolStripControlHost(panel);
+        }
+
+        internal override void UpdateView(ToolStripItem view)
+        {
+            base.UpdateView(view);
+            Control panel = ((ToolStripControlHost)view).Control;
+            panel.Controls[0].Text = Caption;
+            panel.Controls[0].Visible = Caption.Length > 0;
+        }
+    }
+
+    public class BarEditItemLink : BarItemLink
+    {
+        internal BarEditItemLink(BarEditItem item) : base(item)
+        {
+        }
+
+        internal InPlaceEditor Editor { get; set; }
+
+        /// <summary>Takes the editor's value into the item and moves the focus away from the editor.</summary>
+        public void CloseEditor()
+        {
+            if (Editor == null)
+            {
+                return;
+            }
+
+            ((BarEditItem)Item).EditValue = Editor.GetValue();
+            Form form = Editor.Control.FindForm();
+            if (form != null && Editor.Control.ContainsFocus)
+            {
+                form.ActiveControl = null;
+            }
+        }
+    }
+
+    /// <summary>Bar manager of a ribbon: update counter, active editor and open menus.</summary>
+    public class RibbonBarManager
+    {
+        private readonly RibbonControl ribbon;
+        private int updating;
+
+        internal RibbonBarManager(RibbonControl ribbon)
+        {
+            this.ribbon = ribbon;
+        }
+
+        public bool IsUpdateLocked => updating > 0;
+
+        /// <summary>The edit link whose editor has the focus, or null.</summary>
+        public BarEditItemLink ActiveEditItemLink =>
+            ribbon.Items.OfType<BarEditItem>().SelectMany(i => i.Links).OfType<BarEditItemLink>()
+                .FirstOrDefault(l => l.Editor != null && l.Editor.Control.ContainsFocus);
+
+        public void BeginUpdate() => updating++;
+
+        public void EndUpdate()
+        {
+            if (updating > 0)
+            {
+                updating--;
+            }
+        }
+
+        public void CloseMenus() => ribbon.CloseMenus();
+    }
+
+    /// <summary>Panel that stays hidden until it is shown as a pop-up (or in an application menu's bottom pane).</summary>
+    public class PopupControlContainer : XtraEditors.PanelControl, ISupportInitialize
+    {
+        public PopupControlContainer()
+        {
+            Visible = false;
+        }
+
+        public PopupControlContainer(IContainer container) : this()
+        {
+            container?.Add(this);
+        }
+
+        public RibbonControl Ribbon { get; set; }
+        public bool ShowCloseButton { get; set; }
+        public bool ShowSizeGrip { get; set; }
+
+        public void ShowPopup(Point screenPoint)
+        {
+            if (Parent != null)
+            {
+                Location = Parent.PointToClient(screenPoint);
+            }
+
+            Show();
+            BringToFront();
+        }
+
+        public void HidePopup() => Hide();
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
+        }
+    }
+
+    public class DefaultBarAndDockingController : Component
+    {
+        public DefaultBarAndDockingController()
+        {
+        }
+
+        public DefaultBarAndDockingController(IContainer container)
+        {
+            container?.Add(this);
+        }
+    }
+}
