@@ -423,8 +423,7 @@ namespace DevExpress.XtraBars
             editor.ValueChanged += () => EditValue = editor.GetValue();
             editLink.Editor = editor;
 
-            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, BackColor = Color.Transparent, Margin = Padding.Empty };
-            Label label = new Label { AutoSize = true, Anchor = AnchorStyles.Left, TextAlign = ContentAlignment.MiddleLeft };
+            Label label = new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
             label.Click += (s, e) => OnClick(link);
             editor.Control.Width = EditWidth > 0 ? EditWidth : Math.Max(editor.Control.Width, 100);
             if (EditHeight > 0)
@@ -432,17 +431,53 @@ namespace DevExpress.XtraBars
                 editor.Control.Height = EditHeight;
             }
 
-            panel.Controls.Add(label);
-            panel.Controls.Add(editor.Control);
+            EditorPanel panel = new EditorPanel(label, editor.Control);
             return new ToolStripControlHost(panel);
         }
 
         internal override void UpdateView(ToolStripItem view)
         {
             base.UpdateView(view);
-            Control panel = ((ToolStripControlHost)view).Control;
-            panel.Controls[0].Text = Caption;
-            panel.Controls[0].Visible = Caption.Length > 0;
+            Control label = ((ToolStripControlHost)view).Control.Controls[0];
+            label.Text = Caption;
+            label.Visible = Caption.Length > 0;
+            ((ToolStripControlHost)view).Control.PerformLayout();
+        }
+    }
+
+    /// <summary>Caption label followed by the editor, sized to fit both.</summary>
+    internal class EditorPanel : Panel
+    {
+        private readonly Label label;
+        private readonly Control editor;
+
+        public EditorPanel(Label label, Control editor)
+        {
+            this.label = label;
+            this.editor = editor;
+            Margin = Padding.Empty;
+            Controls.Add(label);
+            Controls.Add(editor);
+            Size = GetPreferredSize(Size.Empty);
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size text = label.Text.Length > 0 ? label.PreferredSize : Size.Empty;
+            return new Size(text.Width + (text.Width > 0 ? 4 : 0) + editor.Width, Math.Max(text.Height, editor.Height));
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Size size = GetPreferredSize(Size.Empty);
+            Size text = label.Text.Length > 0 ? label.PreferredSize : Size.Empty;
+            label.Bounds = new Rectangle(0, (Height - text.Height) / 2, text.Width, text.Height);
+            editor.Location = new Point(size.Width - editor.Width, (Height - editor.Height) / 2);
+            if (Size != size && Parent is ToolStrip)
+            {
+                Size = size;
+            }
         }
     }
 

@@ -284,7 +284,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public GalleryControl()
         {
-            DoubleBuffered = true;
             AutoScroll = true;
             BackColor = SystemColors.Window;
             Gallery.Changed += () =>

@@ -205,7 +205,7 @@ namespace DevExpress.XtraGrid.Columns
                 }
 
                 visible = value;
-                visibleIndex = value ? View?.Columns.Count(c => c.visible && c != this) ?? 0 : -1;
+                visibleIndex = value ? View?.Columns.Count(c => c.visible && c != this) ?? -1 : -1;
                 Changed();
             }
         }
@@ -215,6 +215,16 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return visibleIndex; }
             set { visibleIndex = value; visible = value >= 0; Changed(); }
+        }
+
+        /// <summary>A column made visible before it joined a view gets its index when it joins.</summary>
+        internal void Joined(ColumnView view)
+        {
+            View = view;
+            if (visible && visibleIndex < 0)
+            {
+                visibleIndex = view.Columns.Count(c => c.visible && c != this);
+            }
         }
 
         private void Changed() => View?.Populate();
@@ -245,7 +255,7 @@ namespace DevExpress.XtraGrid.Columns
         protected override void InsertItem(int index, GridColumn item)
         {
             base.InsertItem(index, item);
-            item.View = view;
+            item.Joined(view);
             view.Populate();
         }
 

@@ -76,8 +76,6 @@ namespace DevExpress.XtraBars.Ribbon
             Pages = new RibbonPageCollection(this);
             PageCategories = new RibbonPageCategoryCollection(this);
             PageHeaderItemLinks.Changed += RequestRebuild;
-            Items.Add(ExpandCollapseItem);
-            Items.Add(SearchEditItem);
             applicationButton.Click += (s, e) => OnApplicationButtonClick();
             tabs.SelectedIndexChanged += (s, e) =>
             {
@@ -522,6 +520,16 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public void HidePopup() => menu.Close();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                menu.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
 
         public void BeginInit()
         {

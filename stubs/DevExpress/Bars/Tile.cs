@@ -146,7 +146,6 @@ namespace DevExpress.XtraEditors
         public TileControl()
         {
             Groups = new TileGroupCollection(this);
-            DoubleBuffered = true;
             AutoScroll = true;
         }
 
