@@ -227,22 +227,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class LinkPersistInfo
-    {
-        public LinkPersistInfo(BarItem item) : this(item, false)
-        {
-        }
-
-        public LinkPersistInfo(BarItem item, bool beginGroup)
-        {
-            Item = item;
-            BeginGroup = beginGroup;
-        }
-
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
-    }
-
     /// <summary>Push button; with ButtonStyle Check a click toggles Down before ItemClick is raised.</summary>
     public class BarButtonItem : BarItem
     {
@@ -250,7 +234,6 @@ namespace DevExpress.XtraBars
 
         public BarButtonStyle ButtonStyle { get; set; }
         public object DropDownControl { get; set; }
-        public bool AllowAllUp { get; set; }
 
         public bool Down
         {
@@ -302,7 +285,6 @@ namespace DevExpress.XtraBars
 
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
 
         public int Width
         {
@@ -336,7 +318,6 @@ namespace DevExpress.XtraBars
         public event EventHandler Popup;
 
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public Collection<LinkPersistInfo> LinksPersistInfo { get; } = new LinkPersistInfoCollection();
 
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
 
@@ -361,10 +342,6 @@ namespace DevExpress.XtraBars
                 // An empty entry lets the menu open, so that Popup can fill it.
                 view.DropDownItems.Add(new ToolStripMenuItem { Enabled = false });
             }
-        }
-
-        private class LinkPersistInfoCollection : Collection<LinkPersistInfo>
-        {
         }
     }
 

@@ -31,7 +31,6 @@ namespace DevExpress.XtraBars.Ribbon.ViewInfo
 
         public Point HitPoint { get; }
         public GalleryItem GalleryItem { get; }
-        public GalleryItemGroup GalleryItemGroup => GalleryItem?.Group;
         public bool InGalleryItem => GalleryItem != null;
     }
 }
@@ -56,20 +55,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private bool isChecked;
 
-        public GalleryItem()
-        {
-        }
-
-        public GalleryItem(Image image, string caption, string description)
-        {
-            Image = image;
-            Caption = caption;
-            Description = description;
-        }
-
         public string Caption { get; set; } = "";
-        public string Description { get; set; }
-        public string Hint { get; set; }
         public Image Image { get; set; }
         public object Tag { get; set; }
         public GalleryItemGroup Group { get; internal set; }
@@ -230,7 +216,7 @@ namespace DevExpress.XtraBars.Ribbon
 
                 foreach (GalleryItem item in group.Items)
                 {
-                    ToolStripMenuItem entry = new ToolStripMenuItem(item.Caption, item.Image) { Checked = item.Checked, ToolTipText = item.Hint };
+                    ToolStripMenuItem entry = new ToolStripMenuItem(item.Caption, item.Image) { Checked = item.Checked };
                     entry.Click += (s, e) => OnItemClick(item);
                     target.Add(entry);
                 }

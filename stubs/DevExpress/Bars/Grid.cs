@@ -242,8 +242,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The column with this field name (or name), or null.</summary>
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
 
-        public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
-
         public void AddRange(GridColumn[] columns)
         {
             foreach (GridColumn column in columns)
@@ -708,10 +706,6 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
     }
 }
 
@@ -879,8 +873,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InRow => RowHandle >= 0;
     }
 }
 

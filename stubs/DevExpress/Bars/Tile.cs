@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors
     public class TileItemElement
     {
         public string Text { get; set; } = "";
-        public Image Image { get; set; }
         public TileItemContentAlignment TextAlignment { get; set; }
         public StateAppearances Appearance { get; } = new StateAppearances();
     }
@@ -47,8 +46,6 @@ namespace DevExpress.XtraEditors
 
         public event TileItemClickEventHandler ItemClick;
 
-        public string Name { get; set; }
-        public int Id { get; set; }
         public object Tag { get; set; }
         public bool Visible { get; set; } = true;
         public StateAppearances AppearanceItem { get; } = new StateAppearances();
@@ -57,12 +54,6 @@ namespace DevExpress.XtraEditors
 
         /// <summary>The normal-state appearance.</summary>
         public AppearanceObject Appearance => AppearanceItem.Normal;
-
-        public string Text
-        {
-            get { return Elements.Count > 0 ? Elements[0].Text : ""; }
-            set { if (Elements.Count == 0) { Elements.Add(new TileItemElement()); } Elements[0].Text = value; }
-        }
 
         public bool Checked
         {
@@ -116,7 +107,6 @@ namespace DevExpress.XtraEditors
         }
 
         public string Name { get; set; }
-        public string Text { get; set; } = "";
         public TileItemCollection Items { get; }
         public TileControl Control { get; internal set; }
     }
@@ -261,6 +251,5 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
     /// <summary>Windows UI document view; the callers only import its namespace.</summary>
     public class WindowsUIView : Component
     {
-        public string Caption { get; set; }
     }
 }
