@@ -97,7 +97,15 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlString { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
-        public LabelAutoSizeMode AutoSizeMode { get; set; } = LabelAutoSizeMode.Default;
+        private LabelAutoSizeMode autoSizeMode = LabelAutoSizeMode.Default;
+
+        /// <summary>None keeps the size that was set; the other modes size the label to its text.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 

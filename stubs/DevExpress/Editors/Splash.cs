@@ -84,10 +84,10 @@ namespace DevExpress.XtraSplashScreen
 
         public void CloseWaitForm()
         {
-            if (form != null && !form.IsDisposed)
+            Form shown = form;
+            if (shown != null && !shown.IsDisposed)
             {
-                form.Close();
-                form.Dispose();
+                OnFormThread(() => { shown.Close(); shown.Dispose(); });
             }
 
             form = null;
@@ -97,14 +97,34 @@ namespace DevExpress.XtraSplashScreen
             }
         }
 
-        public void SetWaitFormCaption(string caption) => (form as WaitForm)?.SetCaption(caption);
+        public void SetWaitFormCaption(string caption) => OnFormThread(() => (form as WaitForm)?.SetCaption(caption));
 
-        public void SetWaitFormDescription(string description) => (form as WaitForm)?.SetDescription(description);
+        public void SetWaitFormDescription(string description) => OnFormThread(() => (form as WaitForm)?.SetDescription(description));
 
-        public void SendCommand(Enum cmd, object arg) => (form as SplashFormBase)?.ProcessCommand(cmd, arg);
+        public void SendCommand(Enum cmd, object arg) => OnFormThread(() => (form as SplashFormBase)?.ProcessCommand(cmd, arg));
+
+        /// <summary>Runs the action on the thread that owns the form shown (callers may be on worker threads).</summary>
+        private void OnFormThread(Action action)
+        {
+            Form shown = form;
+            if (shown != null && !shown.IsDisposed && shown.InvokeRequired)
+            {
+                shown.Invoke(action);
+            }
+            else
+            {
+                action();
+            }
+        }
 
         private void Show(Type type)
         {
+            if (parent != null && !parent.IsDisposed && parent.InvokeRequired)
+            {
+                parent.Invoke((Action)(() => Show(type)));
+                return;
+            }
+
             CloseWaitForm();
             form = (Form)Activator.CreateInstance(type);
             if (parent != null && !parent.IsDisposed)
