@@ -197,9 +197,10 @@ namespace DevExpress.XtraEditors.Controls
             get { return checkState; }
             set
             {
-                if (Owner != null)
+                int index = Owner == null ? -1 : Owner.Items.IndexOf(this);
+                if (index >= 0)
                 {
-                    Owner.SetItemCheckState(Owner.Items.IndexOf(this), value);
+                    Owner.SetItemCheckState(index, value);
                 }
                 else
                 {

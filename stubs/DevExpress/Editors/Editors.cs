@@ -493,10 +493,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Radio buttons for Properties.Items; EditValue is the Value of the chosen item.</summary>
+    /// <summary>Radio buttons for Properties.Items; EditValue is the Value of the chosen item, kept until items match it.</summary>
     public class RadioGroup : Panel
     {
         private readonly List<RadioButton> buttons = new List<RadioButton>();
+        private object editValue;
         private int selectedIndex = -1;
 
         public RadioGroup()
@@ -515,44 +516,57 @@ namespace DevExpress.XtraEditors
             get { return selectedIndex; }
             set
             {
-                if (value == selectedIndex || value < -1 || value >= Properties.Items.Count)
+                if (value >= -1 && value < Properties.Items.Count)
                 {
-                    return;
+                    Select(value, value >= 0 ? Properties.Items[value].Value : null);
                 }
-
-                selectedIndex = value;
-                for (int i = 0; i < buttons.Count; i++)
-                {
-                    buttons[i].Checked = i == value;
-                }
-
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         public object EditValue
         {
-            get { return selectedIndex >= 0 ? Properties.Items[selectedIndex].Value : null; }
-            set
-            {
-                int index = -1;
-                for (int i = 0; i < Properties.Items.Count; i++)
-                {
-                    if (Equals(Properties.Items[i].Value, value))
-                    {
-                        index = i;
-                        break;
-                    }
-                }
+            get { return editValue; }
+            set { Select(IndexOf(value), value); }
+        }
 
-                SelectedIndex = index;
+        private int IndexOf(object value)
+        {
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                if (Equals(Properties.Items[i].Value, value))
+                {
+                    return i;
+                }
+            }
+
+            return -1;
+        }
+
+        private void Select(int index, object value)
+        {
+            bool valueChanged = !Equals(editValue, value);
+            bool indexChanged = index != selectedIndex;
+            editValue = value;
+            selectedIndex = index;
+            for (int i = 0; i < buttons.Count; i++)
+            {
+                buttons[i].Checked = i == index;
+            }
+
+            if (indexChanged)
+            {
+                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+            }
+
+            if (valueChanged)
+            {
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         private void BuildButtons()
         {
-            if (buttons.Count == Properties.Items.Count && buttons.Select(b => b.Tag).SequenceEqual(Properties.Items))
+            if (buttons.Select(b => b.Tag).SequenceEqual(Properties.Items))
             {
                 return;
             }
@@ -560,16 +574,18 @@ namespace DevExpress.XtraEditors
             Controls.Clear();
             buttons.Clear();
             int columns = Properties.Columns > 0 ? Properties.Columns : 1;
-            int rows = (Properties.Items.Count + columns - 1) / Math.Max(1, columns);
+            int width = Math.Max(60, Width / columns);
             for (int i = 0; i < Properties.Items.Count; i++)
             {
                 int index = i;
-                RadioButton button = new RadioButton { Text = Properties.Items[i].ToString(), Tag = Properties.Items[i], AutoSize = true, Checked = i == selectedIndex };
-                button.Location = new Point(4 + (i / Math.Max(1, rows)) * 120, 2 + (i % Math.Max(1, rows)) * 22);
+                RadioButton button = new RadioButton { Text = Properties.Items[i].ToString(), Tag = Properties.Items[i], AutoSize = true };
+                button.Location = new Point(4 + (i % columns) * width, 2 + (i / columns) * 22);
                 button.CheckedChanged += (s, e) => { if (button.Checked) SelectedIndex = index; };
                 buttons.Add(button);
                 Controls.Add(button);
             }
+
+            Select(IndexOf(editValue), editValue);
         }
     }
 
