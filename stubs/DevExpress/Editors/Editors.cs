@@ -205,6 +205,20 @@ namespace DevExpress.XtraEditors
             set { Checked = value is bool b ? b : value != null && Convert.ToBoolean(value); }
         }
 
+        /// <summary>The caption; the same text as Properties.Caption.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                if (Properties.Caption != (value ?? ""))
+                {
+                    Properties.Caption = value;
+                }
+            }
+        }
+
         private bool IsRadio => Properties.CheckStyle == CheckStyles.Radio;
 
         private void ApplyProperties()
