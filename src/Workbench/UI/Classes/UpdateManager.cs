@@ -846,8 +846,9 @@ namespace Workbench.UI.Classes
                                              where u.ProductID == productID
                                              select u))
                 {
-                    ProductUpdate trash;
-                    ProductUpdates.TryTake(out trash);
+                    // TryTake takes any update of the bag, so the bag is rebuilt without this one
+                    ProductUpdate trash = u;
+                    ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Where(o => o != u));
                     if (trash == null)
                         logger.Debug("removed {0} from update list", u.Name);
                 }
