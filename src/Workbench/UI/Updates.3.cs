@@ -61,8 +61,9 @@ namespace Workbench.UI
 				}
 
 				var printers = PrinterManager.Instance.Printers.Where(MatchesSelectedModel).ToList();
+				// Each printer is listed by name with its serial as the value the selection is read by
 				foreach (Printer p in printers)
-					printerCheckList.Items.Add(p.InstalledName);
+					printerCheckList.Items.Add(new CheckedListBoxItem(p.Serial, p.InstalledName));
 
 				if (checkedItems.Count > 0)
 				{
