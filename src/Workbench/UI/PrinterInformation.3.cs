@@ -78,9 +78,9 @@ namespace Workbench.UI
 
         private void RaiseAsyncDataLoadRequest()
         {
-            if (asyncDataLoadRequest != null)
+            if (AsyncDataLoadRequest != null)
             {
-                asyncDataLoadRequest(this, new EventArgs());
+                AsyncDataLoadRequest(this, new EventArgs());
             }
         }
 
@@ -178,14 +178,14 @@ namespace Workbench.UI
         {
             if (!CurrentPrinter.Model.Password_Control)
             {
-                foreach (Control c in passwordControlPanel.Controls)
+                foreach (Control c in settingsGroup.Controls)
                 {
                     c.Enabled = false;
                 }
             }
             else
             {
-                foreach (Control c in passwordControlPanel.Controls)
+                foreach (Control c in settingsGroup.Controls)
                 {
                     c.Enabled = true;
                 }
@@ -198,14 +198,14 @@ namespace Workbench.UI
             // Tests are split by type into two combos: mechanic tests in the first and self tests
             // in the second.
             driverVerCombobox.Text = PrinterHelper.GetDriverVersion(CurrentPrinter).ToString();
-            testCombobox.Items.Clear();
-            testCombobox.DisplayMember = "Description";
-            testCombobox.ValueMember = "Type";
-            testCombobox.DataSource = (from t in CurrentPrinter.Model.Tests where t.Type == TestType.Mechanic select t).ToList();
-            test2Combobox.Items.Clear();
-            test2Combobox.DisplayMember = "Description";
-            test2Combobox.ValueMember = "Type";
-            test2Combobox.DataSource = (from t in CurrentPrinter.Model.Tests where t.Type == TestType.SelfTests select t).ToList();
+            printerListBox.Items.Clear();
+            printerListBox.DisplayMember = "Description";
+            printerListBox.ValueMember = "Type";
+            printerListBox.DataSource = (from t in CurrentPrinter.Model.Tests where t.Type == TestType.Mechanic select t).ToList();
+            sensorListBox.Items.Clear();
+            sensorListBox.DisplayMember = "Description";
+            sensorListBox.ValueMember = "Type";
+            sensorListBox.DataSource = (from t in CurrentPrinter.Model.Tests where t.Type == TestType.SelfTests select t).ToList();
 
             cleanCardButton.Visible = CurrentPrinter.Model.CardEraser;
             //ribbon
@@ -226,11 +226,11 @@ namespace Workbench.UI
                 filmRemain.Text = String.Concat(CurrentPrinter.Film.Remaining.ToString(), "%");
                 filmType.Text = CurrentPrinter.Film.TypeName;
                 filmPart.Text = CurrentPrinter.Film.PartNumber;
-                filmSupplyPg.PageVisible = true;
+                filmPage.PageVisible = true;
             }
             else
             {
-                filmSupplyPg.PageVisible = false;
+                filmPage.PageVisible = false;
             }
 
             //LamSensor
@@ -253,8 +253,8 @@ namespace Workbench.UI
             else
             {
                 // Nothing here sets these pages visible again when a later printer has lamination.
-                laminateSupplyPg.PageVisible = false;
-                laminate2SupplyPg.PageVisible = false;
+                laminatePage1.PageVisible = false;
+                laminatePage2.PageVisible = false;
             }
 
             //Sensors
@@ -282,26 +282,26 @@ namespace Workbench.UI
             CurrentPrinter.Password.LoadConfiguration();
             if (CurrentPrinter.Password.Enabled == true)
             {
-                passwordCheckBox.Checked = true;
+                enableCheck.Checked = true;
                 btnSaveControlSettings.Enabled = true;
                 if (CurrentPrinter.Password.PasswordAfterDelayEnabled == true)
                 {
-                    passwordComboBox.SelectedIndex = 0;
+                    unitRadio.SelectedIndex = 0;
                     // Only the delays "5", "10", "20" and "30" select an entry; any other value
                     // leaves the seconds combo as it was.
                     switch (CurrentPrinter.Password.PasswordAfterDelayTime)
                     {
                         case "5":
-                            secondsComboBox.SelectedIndex = 0;
+                            languageCombo.SelectedIndex = 0;
                             break;
                         case "10":
-                            secondsComboBox.SelectedIndex = 1;
+                            languageCombo.SelectedIndex = 1;
                             break;
                         case "20":
-                            secondsComboBox.SelectedIndex = 2;
+                            languageCombo.SelectedIndex = 2;
                             break;
                         case "30":
-                            secondsComboBox.SelectedIndex = 3;
+                            languageCombo.SelectedIndex = 3;
                             break;
                     }
                 }
@@ -309,27 +309,87 @@ namespace Workbench.UI
                 // before print, and before print over after delay.
                 if (CurrentPrinter.Password.PasswordBeforePrintEnabled == true)
                 {
-                    passwordComboBox.SelectedIndex = 1;
+                    unitRadio.SelectedIndex = 1;
                 }
                 if (CurrentPrinter.Password.PasswordOnFirstCardEnabled == true)
                 {
-                    passwordComboBox.SelectedIndex = 2;
+                    unitRadio.SelectedIndex = 2;
                 }
             }
             else
             {
                 // When the password is disabled, the mode and delay combos keep whatever the
                 // previous printer left in them.
-                passwordCheckBox.Checked = false;
+                enableCheck.Checked = false;
                 btnSaveControlSettings.Enabled = false;
             }
             _Sensor_Cancel = false;
 
-            eepromSettingsPage.PageEnabled = CurrentPrinter.Model.EESettings;
-            sensorsPage.PageEnabled = CurrentPrinter.Model.Sensors;
-            printerInfoPage.Invalidate();
-            UpdateSensorList();
-            UpdateAdvancedSettingsList();
+            detailTabFour.PageEnabled = CurrentPrinter.Model.EESettings;
+            detailTabThree.PageEnabled = CurrentPrinter.Model.Sensors;
+            settingsTab.Invalidate();
+            RefreshSensorsView();
+            RefreshAdvancedSettingsView();
+        }
+
+        /// <summary>
+        /// Cleared by ApplyPrinterDetails at the end of each load and when a load is cancelled.
+        /// </summary>
+        private bool _Sensor_Cancel;
+
+        /// <summary>
+        /// Raised through Printer.SensorsLoaded: shows the sensors just read.
+        /// </summary>
+        private void RefreshPrinterStatus()
+        {
+            RefreshSensorsView();
+        }
+
+        /// <summary>
+        /// Raised through Printer.AdvancedSettingsLoaded: shows the settings just read.
+        /// </summary>
+        private void ReloadCurrentPrinter()
+        {
+            RefreshAdvancedSettingsView();
+        }
+
+        /// <summary>
+        /// Shows the waiting text until the first poll of the panel returns the printer's own text.
+        /// </summary>
+        private void ShowPanelWelcomeMessage()
+        {
+            remotePrinterPanel.PanelText = Resources.WaitingForPrinter;
+        }
+
+        /// <summary>
+        /// Adds the printers that have appeared since the list was filled.
+        /// </summary>
+        private void UpdateConnectionList()
+        {
+            LoadPrinterList();
+        }
+
+        /// <summary>
+        /// Appends one line to the utility log. The memo has a single text colour, so the colour
+        /// only names the screen that writes.
+        /// </summary>
+        private void consoleOutput(string statement, Workbench.Core.Messaging.ConsoleColors color)
+        {
+            wQfuTPYRED.AppendText(statement + Environment.NewLine);
+        }
+
+        /// <summary>
+        /// Carries the token of one load to ApplyPrinterDetails, which runs on the UI thread.
+        /// </summary>
+        private class DetailsLoader
+        {
+            public PrinterInformation Owner;
+            public CancellationToken CancelToken;
+
+            public void ApplyPrinterDetails()
+            {
+                Owner.ApplyPrinterDetails(CancelToken);
+            }
         }
     } // end class
 } // end namespace

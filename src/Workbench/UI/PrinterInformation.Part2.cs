@@ -115,14 +115,14 @@ namespace Workbench.UI
         {
             RefreshStatusOnUi();
             // LongRunning asks the scheduler for a dedicated thread rather than a pool thread. The
-            // grids are cleared on the UI thread before LoadData starts, so the previous data is
-            // not left showing during the load.
-            Task.Factory.StartNew(LoadData, TaskCreationOptions.LongRunning);
+            // grids are cleared on the UI thread before LoadPrinterData starts, so the previous data
+            // is not left showing during the load.
+            Task.Factory.StartNew(LoadPrinterData, TaskCreationOptions.LongRunning);
         }
 
         private void RefreshStatusOnUi()
         {
-            // InvokeOnUIThread moves the work to the UI thread, because LoadData and other callers
+            // InvokeOnUIThread moves the work to the UI thread, because LoadPrinterData and other callers
             // run on background threads.
             InvokeOnUIThread(ClearGrids);
         }
