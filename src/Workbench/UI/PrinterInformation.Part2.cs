@@ -191,9 +191,11 @@ namespace Workbench.UI
 
             string testName = string.Empty;
 
-            // The test name comes from the list on the selected tab: printerListBox on the
-            // printers tab, otherwise sensorListBox.
-            testName = mainTabs.SelectedTabPage == printersTab ? printerListBox.SelectedValue.ToString() : sensorListBox.SelectedValue.ToString();
+            // The test name comes from the test picked in the list on the selected tab:
+            // printerListBox on the printers tab, otherwise sensorListBox. The lists' value member
+            // is the test type, which all tests of one list share, so the parser's name is read
+            // from the picked test itself.
+            testName = mainTabs.SelectedTabPage == printersTab ? ((Test)printerListBox.SelectedItem).TestParser.TestName : ((Test)sensorListBox.SelectedItem).TestParser.TestName;
 
             // The test is found by matching the model type, then the parser's test name.
             selectedPrinterTest = PrinterManager.Instance.LoadedModels.FirstOrDefault(x => x.Type == CurrentPrinter.Model.ModelType).Tests.FirstOrDefault(x => x.TestParser.TestName == testName);
