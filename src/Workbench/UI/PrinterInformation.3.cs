@@ -388,7 +388,15 @@ namespace Workbench.UI
 
             public void ApplyPrinterDetails()
             {
-                Owner.ApplyPrinterDetails(CancelToken);
+                // The load ends here, so the screen takes the next reload.
+                try
+                {
+                    Owner.ApplyPrinterDetails(CancelToken);
+                }
+                finally
+                {
+                    Owner.isLoadingPrinter = false;
+                }
             }
         }
     } // end class
