@@ -48,6 +48,7 @@ namespace Workbench.UI.Classes
         private static string NamespaceFolderName;
         public static string ApplicationDataFolder;
         public static string ApplicationResourceFolder;
+        public const string ProcessResourceFileExtension = ".bmp";
         public static string ApplicationDataPrinterConfigFolder;
         public static string Major;
         public static string Minor;
