@@ -17,7 +17,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Workbench.Core.Encoding.Magnetic;
-using Workbench.Core.Interfaces;
 using Workbench.Core.Printers;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;
@@ -1656,6 +1655,7 @@ namespace Workbench.UI
 
         private void btnWriteMagData_Click(object sender, EventArgs e)
         {
+            LogChoiceToMagEncoding();
             SetHasChangesState(true);
         }
 
