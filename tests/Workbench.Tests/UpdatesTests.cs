@@ -3,8 +3,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Reflection.Emit;
 using System.Threading;
 using Garderio.PrinterSDK;
 using HID.ProductUpdater;
@@ -27,14 +25,6 @@ namespace Workbench.Tests
         public UpdatesTests()
         {
             Directory.CreateDirectory(folder);
-            GiveDomainAnEntryAssembly(folder);
-            Prepare();
-        }
-
-        // Apart from the constructor: Mono runs UpdateManager's type initializer when it compiles
-        // a method that reads its static fields.
-        private void Prepare()
-        {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), Path.Combine(folder, "printers.xml"));
             PrinterSimulator.DataFile = Path.Combine(folder, "printers.xml");
             var refreshed = new ManualResetEventSlim();
@@ -56,22 +46,6 @@ namespace Workbench.Tests
             Directory.Delete(folder, true);
             if (Directory.Exists(UpdateManager.DownloadFolderPath))
                 Directory.Delete(UpdateManager.DownloadFolderPath, true);
-        }
-
-        // Global reads the entry assembly, which the test domain lacks; running an empty program
-        // in the domain gives it one.
-        private static void GiveDomainAnEntryAssembly(string folder)
-        {
-            if (Assembly.GetEntryAssembly() != null) return;
-            var name = new AssemblyName("UpdatesTestsEntry");
-            var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(name, AssemblyBuilderAccess.Save, folder);
-            var type = builder.DefineDynamicModule(name.Name, name.Name + ".exe").DefineType("Program");
-            var main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
-            main.GetILGenerator().Emit(OpCodes.Ret);
-            type.CreateType();
-            builder.SetEntryPoint(main);
-            builder.Save(name.Name + ".exe");
-            AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(folder, name.Name + ".exe"));
         }
 
         private void StartServer()
