@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using Workbench.UI.Properties;
 using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Classes;
-using Workbench.Utils;
 using Workbench.Core;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -21,10 +20,6 @@ using System.Configuration;
 using Workbench.Core.Printers;
 using System.IO.Compression;
 using Workbench.Core.Utility;
-using HID.ProductUpdater.Client.Classes.WorkbenchUpdates;
-using Workbench.UI.Classes.Helpers;
-using Workbench.Classes;
-using Workbench.UI.Controls.UpdateControls;
 using System.Diagnostics.Contracts;
 
 namespace Workbench.UI
@@ -106,9 +101,9 @@ namespace Workbench.UI
                     if (p.Download != null && p.Download.Status != DownloadStatus.Complete && p.Download.Status != DownloadStatus.Downloading)
                     {
                         p.Download.Update = p;
-                        p.Download.DownloadUpdated += Download_DownloadUpdated;
-                        p.Download.DownloadFailed += Download_DownloadFailed;
-                        p.Download.DownloadComplete += Download_DownloadComplete;
+                        p.Download.DownloadUpdated += DownloadProgressChanged;
+                        p.Download.DownloadFailed += DownloadStatusChanged;
+                        p.Download.DownloadComplete += DownloadUpdateComplete;
                         if (!File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(p)))
                         {
                             //Create download Dir if not present
