@@ -17,7 +17,8 @@ if lpstat -r 2>&1 | grep -q 'not running'; then
     cupsd
     for _ in $(seq 50); do lpstat -r 2>&1 | grep -q 'not running' || break; sleep 0.1; done
 elif [ -n "$added" ]; then
-    echo "FileDevice was just enabled: restart cupsd for file:// queues to work" >&2
+    # a running cupsd reloads its configuration on HUP
+    kill -HUP $(pidof cupsd); sleep 1
 fi
 
 for name in $(grep -o 'InstalledName="[^"]*"' "$data" | cut -d'"' -f2); do
