@@ -25,7 +25,7 @@ namespace Workbench.UI.Controls
 			m_pic = null;
 			m_fill = Color.DimGray;
 			m_fitToFrame = false;
-			Name = "Picture_Item";
+			Name = "DrawPicture";
 		} 
 		public DrawPicture() 
 		{ 

@@ -25,7 +25,7 @@ namespace Workbench.UI.Controls
             m_border = Color.Black;
 			m_fill = Color.Black;
 			m_boderWidth = 1;
-			Name = "Rectangle_Item";
+			Name = "DrawRect";
         } 
         /// <summary>
         /// This parameterless constructor is used by XML deserialization. It sets a Transparent

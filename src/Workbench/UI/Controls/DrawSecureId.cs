@@ -22,7 +22,7 @@ namespace Workbench.UI.Controls
 		public DrawSecureId(Rectangle position) : base(position) 
 		{
 			Text = "SecureId";
-			Name = "SecureId";
+			Name = "DrawSecureId";
 			m_printFrontTextOnly = true;
 			m_printBackTextOnly = false;
 			TextColor = Color.Blue;

@@ -34,7 +34,7 @@ namespace Workbench.UI.Controls
 			m_color = Color.Blue;
 			m_AlignLeftToRight = StringAlignment.Center;
 			m_AlignTopToBottom = StringAlignment.Center;
-			Name = "Text_Item";
+			Name = "DrawText";
 		} //DrawText
 
 		public override void Draw(Graphics gr) 
