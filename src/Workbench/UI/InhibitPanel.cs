@@ -142,9 +142,9 @@ namespace Workbench.UI
             {
                 string _frontFilename = new SDKSecurity(CurrentPrinter).InhibitFileFront;
 
-                // The drawn shapes are serialized into the per-printer Config.xml under the
-                // application data folder, whichever file received the PrintFeature entries.
-                m_sConfigPath = string.Format(@"{0}\{1}\Config.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
+                // The drawn shapes are serialized beside the side's mask image, whichever file
+                // received the PrintFeature entries.
+                m_sConfigPath = string.Format(@"{0}\{1}\Mask Images\Mask Image Front.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
                 if (m_sConfigPath.Contains("u0427"))
                     m_sConfigPath = m_sConfigPath.Replace("u0427", "Ч");
 
@@ -187,7 +187,7 @@ namespace Workbench.UI
             {
                 string _backFilename = new SDKSecurity(CurrentPrinter).InhibitFileBack;
 
-                m_sConfigPath = string.Format(@"{0}\{1}\Config.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
+                m_sConfigPath = string.Format(@"{0}\{1}\Mask Images\Mask Image Back.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
                 if (m_sConfigPath.Contains("u0427"))
                     m_sConfigPath = m_sConfigPath.Replace("u0427", "Ч");
 
@@ -353,11 +353,11 @@ namespace Workbench.UI
             // below can find it.
             PrinterManager.MoveConfigFileToNewDataFolder(CurrentPrinter, Global.ApplicationDataPrinterConfigFolder);
 
-            string _sConfigPath = string.Format(@"{0}\{1}\Config.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
+            string _sConfigPath = string.Format(@"{0}\{1}\Mask Images\Mask Image Front.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
             if (_sConfigPath.Contains("u0427"))
                 _sConfigPath = _sConfigPath.Replace("u0427", "Ч");
 
-            string _backConfigPath = string.Format(@"{0}\{1}\Config.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
+            string _backConfigPath = string.Format(@"{0}\{1}\Mask Images\Mask Image Back.xml", Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
             if (_backConfigPath.Contains("u0427"))
                 _backConfigPath = _backConfigPath.Replace("u0427", "Ч");
 
@@ -394,7 +394,7 @@ namespace Workbench.UI
                         {
                             // Load the configs
                             bool _bChecked = false;
-                            // Shapes come from the per-printer Config.xml, while the Inhibit flag
+                            // Shapes come from the file beside the mask image, while the Inhibit flag
                             // is read from the registered SDK file.
                             SerializeFront(_sConfigPath, true); // true=Load
                             // Only an Inhibit value of exactly "1" turns a side on. A missing
@@ -460,14 +460,15 @@ namespace Workbench.UI
             catch (System.IO.DirectoryNotFoundException)
             {
                 // Creates every missing folder on the path, then writes a stub holding only the
-                // XML declaration and an empty PrintJob root.
+                // XML declaration and a PrintJob root with an empty PrintFeatureList.
                 System.IO.Directory.CreateDirectory(new System.IO.FileInfo(_sConfigPath).DirectoryName);
                 using (System.Xml.XmlTextWriter _temp = new System.Xml.XmlTextWriter(_sConfigPath, System.Text.Encoding.UTF8))
                 {
                     _temp.Formatting = System.Xml.Formatting.Indented;
                     _temp.WriteProcessingInstruction(@"xml", @"version=""1.0"" encoding=""UTF-8""");
                     _temp.WriteStartElement(@"PrintJob");
-                    // Close ends the open PrintJob element, so the stub is well-formed before it
+                    _temp.WriteStartElement(@"PrintFeatureList");
+                    // Close ends the open elements, so the stub is well-formed before it
                     // is loaded.
                     _temp.Close();
                 }
@@ -479,6 +480,7 @@ namespace Workbench.UI
                 _xmltemp.Formatting = System.Xml.Formatting.Indented;
                 _xmltemp.WriteProcessingInstruction(@"xml", @"version=""1.0"" encoding=""UTF-8""");
                 _xmltemp.WriteStartElement(@"PrintJob");
+                _xmltemp.WriteStartElement(@"PrintFeatureList");
                 _xmltemp.Close();
                 _xmlDocument.Load(_sConfigPath);
             }
@@ -489,11 +491,12 @@ namespace Workbench.UI
             System.Xml.XmlElement _ThermalPhoto = _xmlDocument.CreateElement(@"PrintFeature");
             _ThermalPhoto.SetAttribute(@"Type", @"ThermalPhotoText");
 
-            // A checked side gets the fixed Revision GUID above. An unchecked side gets the nil
-            // GUID.
+            // A checked side gets the fixed Revision GUID above and Inhibit="1", which
+            // LoadConfiguration reads back. An unchecked side gets the nil GUID.
             if (checkEdit1.Checked)
             {
                 _ThermalPhoto.SetAttribute(@"Revision", guid);
+                _ThermalPhoto.SetAttribute(@"Inhibit", @"1");
             }
             else
             {
@@ -506,6 +509,7 @@ namespace Workbench.UI
             if (checkEdit2.Checked)
             {
                 _CardPhotoMask.SetAttribute(@"Revision", guid);
+                _CardPhotoMask.SetAttribute(@"Inhibit", @"1");
             }
             else
             {
@@ -514,7 +518,7 @@ namespace Workbench.UI
 
             // Add any new nodes into the PrintJob
             string sMatchString = "//PrintJob/PrintFeatureList";
-            System.Xml.XmlNode _missingThermalPhoto = _xmlDocument.SelectSingleNode(sMatchString + "[@Type='ThermalPhotoText']");
+            System.Xml.XmlNode _missingThermalPhoto = _xmlDocument.SelectSingleNode(sMatchString + "/PrintFeature[@Type='ThermalPhotoText']");
             System.Xml.XmlNode _parent = _xmlDocument.SelectSingleNode(sMatchString);
             if (_missingThermalPhoto != null)
             {
@@ -525,7 +529,7 @@ namespace Workbench.UI
                 _parent.AppendChild(_ThermalPhoto);
             }
 
-            System.Xml.XmlNode _missingCardPhotoMask = _xmlDocument.SelectSingleNode(sMatchString + "[@Type='CardPhotoMask']");
+            System.Xml.XmlNode _missingCardPhotoMask = _xmlDocument.SelectSingleNode(sMatchString + "/PrintFeature[@Type='CardPhotoMask']");
             System.Xml.XmlNode _parentCardPhotoOverlay = _xmlDocument.SelectSingleNode(sMatchString);
             if (_missingCardPhotoMask != null)
             {
