@@ -377,7 +377,7 @@ namespace Workbench.UI
             {
                 Directory.CreateDirectory(new FileInfo(fn).DirectoryName);
 
-                XmlTextWriter writer = new XmlTextWriter(fn, Encoding.UTF8);
+                XmlTextWriter writer = new XmlTextWriter(fn, System.Text.Encoding.UTF8);
                 writer.Formatting = System.Xml.Formatting.Indented;
                 using (writer)
                 {
@@ -389,7 +389,7 @@ namespace Workbench.UI
             }
             catch (FileNotFoundException)
             {
-                XmlTextWriter writer = new XmlTextWriter(fn, Encoding.UTF8);
+                XmlTextWriter writer = new XmlTextWriter(fn, System.Text.Encoding.UTF8);
                 writer.Formatting = System.Xml.Formatting.Indented;
                 using (writer)
                 {
