@@ -335,7 +335,7 @@ namespace DevExpress.XtraBars
 
         private void FillDropDown(ToolStripDropDownItem view)
         {
-            view.DropDownItems.Clear();
+            ToolStripItems.ClearAndDispose(view.DropDownItems);
             ItemLinks.CreateViews(view.DropDownItems, true);
             if (view.DropDownItems.Count == 0)
             {
@@ -480,6 +480,17 @@ namespace DevExpress.XtraBars
             {
                 form.ActiveControl = null;
             }
+        }
+    }
+
+    internal static class ToolStripItems
+    {
+        /// <summary>Clears the items and disposes them (but keep): items left to their finalizers crash Mono.</summary>
+        internal static void ClearAndDispose(ToolStripItemCollection items, params ToolStripItem[] keep)
+        {
+            List<ToolStripItem> old = items.Cast<ToolStripItem>().Except(keep).ToList();
+            items.Clear();
+            old.ForEach(i => i.Dispose());
         }
     }
 

@@ -206,7 +206,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Shows the groups as menu entries: an optional caption, then one entry per item.</summary>
         internal void CreateMenuItems(ToolStripItemCollection target)
         {
-            target.Clear();
+            ToolStripItems.ClearAndDispose(target);
             foreach (GalleryItemGroup group in Groups.Where(g => g.Visible))
             {
                 if (ShowGroupCaption && group.Caption.Length > 0)

@@ -647,7 +647,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridViewColumn shown;
             if (column.ColumnEdit is RepositoryItemHyperLinkEdit)
             {
-                shown = new DataGridViewLinkColumn { TrackVisitedState = false };
+                shown = new DataGridViewLinkColumn();
             }
             else if (column.ColumnEdit is RepositoryItemCheckEdit || type == typeof(bool))
             {

@@ -64,6 +64,7 @@ namespace DevExpress.XtraBars.Ribbon
         private bool rebuilding;
         private bool minimized;
         private string applicationCaption = "";
+        private string documentCaption = "";
         private RibbonPage selectedPage;
 
         public RibbonControl()
@@ -114,6 +115,25 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public bool TransparentEditors { get; set; }
         public DefaultBoolean TransparentEditorsMode { get; set; }
+
+        /// <summary>Shown before the application caption in the form's title.</summary>
+        public string ApplicationDocumentCaption
+        {
+            get
+            {
+                return documentCaption;
+            }
+
+            set
+            {
+                documentCaption = value ?? "";
+                Form form = FindForm();
+                if (form != null)
+                {
+                    form.Text = documentCaption.Length > 0 ? documentCaption + " - " + applicationCaption : applicationCaption;
+                }
+            }
+        }
 
         /// <summary>Caption shown on the application button.</summary>
         public string ApplicationCaption
@@ -213,7 +233,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             rebuilding = true;
             SuspendLayout();
-            header.Items.Clear();
+            ToolStripItems.ClearAndDispose(header.Items, applicationButton);
             header.Items.Add(applicationButton);
             foreach (BarItemLink link in PageHeaderItemLinks.Reverse())
             {
@@ -459,7 +479,7 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(strip);
             ItemLinks.Changed += () =>
             {
-                strip.Items.Clear();
+                ToolStripItems.ClearAndDispose(strip.Items);
                 ItemLinks.CreateViews(strip.Items, false);
             };
         }
@@ -500,7 +520,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void ShowPopup(Point screenPoint)
         {
-            menu.Items.Clear();
+            ToolStripItems.ClearAndDispose(menu.Items, bottomPane);
             menu.MinimumSize = new Size(MinWidth, 0);
             ItemLinks.CreateViews(menu.Items, true);
             if (BottomPaneControlContainer != null)

@@ -225,6 +225,11 @@ namespace DevExpress.XtraEditors.Controls
             return item;
         }
 
+        public void AddRange(object[] values)
+        {
+            AddRange(values.Select(v => v as CheckedListBoxItem ?? new CheckedListBoxItem(v)).ToArray());
+        }
+
         public List<object> GetCheckedValues()
         {
             return this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();

@@ -111,8 +111,11 @@ namespace DevExpress.XtraEditors
 
     public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
@@ -453,13 +456,17 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int ItemCount => Items.Count;
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>Checked list of CheckedListBoxItems; ItemCheck is raised after the item's CheckState changed.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         private bool syncing;
 
@@ -644,7 +651,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two track bars, the lower and upper end of a TrackBarRange.</summary>
-    public class RangeTrackBarControl : Control
+    public class RangeTrackBarControl : Control, ISupportInitialize
     {
         private readonly TrackBar low = new TrackBar { Dock = DockStyle.Top };
         private readonly TrackBar high = new TrackBar { Dock = DockStyle.Top };
@@ -662,6 +669,9 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemRangeTrackBar Properties { get; } = new RepositoryItemRangeTrackBar();
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public TrackBarRange Value
         {

@@ -1,6 +1,7 @@
 // Stands in for DevExpress WinForms: DevExpress.XtraTab (tab control whose pages can be hidden and shown in place).
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -107,7 +108,7 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>TabPages holds every page; the WinForms tab control shows the visible ones in that order.</summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         private XtraTabPage shownPage;
         private XtraTabPage pendingPage;
@@ -124,6 +125,9 @@ namespace DevExpress.XtraTab
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public XtraTabPageAppearance AppearancePage { get; } = new XtraTabPageAppearance();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public XtraTabPage SelectedTabPage
         {

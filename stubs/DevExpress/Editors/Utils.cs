@@ -182,7 +182,8 @@ namespace DevExpress.Utils
                 }
 
                 lastObject = current;
-                tip.SetToolTip(control, args.Info == null ? null : (args.Info.SuperTip?.ToString() ?? args.Info.Text));
+                // the tip goes on the child under the mouse (a grid's view), which gets the hover
+                tip.SetToolTip(control.GetChildAtPoint(e.Location) ?? control, args.Info == null ? null : (args.Info.SuperTip?.ToString() ?? args.Info.Text));
             };
         }
 
