@@ -36,7 +36,7 @@ namespace Workbench.Tests
         [Fact]
         public void BufferWithoutJobThrowsAndNoPlatformGivesNull()
         {
-            byte[] text = Encoding.ASCII.GetBytes("not a printer job");
+            byte[] text = System.Text.Encoding.ASCII.GetBytes("not a printer job");
 
             Assert.Throws<ApplicationException>(() => Converter(text).parsePrnToPages());
             PRNConvert none = Converter(text);

@@ -1191,7 +1191,7 @@ namespace Workbench.UI
             resources.ApplyResources(this.colorSampler, "colorSampler");
             this.colorSampler.Name = "colorSampler";
             this.colorSampler.SetSampleColor(System.Drawing.Color.Empty);
-            this.colorSampler.SetSampleSize(4);
+            this.colorSampler.SetZoom(4);
             this.colorSampler.AddSampleChangedHandler(new System.EventHandler(this.colorSampler_SampleChanged));
             // 
             // label3

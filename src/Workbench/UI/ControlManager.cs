@@ -216,7 +216,7 @@ namespace Workbench.UI
                 _cancelToken.ThrowIfCancellationRequested();
             }
 
-            CurrentControl.UpdateControl(_cancelToken);
+            ((IWorkbenchControl)CurrentControl).UpdateControl(_cancelToken);
 
             if (_cancelToken.IsCancellationRequested)
             {

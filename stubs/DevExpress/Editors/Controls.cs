@@ -227,7 +227,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public void AddRange(object[] values)
         {
-            AddRange(values.Select(v => v as CheckedListBoxItem ?? new CheckedListBoxItem(v)).ToArray());
+            base.AddRange(values.Select(v => v as CheckedListBoxItem ?? new CheckedListBoxItem(v)).ToArray());
         }
 
         public List<object> GetCheckedValues()
