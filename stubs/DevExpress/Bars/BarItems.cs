@@ -186,16 +186,18 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>Makes the ToolStrip items of all links, with separators before the links that begin a group.</summary>
-        internal void CreateViews(ToolStripItemCollection target, bool inMenu)
+        internal void CreateViews(ToolStripItemCollection target, bool inMenu) => CreateViews(target, inMenu, target.Count);
+
+        internal void CreateViews(ToolStripItemCollection target, bool inMenu, int index)
         {
             foreach (BarItemLink link in links)
             {
-                if (link.BeginGroup && target.Count > 0)
+                if (link.BeginGroup && index > 0)
                 {
-                    target.Add(new ToolStripSeparator());
+                    target.Insert(index++, new ToolStripSeparator());
                 }
 
-                target.Add(link.CreateView(inMenu));
+                target.Insert(index++, link.CreateView(inMenu));
             }
         }
 

@@ -499,6 +499,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private ToolStripControlHost bottomPane;
+        private ToolStripSeparator paneSeparator;
 
         public ApplicationMenu()
         {
@@ -520,19 +521,26 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void ShowPopup(Point screenPoint)
         {
-            ToolStripItems.ClearAndDispose(menu.Items, bottomPane);
+            // The bottom pane stays in the menu: taken out and put back, its control is not shown again.
+            foreach (ToolStripItem item in menu.Items.Cast<ToolStripItem>().Where(i => i != paneSeparator && i != bottomPane).ToList())
+            {
+                menu.Items.Remove(item);
+                item.Dispose();
+            }
+
             menu.MinimumSize = new Size(MinWidth, 0);
-            ItemLinks.CreateViews(menu.Items, true);
+            ItemLinks.CreateViews(menu.Items, true, 0);
+            if (BottomPaneControlContainer != null && bottomPane == null)
+            {
+                paneSeparator = new ToolStripSeparator();
+                bottomPane = new ToolStripControlHost(BottomPaneControlContainer);
+                menu.Items.Add(paneSeparator);
+                menu.Items.Add(bottomPane);
+            }
+
             if (BottomPaneControlContainer != null)
             {
-                if (bottomPane == null || bottomPane.Control != BottomPaneControlContainer)
-                {
-                    bottomPane = new ToolStripControlHost(BottomPaneControlContainer);
-                }
-
                 BottomPaneControlContainer.Visible = true;
-                menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(bottomPane);
             }
 
             menu.Show(screenPoint);
