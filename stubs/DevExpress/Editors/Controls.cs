@@ -249,6 +249,16 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    /// <summary>Items of a ListBoxControl; null is in no list.</summary>
+    public class ListBoxItemCollection : ListBox.ObjectCollection
+    {
+        public ListBoxItemCollection(ListBox owner) : base(owner)
+        {
+        }
+
+        public new bool Contains(object value) => value != null && base.Contains(value);
+    }
+
     public class OpenLinkEventArgs : EventArgs
     {
         public OpenLinkEventArgs(object link)

@@ -460,6 +460,9 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount => Items.Count;
+        public new ListBoxItemCollection Items => (ListBoxItemCollection)base.Items;
+
+        protected override ObjectCollection CreateItemCollection() => new ListBoxItemCollection(this);
 
         public void BeginInit() { }
         public void EndInit() { }
