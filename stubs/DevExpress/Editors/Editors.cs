@@ -681,9 +681,15 @@ namespace DevExpress.XtraEditors
             get { return new TrackBarRange(low.Value, high.Value); }
             set
             {
+                // the lower end is the minimum, whichever order the range gives them in
+                int min = Math.Min(Properties.Maximum, Math.Max(Properties.Minimum, Math.Min(value.Minimum, value.Maximum)));
+                int max = Math.Min(Properties.Maximum, Math.Max(min, Math.Max(value.Minimum, value.Maximum)));
+                if (min == low.Value && max == high.Value)
+                {
+                    return;
+                }
+
                 setting = true;
-                int min = Math.Min(Properties.Maximum, Math.Max(Properties.Minimum, value.Minimum));
-                int max = Math.Min(Properties.Maximum, Math.Max(min, value.Maximum));
                 low.Value = min;
                 high.Value = max;
                 setting = false;
