@@ -186,16 +186,18 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>Makes the ToolStrip items of all links, with separators before the links that begin a group.</summary>
-        internal void CreateViews(ToolStripItemCollection target, bool inMenu)
+        internal void CreateViews(ToolStripItemCollection target, bool inMenu) => CreateViews(target, inMenu, target.Count);
+
+        internal void CreateViews(ToolStripItemCollection target, bool inMenu, int index)
         {
             foreach (BarItemLink link in links)
             {
-                if (link.BeginGroup && target.Count > 0)
+                if (link.BeginGroup && index > 0)
                 {
-                    target.Add(new ToolStripSeparator());
+                    target.Insert(index++, new ToolStripSeparator());
                 }
 
-                target.Add(link.CreateView(inMenu));
+                target.Insert(index++, link.CreateView(inMenu));
             }
         }
 
@@ -335,7 +337,7 @@ namespace DevExpress.XtraBars
 
         private void FillDropDown(ToolStripDropDownItem view)
         {
-            view.DropDownItems.Clear();
+            ToolStripItems.ClearAndDispose(view.DropDownItems);
             ItemLinks.CreateViews(view.DropDownItems, true);
             if (view.DropDownItems.Count == 0)
             {
@@ -480,6 +482,17 @@ namespace DevExpress.XtraBars
             {
                 form.ActiveControl = null;
             }
+        }
+    }
+
+    internal static class ToolStripItems
+    {
+        /// <summary>Clears the items and disposes them (but keep): items left to their finalizers crash Mono.</summary>
+        internal static void ClearAndDispose(ToolStripItemCollection items, params ToolStripItem[] keep)
+        {
+            List<ToolStripItem> old = items.Cast<ToolStripItem>().Except(keep).ToList();
+            items.Clear();
+            old.ForEach(i => i.Dispose());
         }
     }
 

@@ -64,6 +64,7 @@ namespace DevExpress.XtraBars.Ribbon
         private bool rebuilding;
         private bool minimized;
         private string applicationCaption = "";
+        private string documentCaption = "";
         private RibbonPage selectedPage;
 
         public RibbonControl()
@@ -114,6 +115,25 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
         public bool TransparentEditors { get; set; }
         public DefaultBoolean TransparentEditorsMode { get; set; }
+
+        /// <summary>Shown before the application caption in the form's title.</summary>
+        public string ApplicationDocumentCaption
+        {
+            get
+            {
+                return documentCaption;
+            }
+
+            set
+            {
+                documentCaption = value ?? "";
+                Form form = FindForm();
+                if (form != null)
+                {
+                    form.Text = documentCaption.Length > 0 ? documentCaption + " - " + applicationCaption : applicationCaption;
+                }
+            }
+        }
 
         /// <summary>Caption shown on the application button.</summary>
         public string ApplicationCaption
@@ -213,7 +233,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             rebuilding = true;
             SuspendLayout();
-            header.Items.Clear();
+            ToolStripItems.ClearAndDispose(header.Items, applicationButton);
             header.Items.Add(applicationButton);
             foreach (BarItemLink link in PageHeaderItemLinks.Reverse())
             {
@@ -459,7 +479,7 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(strip);
             ItemLinks.Changed += () =>
             {
-                strip.Items.Clear();
+                ToolStripItems.ClearAndDispose(strip.Items);
                 ItemLinks.CreateViews(strip.Items, false);
             };
         }
@@ -479,6 +499,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private ToolStripControlHost bottomPane;
+        private ToolStripSeparator paneSeparator;
 
         public ApplicationMenu()
         {
@@ -500,19 +521,26 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void ShowPopup(Point screenPoint)
         {
-            menu.Items.Clear();
+            // The bottom pane stays in the menu: taken out and put back, its control is not shown again.
+            foreach (ToolStripItem item in menu.Items.Cast<ToolStripItem>().Where(i => i != paneSeparator && i != bottomPane).ToList())
+            {
+                menu.Items.Remove(item);
+                item.Dispose();
+            }
+
             menu.MinimumSize = new Size(MinWidth, 0);
-            ItemLinks.CreateViews(menu.Items, true);
+            ItemLinks.CreateViews(menu.Items, true, 0);
+            if (BottomPaneControlContainer != null && bottomPane == null)
+            {
+                paneSeparator = new ToolStripSeparator();
+                bottomPane = new ToolStripControlHost(BottomPaneControlContainer);
+                menu.Items.Add(paneSeparator);
+                menu.Items.Add(bottomPane);
+            }
+
             if (BottomPaneControlContainer != null)
             {
-                if (bottomPane == null || bottomPane.Control != BottomPaneControlContainer)
-                {
-                    bottomPane = new ToolStripControlHost(BottomPaneControlContainer);
-                }
-
                 BottomPaneControlContainer.Visible = true;
-                menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(bottomPane);
             }
 
             menu.Show(screenPoint);

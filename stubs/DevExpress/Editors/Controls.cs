@@ -225,6 +225,11 @@ namespace DevExpress.XtraEditors.Controls
             return item;
         }
 
+        public void AddRange(object[] values)
+        {
+            base.AddRange(values.Select(v => v as CheckedListBoxItem ?? new CheckedListBoxItem(v)).ToArray());
+        }
+
         public List<object> GetCheckedValues()
         {
             return this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
@@ -242,6 +247,16 @@ namespace DevExpress.XtraEditors.Controls
 
             return -1;
         }
+    }
+
+    /// <summary>Items of a ListBoxControl; null is in no list.</summary>
+    public class ListBoxItemCollection : ListBox.ObjectCollection
+    {
+        public ListBoxItemCollection(ListBox owner) : base(owner)
+        {
+        }
+
+        public new bool Contains(object value) => value != null && base.Contains(value);
     }
 
     public class OpenLinkEventArgs : EventArgs

@@ -111,8 +111,11 @@ namespace DevExpress.XtraEditors
 
     public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
@@ -453,13 +456,20 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int ItemCount => Items.Count;
+        public new ListBoxItemCollection Items => (ListBoxItemCollection)base.Items;
+
+        protected override ObjectCollection CreateItemCollection() => new ListBoxItemCollection(this);
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>Checked list of CheckedListBoxItems; ItemCheck is raised after the item's CheckState changed.</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         private bool syncing;
 
@@ -644,7 +654,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two track bars, the lower and upper end of a TrackBarRange.</summary>
-    public class RangeTrackBarControl : Control
+    public class RangeTrackBarControl : Control, ISupportInitialize
     {
         private readonly TrackBar low = new TrackBar { Dock = DockStyle.Top };
         private readonly TrackBar high = new TrackBar { Dock = DockStyle.Top };
@@ -663,14 +673,23 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemRangeTrackBar Properties { get; } = new RepositoryItemRangeTrackBar();
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public TrackBarRange Value
         {
             get { return new TrackBarRange(low.Value, high.Value); }
             set
             {
+                // the lower end is the minimum, whichever order the range gives them in
+                int min = Math.Min(Properties.Maximum, Math.Max(Properties.Minimum, Math.Min(value.Minimum, value.Maximum)));
+                int max = Math.Min(Properties.Maximum, Math.Max(min, Math.Max(value.Minimum, value.Maximum)));
+                if (min == low.Value && max == high.Value)
+                {
+                    return;
+                }
+
                 setting = true;
-                int min = Math.Min(Properties.Maximum, Math.Max(Properties.Minimum, value.Minimum));
-                int max = Math.Min(Properties.Maximum, Math.Max(min, value.Maximum));
                 low.Value = min;
                 high.Value = max;
                 setting = false;
