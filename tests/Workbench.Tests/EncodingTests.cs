@@ -36,6 +36,15 @@ namespace Workbench.Tests
             return (string)XDocument.Load(PrinterSimulator.DataFile).Root.Elements("Printer").First(p => (string)p.Attribute("InstalledName") == "DTC4500e_FrontDesk").Attribute("CardStation");
         }
 
+        private static void SetSam(string firmware, string package)
+        {
+            XDocument doc = XDocument.Load(PrinterSimulator.DataFile);
+            XElement reader = doc.Descendants("Encoder").First(e => (string)e.Attribute("Name") == "Contact Card Encoder 0");
+            reader.SetAttributeValue("SamFirmware", firmware);
+            reader.SetAttributeValue("SamLatest", package);
+            doc.Save(PrinterSimulator.DataFile);
+        }
+
         [Fact]
         public void TestResponsesArriveAfterDocking()
         {
@@ -59,6 +68,17 @@ namespace Workbench.Tests
         }
 
         [Fact]
+        public void FirmwareStatusComparesTheSamWithItsPackage()
+        {
+            var sam = new SamManager { selectedEncoder = "Contact Card Encoder 0" };
+            SetSam("1.10.0", "1.8.2");
+            Assert.Equal(FirmwareStatus.DowngradeNotPossible, sam.GetFirmwareStatus());
+            SetSam("1.5.0", "");
+            Assert.Equal(FirmwareStatus.MissingCoreLibs, sam.GetFirmwareStatus());
+            Assert.Equal(FirmwareStatus.Error, new SamManager { selectedEncoder = "Prox Encoder 0" }.GetFirmwareStatus());
+        }
+
+        [Fact]
         public void SamUpgradeEnablesTechnologyControl()
         {
             var sam = new SamManager { selectedEncoder = "Contact Card Encoder 0" };
@@ -68,7 +88,6 @@ namespace Workbench.Tests
             Assert.True(sam.GetFirmwareVersionToEnableControl());
             sam.LoadTechnologyToSAM(new List<object> { "1", "3" });
             Assert.Equal(new object[] { "1", "3" }, sam.CheckLoadedTechnology());
-            Assert.Equal(FirmwareStatus.Error, new SamManager { selectedEncoder = "Prox Encoder 0" }.GetFirmwareStatus());
         }
     }
 }

@@ -85,6 +85,8 @@ namespace Workbench.UI
 
             ParentForm.OnPrinterChanged += (sender, args) =>
             {
+                // The readers listed are those of the newly selected printer.
+                _encoder = new PC_SC_Contact_Card(CurrentPrinter);
                 FillEncoderList();
                 // The handlers are detached while the boxes are cleared so that clearing them does
                 // not rebuild cards and test lists for the old selection. They are reattached
