@@ -17,27 +17,21 @@ using Xunit;
 
 namespace Workbench.Tests
 {
-#if CARD_SAMPLES_SCREEN // the screen's tests wait for MainForm to join the build
     /// <summary>
     /// Card Samples jobs on the printer simulator, through the screen the main window shows.
     /// </summary>
+    [Collection("Main window")]
     public class CardSamplesTests : IClassFixture<CardSamplesTests.Closer>
     {
         /// <summary>
-        /// Closes the main window after the last test of the class and takes its handlers off the
-        /// printer manager, whose refresh would wait for the closed window.
+        /// Forgets the main window after the last test of the class; the window is shared by the
+        /// classes of the collection, which closes it.
         /// </summary>
         public class Closer : IDisposable
         {
             public void Dispose()
             {
-                form?.Dispose();
-                foreach (FieldInfo field in typeof(PrinterManager).GetFields(Private).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                {
-                    var handlers = (Delegate)field.GetValue(PrinterManager.Instance);
-                    if (handlers != null)
-                        field.SetValue(PrinterManager.Instance, Delegate.Combine(handlers.GetInvocationList().Where(d => d.Target != form).ToArray()));
-                }
+                form = null;
             }
         }
 
@@ -57,8 +51,7 @@ namespace Workbench.Tests
                 Directory.CreateDirectory(folder);
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), data, true);
                 PrinterSimulator.DataFile = data;
-                form = new MainForm();
-                form.Show();
+                form = MainWindow.Form;
                 form.ChangeControl(typeof(CardSamples));
                 Until(() => Global.CardSamplesApp != null && PrinterManager.Instance.InitialPrintersLoaded);
                 screen = (CardSamples)Global.CardSamplesApp;
@@ -274,10 +267,6 @@ namespace Workbench.Tests
             Assert.Equal(3, cards.PrintCopies);
         }
 
-#else
-    public class CardSamplesTests
-    {
-#endif
         [Fact]
         public void TrackFormatsFrameCheckAndDecodeTheData()
         {

@@ -1,38 +1,62 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Garderio.PrinterSDK;
 using Workbench.Core.Enums;
 using Workbench.Core.Printers;
+using Workbench.Core.Printers.Components;
+using Workbench.UI;
+using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;
-using Workbench.UI.Controls.User_Controls.LEDControl;
 using Workbench.UI.Properties;
 using Xunit;
 
 namespace Workbench.Tests
 {
-    public class PrinterInformationTests : IDisposable
+    /// <summary>
+    /// One main window with the Printer Information screen for all the tests, on a copy of the
+    /// simulator's printers.
+    /// </summary>
+    public sealed class PrinterInformationScreen : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "pi-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "pi-tests-" + Guid.NewGuid().ToString("N"));
+        public readonly MainForm Main;
 
-        public PrinterInformationTests()
+        public PrinterInformationScreen()
         {
-            Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), Path.Combine(folder, "printers.xml"));
-            PrinterSimulator.DataFile = Path.Combine(folder, "printers.xml");
+            Directory.CreateDirectory(Folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), Data);
+            PrinterSimulator.DataFile = Data;
+            Main = MainWindow.Form;
         }
+
+        public string Data => Path.Combine(Folder, "printers.xml");
 
         public void Dispose()
         {
-            Directory.Delete(folder, true);
+            Directory.Delete(Folder, true);
         }
+    }
 
-        private static Printer Make(string installedName, PrinterModelType type)
+    [Collection("Main window")]
+    public class PrinterInformationTests : IClassFixture<PrinterInformationScreen>
+    {
+        private readonly PrinterInformationScreen fixture;
+
+        public PrinterInformationTests(PrinterInformationScreen fixture)
         {
-            return new Printer { InstalledName = installedName, Model = PrinterManager.Instance.LoadedModels.First(m => m.ModelType == type) };
+            this.fixture = fixture;
+            PrinterSimulator.DataFile = fixture.Data;
         }
 
         private static T Field<T>(object o, string name)
@@ -57,45 +81,377 @@ namespace Workbench.Tests
             return condition();
         }
 
-        [Fact]
-        public void OperatorPanelButtonsChangeTheLcdText()
+        /// <summary>Runs the action once the condition holds, from the message loop of a dialog shown meanwhile.</summary>
+        private static void When(Func<bool> ready, Action action)
         {
-            using (var form = new Form())
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
             {
-                var panel = new RemotePrinterPanel();
-                form.Controls.Add(panel);
-                form.Show();
-                panel.CurrentPrinter = Make("DTC4500e_FrontDesk", PrinterModelType.DTC4500CardPrinter);
-                panel.AutoRefresh = true;
-                Assert.True(Until(() => panel.PanelText != null && panel.PanelText.Contains(">Card count")));
+                if (!ready()) return;
+                timer.Stop();
+                action();
+            };
+            timer.Start();
+        }
 
-                // A click on the down key of the picture goes through the printer proxy to the printer.
-                Call(Field<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
+        private static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            When(() => Application.OpenForms.OfType<T>().Any(f => f.Visible), () => action(Application.OpenForms.OfType<T>().First(f => f.Visible)));
+        }
 
-                Assert.True(Until(() => panel.PanelText.Contains(">Serial")));
-                panel.AutoRefresh = false;
+        private XElement Device(string printer)
+        {
+            return XDocument.Load(fixture.Data).Root.Elements("Printer").First(p => (string)p.Attribute("InstalledName") == printer);
+        }
+
+        private void Edit(string printer, Action<XElement> change)
+        {
+            XDocument doc = XDocument.Load(fixture.Data);
+            change(doc.Root.Elements("Printer").First(p => (string)p.Attribute("InstalledName") == printer));
+            doc.Save(fixture.Data);
+        }
+
+        private string Status()
+        {
+            object item = Field<object>(fixture.Main, "statusItem");
+            return (string)item.GetType().GetProperty("Caption").GetValue(item);
+        }
+
+        /// <summary>Makes the printer the current one and waits until the screen shows its details.</summary>
+        private PrinterInformation Open(string printerName)
+        {
+            Assert.True(Until(() => PrinterManager.Instance.Printers.Any(p => p.InstalledName == printerName && p.Connected)), "connected");
+            IWorkbenchPrinter printer = PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName);
+            fixture.Main.CurrentPrinter = printer;
+            if (!(ControlManager.Instance.CurrentControl is PrinterInformation))
+            {
+                fixture.Main.ChangeControl(typeof(PrinterInformation));
+                Assert.True(Until(() => ControlManager.Instance.CurrentControl is PrinterInformation), "shown " + ControlManager.Instance.CurrentControl);
             }
+            var screen = (PrinterInformation)ControlManager.Instance.CurrentControl;
+            var grids = new[] { Field<DevExpress.XtraGrid.GridControl>(screen, "sensorGrid"), Field<DevExpress.XtraGrid.GridControl>(screen, "advancedSettingsGrid") };
+            screen.UpdateControl(ControlManager.Instance.CancelTokenSource.Token);
+            Assert.True(Until(() => Field<LabelControl>(screen, "printedserialNumber").Text == printer.SerialNumber), "serial " + screen.IsDisposed);
+            // The sensors and settings of this load are bound last, in the background.
+            foreach (var grid in grids) grid.DataSource = null;
+            Assert.True(Until(() => grids.All(g => g.DataSource != null)), "grids");
+            return screen;
         }
 
         [Fact]
-        public void PasswordPromptRefusesAMismatchAndAWrongPassword()
+        public void StatusDetailsAndSuppliesShowWithTheirStates()
         {
-            var printer = Make("HDP5000_Badging", PrinterModelType.HDP5000CardPrinter);
-            using (var prompt = new PasswordPrompt(PasswordTextOption.ChangePassword, printer))
-            {
-                Field<TextBox>(prompt, "txtCurrentPassword").Text = "1234";
-                Field<TextBox>(prompt, "txtNewPassword").Text = "5678";
-                Field<TextBox>(prompt, "txtConfirmNewPassword").Text = "5679";
-                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(Resources.PasswordConfirmDoesNotMatch, Field<Label>(prompt, "lblPasswordVerify").Text);
-                Assert.False(prompt.Verified);
+            PrinterInformation screen = Open("HDP5000_Badging");
 
-                Field<TextBox>(prompt, "txtCurrentPassword").Text = "0000";
-                Field<TextBox>(prompt, "txtConfirmNewPassword").Text = "5678";
+            Assert.Equal("HDP5000", Field<LabelControl>(screen, "modelName").Text);
+            Assert.Equal("20411", Field<LabelControl>(screen, "cardCount").Text);
+            Assert.Equal("12%", Field<LabelControl>(screen, "ribbonRemain").Text);
+            // Ribbon 12 and laminate 2 at 20 are critical, film 55 and laminate 1 at 80 are fine.
+            Assert.Equal(new[] { SupplyState.Critical, SupplyState.Ok, SupplyState.Ok, SupplyState.Critical },
+                new[] { screen.RibbonState, screen.FilmState, screen.LaminateState1, screen.LaminateState2 });
+            GridControlRows(screen, "sensorGrid", rows => rows.Cast<Sensor>().Any(s => s.DisplayName == "Laminator temperature"));
+        }
+
+        private static void GridControlRows(PrinterInformation screen, string grid, Func<IList, bool> check)
+        {
+            var control = Field<DevExpress.XtraGrid.GridControl>(screen, grid);
+            Assert.True(Until(() => control.DataSource is IList rows && check(rows)));
+        }
+
+        [Fact]
+        public void SupplyBandsFollowTheRemainingPercentage()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            IWorkbenchPrinter printer = fixture.Main.CurrentPrinter;
+            var states = new[] { 50, 49, 15, 14, 0 }.Select(level =>
+            {
+                Edit(printer.InstalledName, p => p.Elements("Supply").First().SetAttributeValue("Remaining", level));
+                printer.UpdatePrinter(true);
+                screen.UpdateSupplyStatus();
+                return screen.RibbonState;
+            }).ToArray();
+            Edit(printer.InstalledName, p => p.Elements("Supply").First().SetAttributeValue("Remaining", 72));
+            printer.UpdatePrinter(true);
+
+            Assert.Equal(new[] { SupplyState.Ok, SupplyState.Warning, SupplyState.Warning, SupplyState.Critical, SupplyState.Unknown }, states);
+        }
+
+        [Fact]
+        public void SelectedSelfTestRunsOnThePrinter()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            int cards = (int)Device("DTC4500e_FrontDesk").Attribute("CardCount");
+            Field<XtraTabControl>(screen, "mainTabs").SelectedTabPage = Field<XtraTabPage>(screen, "sensorsTab");
+            ListBoxControl selfTests = Field<ListBoxControl>(screen, "sensorListBox");
+            selfTests.SelectedItem = selfTests.Items.Cast<Test>().First(t => t.TestParser.TestName == "SelfTest");
+
+            Call(screen, "RunSelectedTest", null, null);
+
+            Assert.Equal(cards + 1, (int)Device("DTC4500e_FrontDesk").Attribute("CardCount"));
+        }
+
+        [Fact]
+        public void CleaningStartsACycle()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            int count = (int)Device("DTC4500e_FrontDesk").Element("Cleaning").Attribute("Count");
+
+            Call(screen, "CleanPrinter", null, null);
+
+            Assert.Equal(count + 1, (int)Device("DTC4500e_FrontDesk").Element("Cleaning").Attribute("Count"));
+        }
+
+        [Fact]
+        public void CardEraserErasesTheCountGivenAndKeepsItWithin1To50()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            int erased = (int)Device("DTC4500e_FrontDesk").Element("Erasing").Attribute("Count");
+            decimal high = 0, low = 0;
+            WhenShown<Workbench.UI.Forms.CardEraser>(eraser =>
+            {
+                var count = Field<SpinEdit>(eraser, "spinEditCardsToErase");
+                count.Value = 60;
+                high = count.Value;
+                count.Value = 0;
+                low = count.Value;
+                count.Value = 3;
+                Field<SimpleButton>(eraser, "cmdDoErase").PerformClick();
+            });
+
+            Call(screen, "OpenCardEraser", null, null);
+
+            Assert.Equal(new[] { 50m, 1m }, new[] { high, low });
+            Assert.Equal(erased + 3, (int)Device("DTC4500e_FrontDesk").Element("Erasing").Attribute("Count"));
+        }
+
+        [Fact]
+        public void AdvancedSettingIsEditedCheckedAndSaved()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "detailTabFour");
+            GridControlRows(screen, "advancedSettingsGrid", rows => rows.Cast<AdvancedSetting>().Any(r => r.Name == "PrintSpeed"));
+            var view = Field<GridView>(screen, "commandGridView");
+            var value = Field<GridColumn>(screen, "commandColumn2");
+            int speed = Enumerable.Range(0, view.RowCount).First(i => ((AdvancedSetting)view.GetRow(i)).Name == "PrintSpeed");
+            FocusCell(view, speed, value);
+
+            Call(screen, "ToggleAdvancedSettingsEditing", null, null);
+            Assert.True(value.OptionsColumn.AllowEdit);
+            var outOfRange = new BaseContainerValidateEditorEventArgs("11");
+            Call(screen, "ValidateAdvancedSettingValue", view, outOfRange);
+            var inRange = new BaseContainerValidateEditorEventArgs("10");
+            Call(screen, "ValidateAdvancedSettingValue", view, inRange);
+            view.SetRowCellValue(speed, value, 10);
+            Call(screen, "ToggleAdvancedSettingsEditing", null, null);
+
+            Assert.Equal(new[] { false, true }, new[] { outOfRange.Valid, inRange.Valid });
+            Assert.Equal(Resources.AdvancedSettingsSaved, Status());
+            Assert.Equal("10", (string)Device("DTC4500e_FrontDesk").Elements("Setting").First(s => (string)s.Attribute("Name") == "PrintSpeed").Attribute("Value"));
+        }
+
+        private static void FocusCell(GridView view, int row, GridColumn column)
+        {
+            var grid = (DataGridView)view.GridControl.GetType().GetProperty("Grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view.GridControl);
+            grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index, row];
+        }
+
+        [Fact]
+        public void AdvancedSettingsAreRestoredToDefaults()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            Edit("DTC4500e_FrontDesk", p => p.Elements("Setting").First(s => (string)s.Attribute("Name") == "ResinHeat").SetAttributeValue("Value", 4));
+
+            Call(screen, "RestoreDefaultAdvancedSettings", null, null);
+
+            Assert.Equal(Resources.AdvancedSettingsSaved, Status());
+            Assert.Equal("0", (string)Device("DTC4500e_FrontDesk").Elements("Setting").First(s => (string)s.Attribute("Name") == "ResinHeat").Attribute("Value"));
+        }
+
+        [Fact]
+        public void DetailsAreExportedToXml()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            SaveFileDialog dialog = Field<SaveFileDialog>(screen, "saveFileDialog");
+            string file = Path.Combine(fixture.Folder, "export.xml");
+            // The dialog of Mono's SaveFileDialog is its own form; its name box and Save button are fields of the dialog.
+            Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            When(() => part("form") is Form f && f.Visible, () =>
+            {
+                ((ComboBox)part("fileNameComboBox")).Text = file;
+                ((Button)part("openSaveButton")).PerformClick();
+            });
+
+            Call(screen, "ExportPrinterDetails", null, null);
+
+            XElement root = XDocument.Load(file).Root;
+            Assert.Equal("Printer", root.Name.LocalName);
+            Assert.NotNull(root.Attribute("Exported"));
+            Assert.Equal("DTC4500e_FrontDesk", (string)root.Elements().First().Element("InstalledName"));
+        }
+
+        [Fact]
+        public void PasswordIsTurnedOnWithItsOptionAndOffAfterAWrongTry()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            IWorkbenchPrinter printer = fixture.Main.CurrentPrinter;
+            Field<CheckEdit>(screen, "enableCheck").Checked = true;
+            Field<RadioGroup>(screen, "unitRadio").SelectedIndex = 0;
+            Field<ComboBoxEdit>(screen, "languageCombo").SelectedIndex = 2;
+            string mismatch = null;
+            WhenShown<PasswordPrompt>(prompt =>
+            {
+                Field<TextEdit>(prompt, "txtNewPassword").Text = "4321";
+                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4312";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(Resources.IncorrectPassword, Field<Label>(prompt, "lblPasswordVerify").Text);
-                Assert.False(prompt.Verified);
+                mismatch = Field<LabelControl>(prompt, "lblPasswordVerify").Text;
+                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4321";
+                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
+            });
+
+            Call(screen, "SavePasswordSettings", null, EventArgs.Empty);
+
+            Assert.Equal(Resources.PasswordConfirmDoesNotMatch, mismatch);
+            Assert.Equal("true", (string)Device(printer.InstalledName).Element("Password").Attribute("Enabled"));
+            // The third delay of the list is saved as 10.
+            Assert.True(printer.Password.PasswordAfterDelayEnabled);
+            Assert.Equal("10", printer.Password.PasswordAfterDelayTime);
+
+            screen = Open("DTC4500e_FrontDesk");
+            Field<CheckEdit>(screen, "enableCheck").Checked = false;
+            string wrong = null;
+            WhenShown<PasswordPrompt>(prompt =>
+            {
+                Field<TextEdit>(prompt, "txtCurrentPassword").Text = "0000";
+                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
+                wrong = Field<LabelControl>(prompt, "lblPasswordVerify").Text;
+                Field<TextEdit>(prompt, "txtCurrentPassword").Text = "4321";
+                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
+            });
+
+            Call(screen, "SavePasswordSettings", null, EventArgs.Empty);
+
+            Assert.Equal(Resources.IncorrectPassword, wrong);
+            Assert.Equal("false", (string)Device(printer.InstalledName).Element("Password").Attribute("Enabled"));
+        }
+
+        [Fact]
+        public void PasswordOptionsMapToTheSavedFlags()
+        {
+            PrinterInformation screen = Open("HDP5000_Badging");
+            IWorkbenchPrinter printer = fixture.Main.CurrentPrinter;
+            string password = (string)Device(printer.InstalledName).Element("Password").Attribute("Value");
+            Field<CheckEdit>(screen, "enableCheck").Checked = true;
+            Field<RadioGroup>(screen, "unitRadio").SelectedIndex = 2;
+            WhenShown<PasswordPrompt>(prompt =>
+            {
+                Field<TextEdit>(prompt, "txtCurrentPassword").Text = password;
+                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
+            });
+
+            Call(screen, "SavePasswordSettings", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { false, false, true },
+                new[] { printer.Password.PasswordAfterDelayEnabled, printer.Password.PasswordBeforePrintEnabled, printer.Password.PasswordOnFirstCardEnabled });
+        }
+
+        [Fact]
+        public void PasswordIsChanged()
+        {
+            PrinterInformation screen = Open("HDP5000_Badging");
+            string password = (string)Device("HDP5000_Badging").Element("Password").Attribute("Value");
+            WhenShown<PasswordPrompt>(prompt =>
+            {
+                Field<TextEdit>(prompt, "txtCurrentPassword").Text = password;
+                Field<TextEdit>(prompt, "txtNewPassword").Text = password + "9";
+                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = password + "9";
+                Call(prompt, "btnOK_Click", null, EventArgs.Empty);
+            });
+
+            Call(screen, "ChangePassword", null, null);
+
+            Assert.Equal(Resources.PasswordChanged, Status());
+            Assert.Equal(password + "9", (string)Device("HDP5000_Badging").Element("Password").Attribute("Value"));
+        }
+
+        [Fact]
+        public void DriverPropertiesRunTheDriverToolWithThePrinterName()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            string tool = Path.Combine(fixture.Folder, "W2NDev54");
+            string args = Path.Combine(fixture.Folder, "args");
+            File.WriteAllText(tool, "#!/bin/sh\necho \"$@\" > '" + args + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + tool).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", fixture.Folder + ":" + path);
+            try
+            {
+                Call(screen, "ReloadPrinterData", null, null);
+                Assert.True(Until(() => File.Exists(args) && File.ReadAllText(args).Length > 0));
             }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal("DTC4500e_FrontDesk", File.ReadAllText(args).Trim());
+        }
+
+        [Fact]
+        public void FirmwareVersionIsReadAgain()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            Edit("DTC4500e_FrontDesk", p => p.Element("Firmware").SetAttributeValue("Version", "4.3.9.9"));
+
+            Call(screen, "UpdateFirmware", null, null);
+
+            Assert.True(Until(() => Field<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
+        }
+
+        [Fact]
+        public void UpdatesLinkOpensTheUpdatesScreen()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+
+            Call(screen, "OpenUpdatesPage", null, null);
+
+            Assert.True(Until(() => ControlManager.Instance.CurrentControl is Updates));
+        }
+
+        [Fact]
+        public void OperatorPanelButtonsChangeTheLcdText()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "panelTabPage");
+            var panel = Field<Workbench.UI.Controls.User_Controls.LEDControl.RemotePrinterPanel>(screen, "remotePrinterPanel");
+            Assert.True(Until(() => panel.PanelText != null && panel.PanelText.Contains(">Card count")));
+
+            // A click on the down key goes through the printer proxy to the printer.
+            Call(Field<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
+
+            Assert.True(Until(() => panel.PanelText.Contains(">Serial")));
+            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "detailTabOne");
+        }
+
+        [Fact]
+        public void InternalToolsRunACommandAndMoveTheCardOfCheckedPrinters()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            PrinterManager.Instance.RefreshPrinters();
+            var printers = Field<CheckedListBoxControl>(screen, "printerCheckList");
+            string shared = @"\\WORKBENCH\DTC4500e_FrontDesk";
+            Assert.True(Until(() => printers.Items.Cast<CheckedListBoxItem>().Any(i => i.Value.ToString() == shared)));
+            printers.Items.Cast<CheckedListBoxItem>().First(i => i.Value.ToString() == shared).CheckState = CheckState.Checked;
+            Field<TextEdit>(screen, "firstValueEdit").Text = "GET";
+            Field<TextEdit>(screen, "secondValueEdit").Text = "Serial";
+            Field<CheckEdit>(screen, "forceCheck").Checked = true;
+            Field<ComboBoxEdit>(screen, "stationComboBox").SelectedItem = "Magnetic";
+            var log = Field<MemoEdit>(screen, "wQfuTPYRED");
+
+            Call(screen, "RunUtilityCommands", null, EventArgs.Empty);
+            Call(screen, "MoveCheckedPrintersToStation", null, EventArgs.Empty);
+
+            Assert.True(Field<XtraTabPage>(screen, "internalTab").PageVisible);
+            Assert.True(Until(() => log.Text.Contains("(DTC4500e_FrontDesk) B4500117")), log.Text);
+            Assert.Equal("Magnetic", (string)Device("DTC4500e_FrontDesk").Attribute("CardStation"));
         }
     }
 }
