@@ -89,5 +89,23 @@ namespace Workbench.Tests
             sam.LoadTechnologyToSAM(new List<object> { "1", "3" });
             Assert.Equal(new object[] { "1", "3" }, sam.CheckLoadedTechnology());
         }
+
+        [Fact]
+        public void TechnologyDialogChecksTheLoadedOnesAndTogglesAll()
+        {
+            using (var dialog = new Workbench.UI.Controls.SAMEncoder.SelectTechnology())
+            {
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var items = ((DevExpress.XtraEditors.CheckedListBoxControl)dialog.GetType().GetField("chkListTechnology", flags).GetValue(dialog)).Items;
+                object second = items[1].Value;
+                dialog.GetSelectedTechnology = new List<object> { second, "none" };
+                Assert.Equal(new[] { second }, dialog.GetSelectedTechnology);
+                var select = dialog.GetType().GetMethod("lnkSelectAll_OpenLink", flags);
+                select.Invoke(dialog, new object[] { null, null });
+                Assert.Equal(items.Count, dialog.GetSelectedTechnology.Count);
+                select.Invoke(dialog, new object[] { null, null });
+                Assert.Empty(dialog.GetSelectedTechnology);
+            }
+        }
     }
 }

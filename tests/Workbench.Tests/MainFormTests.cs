@@ -220,6 +220,7 @@ namespace Workbench.Tests
             var culture = new BarButtonItem { Tag = "fr-CH" };
             string question = Answer(() => Call(form, "OnCultureItemClick", null, new ItemClickEventArgs(culture, null)));
             Assert.EndsWith(Resources.RestartNow, question);
+            Assert.Equal(Core.Properties.Resources.No, Localizer.Active.GetLocalizedString(StringId.XtraMessageBoxNoButtonText));
             Assert.Equal("fr-CH", Settings.Default.Culture);
             Assert.True(form.Visible);
         }
