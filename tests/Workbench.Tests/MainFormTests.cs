@@ -161,20 +161,21 @@ namespace Workbench.Tests
         }
 
         [Fact]
-        public void RefreshByButtonAndF5ShowsAPrinterThatCameOnline()
+        public void RefreshByButtonAndF5ShowTheConnectionChanges()
         {
+            string offline = "DTC400e_Warehouse" + Core.Properties.Resources.PrinterOfflinePostfix;
             try
             {
-                Connect("C50_Lobby", true);
+                Connect("DTC400e_Warehouse", false);
                 Call(form, "OnRefreshPrintersClick", null, null);
-                Assert.True(Until(() => Listed().Contains("C50_Lobby")));
-                Connect("C50_Lobby", false);
+                Assert.True(Until(() => Listed().Contains(offline)));
+                Connect("DTC400e_Warehouse", true);
                 Call(form, "OnPrinterListKeyDown", null, new KeyEventArgs(Keys.F5));
-                Assert.True(Until(() => !Listed().Contains("C50_Lobby")));
+                Assert.True(Until(() => Listed().Contains("DTC400e_Warehouse")));
             }
             finally
             {
-                Connect("C50_Lobby", false);
+                Connect("DTC400e_Warehouse", true);
             }
         }
 
