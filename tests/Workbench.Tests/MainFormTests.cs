@@ -163,19 +163,20 @@ namespace Workbench.Tests
         [Fact]
         public void RefreshByButtonAndF5ShowTheConnectionChanges()
         {
-            string offline = "DTC400e_Warehouse" + Core.Properties.Resources.PrinterOfflinePostfix;
+            string offline = "HDP5000_Badging" + Core.Properties.Resources.PrinterOfflinePostfix;
             try
             {
-                Connect("DTC400e_Warehouse", false);
+                Connect("HDP5000_Badging", false);
                 Call(form, "OnRefreshPrintersClick", null, null);
                 Assert.True(Until(() => Listed().Contains(offline)));
-                Connect("DTC400e_Warehouse", true);
+                Connect("HDP5000_Badging", true);
                 Call(form, "OnPrinterListKeyDown", null, new KeyEventArgs(Keys.F5));
-                Assert.True(Until(() => Listed().Contains("DTC400e_Warehouse")));
+                Assert.True(Until(() => Listed().Contains("HDP5000_Badging")));
             }
             finally
             {
-                Connect("DTC400e_Warehouse", true);
+                Connect("HDP5000_Badging", true);
+                Until(() => PrinterManager.Instance.Printers.Single(p => p.InstalledName == "HDP5000_Badging").Connected);
             }
         }
 

@@ -194,6 +194,13 @@ namespace DevExpress.XtraBars.Ribbon
             Rebuild();
         }
 
+        /// <summary>The page header is placed again with the ribbon: its editors get their size after the strip first placed them.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            header.PerformLayout();
+        }
+
         public void HideApplicationButtonContentControl() => (ApplicationButtonDropDownControl as ApplicationMenu)?.HidePopup();
 
         internal void RequestRebuild()
