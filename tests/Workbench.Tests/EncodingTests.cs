@@ -2,26 +2,33 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
 using Garderio.PrinterSDK;
 using Workbench.Core.Encoding.SAMEncoder;
-using Workbench.Core.Encoding.SmartCards;
 using Workbench.Core.Printers;
-using System.Xml.Linq;
+using Workbench.UI;
+using Workbench.UI.Classes;
+using Workbench.UI.Controls.SAMEncoder;
+using Workbench.UI.Properties;
 using Xunit;
+using Encoding = Workbench.UI.Encoding;
 
 namespace Workbench.Tests
 {
     public class EncodingTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "enc-tests-" + Guid.NewGuid().ToString("N"));
+        private static MainForm form;
 
         public EncodingTests()
         {
             Directory.CreateDirectory(folder);
-            string data = Path.Combine(folder, "printers.xml");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), data);
-            PrinterSimulator.DataFile = data;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), Path.Combine(folder, "printers.xml"));
+            PrinterSimulator.DataFile = Path.Combine(folder, "printers.xml");
         }
 
         public void Dispose()
@@ -29,11 +36,84 @@ namespace Workbench.Tests
             Directory.Delete(folder, true);
         }
 
-        private static readonly Printer Front = new Printer { InstalledName = "DTC4500e_FrontDesk" };
-
-        private static string CardStation()
+        private static T Field<T>(object o, string name)
         {
-            return (string)XDocument.Load(PrinterSimulator.DataFile).Root.Elements("Printer").First(p => (string)p.Attribute("InstalledName") == "DTC4500e_FrontDesk").Attribute("CardStation");
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Clicks a link of the screen (its OpenLink handler).</summary>
+        private static void Click(Encoding screen, string link)
+        {
+            var handler = typeof(Encoding).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(m => m.Name.Equals(link + "_OpenLink", StringComparison.OrdinalIgnoreCase));
+            handler.Invoke(screen, new object[] { null, null });
+        }
+
+        private static bool Until(Func<bool> condition, int milliseconds = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>Answers the dialog of type T once it shows; disposing stops waiting for it.</summary>
+        private static IDisposable Answer<T>(Action<T> answer) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                answer(dialog);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static object[] TechnologyValues()
+        {
+            using (var dialog = new SelectTechnology())
+            {
+                var list = Field<CheckedListBoxControl>(dialog, "chkListTechnology");
+                return Enumerable.Range(0, list.Items.Count).Select(list.GetItemValue).ToArray();
+            }
+        }
+
+        private static string Attribute(string element, string name, string attribute)
+        {
+            return (string)XDocument.Load(PrinterSimulator.DataFile).Descendants(element)
+                .First(e => (string)e.Attribute(element == "Printer" ? "InstalledName" : "Name") == name).Attribute(attribute);
+        }
+
+        /// <summary>
+        /// Starts the main window (one for the whole run: the program builds each screen once), selects
+        /// the printer in the ribbon and opens the Encoding screen with an empty log.
+        /// </summary>
+        private static Encoding OpenScreen(string printerName)
+        {
+            if (form == null)
+            {
+                form = new MainForm();
+                form.Show();
+            }
+            Assert.True(Until(() => PrinterManager.Instance.InitialPrintersLoaded));
+            // The printer's options (its encoders) are read as Printer Information reads them.
+            PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName).UpdatePrinter(true);
+            Field<DevExpress.XtraBars.BarEditItem>(form, "printerEditItem").EditValue = printerName;
+            bool shown = false;
+            ControlManager.ControlNavigationCompleteEventHandler onShown = (s, e) => shown = true;
+            ControlManager.Instance.ControlNavigationComplete += onShown;
+            typeof(MainForm).GetMethod("OnEncodingClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Assert.True(Until(() => shown));
+            ControlManager.Instance.ControlNavigationComplete -= onShown;
+            var screen = (Encoding)ControlManager.Instance.CurrentControl;
+            Click(screen, "linkClean");
+            return screen;
         }
 
         private static void SetSam(string firmware, string package)
@@ -45,26 +125,92 @@ namespace Workbench.Tests
             doc.Save(PrinterSimulator.DataFile);
         }
 
-        [Fact]
-        public void TestResponsesArriveAfterDocking()
+        private static void Choose(Encoding screen, string technology, string reader)
         {
-            var card = new PCSC(Front, "iCLASS SE Encoder 0", SmartCardType.iClass);
-            var lines = new List<string>();
-            var done = new CountdownEvent(2);
-            card.SmartCardResponseReceived += (s, e) => { lines.Add(e.Message); done.Signal(); };
-            card.RunTestAsync(card.SmartCardTests.First(t => t.TestName == "Read Block 6"));
-            Assert.True(done.Wait(5000));
-            Assert.Equal("Credential: 26-bit, FC 42, ID 1077", lines[1]);
-            Assert.Equal("iCLASS", CardStation());
-            card.Eject();
-            Assert.Equal("Eject", CardStation());
+            Field<CheckEdit>(screen, "checkEdit" + technology).Checked = true;
+            Field<ComboBoxEdit>(screen, "ComboBoxEncoders").SelectedItem = reader;
         }
 
         [Fact]
-        public void ReaderOffersNoTestsForAnotherTechnology()
+        public void RunTestFillsTheLog()
         {
-            Assert.Empty(new PCSC(Front, "iCLASS SE Encoder 0", SmartCardType.Seos).SmartCardTests);
-            Assert.Empty(new PC_SC_Contact_Card(new Printer { InstalledName = "DTC400e_Warehouse" }).getReaderList());
+            Encoding screen = OpenScreen("DTC4500e_FrontDesk");
+            Choose(screen, "iClass", "iCLASS SE Encoder 0");
+            Field<ComboBoxEdit>(screen, "ComboBoxTests").SelectedItem = "Read Block 6";
+            Click(screen, "linkRunTest");
+            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
+            Assert.True(Until(() => log.Text.Contains("Credential: 26-bit, FC 42, ID 1077")));
+            Assert.Contains("Block 6: 03 03 03 03 00 03 E0 14", log.Text);
+        }
+
+        [Fact]
+        public void DockEjectClearScrollAndMagneticEncoding()
+        {
+            Encoding screen = OpenScreen("DTC4500e_FrontDesk");
+            Choose(screen, "Mifare", "MIFARE Encoder 0");
+            Click(screen, "linkDock");
+            Assert.Equal("MIFARE", Attribute("Printer", "DTC4500e_FrontDesk", "CardStation"));
+            Click(screen, "linkEject");
+            Assert.Equal("Eject", Attribute("Printer", "DTC4500e_FrontDesk", "CardStation"));
+
+            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
+            Field<CheckEdit>(screen, "checkEditHideSmartcardData").Checked = true;
+            log.Text = string.Join("\r\n", Enumerable.Repeat("line", 200));
+            Assert.Equal(log.Text.Length, log.SelectionStart);
+            Click(screen, "linkClean");
+            Assert.Equal(string.Empty, log.Text);
+
+            Click(screen, "linkEncoder");
+            Assert.True(Until(() => ControlManager.Instance.CurrentControl is CardSamples samples
+                && Field<DevExpress.XtraTab.XtraTabControl>(samples, "xtraTabControl2").SelectedTabPage == Field<DevExpress.XtraTab.XtraTabPage>(samples, "xtraTabPage2")));
+        }
+
+        [Fact]
+        public void SamFirmwareUpgradeThenTechnologies()
+        {
+            Encoding screen = OpenScreen("DTC4500e_FrontDesk");
+            Choose(screen, "Contact", "Contact Card Encoder 0");
+            Assert.True(Until(() => Field<HyperLinkEdit>(screen, "LinkSAMFirmareDowload").Enabled));
+            using (Answer<SamFirmwareUpgradeForm>(f => f.DialogResult = DialogResult.OK))
+            using (Answer<SelectTechnology>(f =>
+            {
+                var list = Field<CheckedListBoxControl>(f, "chkListTechnology");
+                list.Items[0].CheckState = list.Items[2].CheckState = CheckState.Checked;
+                f.DialogResult = DialogResult.OK;
+            }))
+            {
+                Click(screen, "linkSAMFirmwareDowload");
+            }
+            object[] values = TechnologyValues();
+            Assert.Equal("1.8.2", Attribute("Encoder", "Contact Card Encoder 0", "SamFirmware"));
+            Assert.Equal(values[0] + "," + values[2], Attribute("Encoder", "Contact Card Encoder 0", "Technologies"));
+
+            Click(screen, "linkSAMFirmwareDowload");
+            Assert.Contains(Resources.FirmwareStatus_Current, Field<MemoEdit>(screen, "TextBoxMessages").Text);
+        }
+
+        [Fact]
+        public void TechnologiesOfACurrentSamArePreChecked()
+        {
+            Encoding screen = OpenScreen("DTC4500e_FrontDesk");
+            object[] values = TechnologyValues();
+            var sam = new SamManager { selectedEncoder = "Contact Card Encoder 0" };
+            sam.UpgradeFirmwareToCurrentVersion(FirmwareStatus.UpgradeRequired);
+            sam.LoadTechnologyToSAM(new List<object> { values[1] });
+            Choose(screen, "Contact", "Contact Card Encoder 0");
+            bool preChecked = false;
+            using (Answer<SelectTechnology>(f =>
+            {
+                var list = Field<CheckedListBoxControl>(f, "chkListTechnology");
+                preChecked = list.Items[1].CheckState == CheckState.Checked && list.Items[0].CheckState == CheckState.Unchecked;
+                list.Items[3].CheckState = CheckState.Checked;
+                f.DialogResult = DialogResult.OK;
+            }))
+            {
+                Click(screen, "linkControlTechnology");
+            }
+            Assert.True(preChecked);
+            Assert.Equal(values[1] + "," + values[3], Attribute("Encoder", "Contact Card Encoder 0", "Technologies"));
         }
 
         [Fact]
@@ -79,15 +225,29 @@ namespace Workbench.Tests
         }
 
         [Fact]
-        public void SamUpgradeEnablesTechnologyControl()
+        public void Refusals()
         {
-            var sam = new SamManager { selectedEncoder = "Contact Card Encoder 0" };
-            Assert.Equal(FirmwareStatus.UpgradeRequired, sam.GetFirmwareStatus());
-            Assert.False(sam.GetFirmwareVersionToEnableControl());
-            sam.UpgradeFirmwareToCurrentVersion(FirmwareStatus.UpgradeRequired);
-            Assert.True(sam.GetFirmwareVersionToEnableControl());
-            sam.LoadTechnologyToSAM(new List<object> { "1", "3" });
-            Assert.Equal(new object[] { "1", "3" }, sam.CheckLoadedTechnology());
+            Encoding screen = OpenScreen("DTC4500e_FrontDesk");
+            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
+            // No test for this technology at this reader.
+            Choose(screen, "Seos", "iCLASS SE Encoder 0");
+            Click(screen, "linkRunTest");
+            Assert.Contains(Resources.SelectATestToExecute, log.Text);
+            // Firmware too old to choose technologies: a message, the SAM unchanged.
+            Choose(screen, "Contact", "Contact Card Encoder 0");
+            bool refused = false;
+            using (Answer<Form>(f => { refused = true; f.Close(); }))
+            {
+                Click(screen, "linkControlTechnology");
+            }
+            Assert.True(refused);
+            Assert.Equal(string.Empty, Attribute("Encoder", "Contact Card Encoder 0", "Technologies"));
+            // A printer without encoders offers no technology and no reader.
+            screen = OpenScreen("DTC400e_Warehouse");
+            Assert.False(Field<CheckEdit>(screen, "checkEditiClass").Enabled || Field<CheckEdit>(screen, "checkEditContact").Enabled);
+            Assert.Empty(Field<ComboBoxEdit>(screen, "ComboBoxEncoders").Properties.Items);
+            Click(screen, "linkRunTest");
+            Assert.Equal(string.Empty, log.Text);
         }
     }
 }
