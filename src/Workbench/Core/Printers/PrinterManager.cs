@@ -182,6 +182,9 @@ namespace Workbench.Core.Printers
                     PrinterDisconnected?.Invoke(this, new PrinterEventArgs { Printer = printer });
                 foreach (var printer in connected)
                 {
+                    // Options, encoders and driver version are read when a printer is first seen
+                    // online, so every screen finds them without Printer Information first.
+                    printer.UpdatePrinter(true);
                     PrinterConnected?.Invoke(this, new PrinterEventArgs { Printer = printer });
                     printer.WasConnected = true;
                 }
