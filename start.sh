@@ -8,6 +8,8 @@ dotnet build Workbench.csproj -nologo -v q
 bash stubs/PrinterSDK/cups-queues.sh bin/Debug/net48/printers.xml >/dev/null
 python3 stubs/UpdateServer/update_server.py & server=$!
 trap 'kill $server' EXIT
+# The code builds paths with backslashes; Mono maps them to this system's separator
+export MONO_IOMAP=all
 export PATH="$PWD/stubs/WindowsHost/programs:$PATH"
 cd bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then mono Workbench.exe; else xvfb-run -a mono Workbench.exe; fi
