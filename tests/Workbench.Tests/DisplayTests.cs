@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Garderio.Common.PrinterJobDataParser;
 using Workbench.UI;
 using Xunit;
@@ -42,6 +44,24 @@ namespace Workbench.Tests
             PRNConvert none = Converter(text);
             none.PrinterPlatform = GarderioPrinterPlatformType.None;
             Assert.Null(none.parsePrnToPages());
+        }
+
+        [Fact]
+        public void ViewerShowsTheSamplePagesAndRefusesAFileThatIsNotAJob()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string text = Path.Combine(dir, "not-a-job.prn");
+            File.WriteAllText(text, "not a printer job");
+            using (PRNViewer viewer = new PRNViewer())
+            {
+                PictureBox picture = viewer.Controls.OfType<PictureBox>().Single();
+
+                viewer.OpenFile(Path.Combine(dir, "sample.prn"));
+                Assert.NotNull(picture.Image);
+
+                Assert.NotNull(SecureImagingTests.Answer(() => viewer.OpenFile(text)));
+                Assert.Null(picture.Image);
+            }
         }
     }
 }

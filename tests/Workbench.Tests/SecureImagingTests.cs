@@ -56,7 +56,7 @@ namespace Workbench.Tests
         }
 
         // Runs an action that may show a message box; returns the box's caption after closing it.
-        private static string Answer(Action action)
+        internal static string Answer(Action action)
         {
             string caption = null;
             using (Timer t = new Timer { Interval = 100 })
