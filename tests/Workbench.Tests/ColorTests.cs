@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using ColorVariants;
+using Workbench.UI.Properties;
 using Workbench.UI.Classes.ColorAssist;
 using Xunit;
 
@@ -64,6 +66,23 @@ namespace Workbench.Tests
             wheel.HandleClick(new PointF(150, 100));
             // The edge at 150 belongs to the fourth cell only.
             Assert.Equal(new[] { ((Color)baseColor).ToArgb() }, picked.ConvertAll(c => c.ToArgb()));
+        }
+    
+        [Fact]
+        public void SavedPaletteComesBackFromTheSettingsFile()
+        {
+            // Color Assist itself cannot load under Mono (its fields are WPF types), so this takes
+            // SaveSwatches' steps on the setting (clear, add "#RRGGBB" per tile, save) and reads it
+            // back as LoadSavedSwatches does. Two palettes in turn, so one left by an earlier run
+            // cannot pass for a save.
+            foreach (string[] palette in new[] { new[] { "#1E90FF", "#C8C864" }, new[] { "#C8C864" } })
+            {
+                Settings.Default.ColorAssistSavedColors.Clear();
+                Settings.Default.ColorAssistSavedColors.AddRange(palette);
+                Settings.Default.Save();
+                Settings.Default.Reload();
+                Assert.Equal(palette, Settings.Default.ColorAssistSavedColors.Cast<string>());
+            }
         }
     }
 }
