@@ -19,6 +19,7 @@ using Encoding = Workbench.UI.Encoding;
 
 namespace Workbench.Tests
 {
+    [Collection("Main window")]
     public class EncodingTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "enc-tests-" + Guid.NewGuid().ToString("N"));
@@ -91,16 +92,12 @@ namespace Workbench.Tests
         }
 
         /// <summary>
-        /// Starts the main window (one for the whole run: the program builds each screen once), selects
+        /// Takes the main window (one for the whole run: the program builds each screen once), selects
         /// the printer in the ribbon and opens the Encoding screen with an empty log.
         /// </summary>
         private static Encoding OpenScreen(string printerName)
         {
-            if (form == null)
-            {
-                form = new MainForm();
-                form.Show();
-            }
+            form = MainWindow.Form;
             Assert.True(Until(() => PrinterManager.Instance.InitialPrintersLoaded));
             // The printer's options (its encoders) are read as Printer Information reads them.
             PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName).UpdatePrinter(true);

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Workbench.Tests
 {
+    [Collection("Main window")]
     public class SecureImagingTests
     {
         private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
@@ -24,11 +25,12 @@ namespace Workbench.Tests
         private static void Open()
         {
             if (secure != null) return;
-            MainForm main = Application.OpenForms.OfType<MainForm>().FirstOrDefault() ?? new MainForm();
-            main.Show();
+            MainForm main = MainWindow.Form;
             main.CurrentPrinter = PrinterManager.Instance.Printers.First(p => p.InstalledName == "DTC4500e_FrontDesk");
             secure = (SecureImaging)Global.SecureImagingApp ?? new SecureImaging();
             inhibit = (InhibitPanel)Global.InhibitPanelApp ?? new InhibitPanel();
+            // a screen the ribbon opened holds the layout of the printer chosen last
+            Call(secure, "LoadConfiguration");
         }
 
         private static T Get<T>(object o, string name)
@@ -77,6 +79,8 @@ namespace Workbench.Tests
         private static CardImageControl FrontOverlay()
         {
             Open();
+            // off first: a screen the ribbon opened may already have it checked with editing not yet turned on
+            Get<CheckBox>(secure, "chkEditFront").Checked = false;
             Get<CheckBox>(secure, "chkEditFront").Checked = true;
             CardImageControl front = Get<CardImageControl>(secure, "cbFront");
             front.RemoveAllItems();
