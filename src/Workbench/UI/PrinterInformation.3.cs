@@ -15,7 +15,6 @@ using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Controls.User_Controls.LEDControl;
 using Workbench.UI.Properties;
 using NLog;
-using Workbench.Core;
 
 namespace Workbench.UI
 {
