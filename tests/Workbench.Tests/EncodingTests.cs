@@ -50,17 +50,6 @@ namespace Workbench.Tests
             handler.Invoke(screen, new object[] { null, null });
         }
 
-        private static bool Until(Func<bool> condition, int milliseconds = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         /// <summary>Answers the dialog of type T once it shows; disposing stops waiting for it.</summary>
         private static IDisposable Answer<T>(Action<T> answer) where T : Form
         {
@@ -98,7 +87,7 @@ namespace Workbench.Tests
         private static Encoding OpenScreen(string printerName)
         {
             form = MainWindow.Form;
-            Assert.True(Until(() => PrinterManager.Instance.InitialPrintersLoaded));
+            Assert.True(MainFormTests.Until(() => PrinterManager.Instance.InitialPrintersLoaded));
             // The printer's options (its encoders) are read as Printer Information reads them.
             PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName).UpdatePrinter(true);
             Field<DevExpress.XtraBars.BarEditItem>(form, "printerEditItem").EditValue = printerName;
@@ -106,7 +95,7 @@ namespace Workbench.Tests
             ControlManager.ControlNavigationCompleteEventHandler onShown = (s, e) => shown = true;
             ControlManager.Instance.ControlNavigationComplete += onShown;
             typeof(MainForm).GetMethod("OnEncodingClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
-            Assert.True(Until(() => shown));
+            Assert.True(MainFormTests.Until(() => shown));
             ControlManager.Instance.ControlNavigationComplete -= onShown;
             var screen = (Encoding)ControlManager.Instance.CurrentControl;
             Click(screen, "linkClean");
@@ -136,7 +125,7 @@ namespace Workbench.Tests
             Field<ComboBoxEdit>(screen, "ComboBoxTests").SelectedItem = "Read Block 6";
             Click(screen, "linkRunTest");
             MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
-            Assert.True(Until(() => log.Text.Contains("Credential: 26-bit, FC 42, ID 1077")));
+            Assert.True(MainFormTests.Until(() => log.Text.Contains("Credential: 26-bit, FC 42, ID 1077")));
             Assert.Contains("Block 6: 03 03 03 03 00 03 E0 14", log.Text);
         }
 
@@ -158,7 +147,7 @@ namespace Workbench.Tests
             Assert.Equal(string.Empty, log.Text);
 
             Click(screen, "linkEncoder");
-            Assert.True(Until(() => ControlManager.Instance.CurrentControl is CardSamples samples
+            Assert.True(MainFormTests.Until(() => ControlManager.Instance.CurrentControl is CardSamples samples
                 && Field<DevExpress.XtraTab.XtraTabControl>(samples, "xtraTabControl2").SelectedTabPage == Field<DevExpress.XtraTab.XtraTabPage>(samples, "xtraTabPage2")));
         }
 
@@ -167,7 +156,7 @@ namespace Workbench.Tests
         {
             Encoding screen = OpenScreen("DTC4500e_FrontDesk");
             Choose(screen, "Contact", "Contact Card Encoder 0");
-            Assert.True(Until(() => Field<HyperLinkEdit>(screen, "LinkSAMFirmareDowload").Enabled));
+            Assert.True(MainFormTests.Until(() => Field<HyperLinkEdit>(screen, "LinkSAMFirmareDowload").Enabled));
             using (Answer<SamFirmwareUpgradeForm>(f => f.DialogResult = DialogResult.OK))
             using (Answer<SelectTechnology>(f =>
             {

@@ -89,7 +89,8 @@ namespace Workbench.Tests
             }
         }
 
-        private static bool Until(Func<bool> condition, int milliseconds = 10000)
+        /// <summary>Pumps the UI messages until the condition holds or the time is up.</summary>
+        internal static bool Until(Func<bool> condition, int milliseconds = 10000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition() && DateTime.Now < end)

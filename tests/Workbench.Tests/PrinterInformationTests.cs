@@ -69,18 +69,6 @@ namespace Workbench.Tests
             o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>Pumps the UI messages until the condition holds or the time is up.</summary>
-        private static bool Until(Func<bool> condition, int milliseconds = 10000)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         /// <summary>Runs the action once the condition holds, from the message loop of a dialog shown meanwhile.</summary>
         private static void When(Func<bool> ready, Action action)
         {
@@ -120,21 +108,21 @@ namespace Workbench.Tests
         /// <summary>Makes the printer the current one and waits until the screen shows its details.</summary>
         private PrinterInformation Open(string printerName)
         {
-            Assert.True(Until(() => PrinterManager.Instance.Printers.Any(p => p.InstalledName == printerName && p.Connected)), "connected");
+            Assert.True(MainFormTests.Until(() => PrinterManager.Instance.Printers.Any(p => p.InstalledName == printerName && p.Connected)), "connected");
             IWorkbenchPrinter printer = PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName);
             fixture.Main.CurrentPrinter = printer;
             if (!(ControlManager.Instance.CurrentControl is PrinterInformation))
             {
                 fixture.Main.ChangeControl(typeof(PrinterInformation));
-                Assert.True(Until(() => ControlManager.Instance.CurrentControl is PrinterInformation), "shown " + ControlManager.Instance.CurrentControl);
+                Assert.True(MainFormTests.Until(() => ControlManager.Instance.CurrentControl is PrinterInformation), "shown " + ControlManager.Instance.CurrentControl);
             }
             var screen = (PrinterInformation)ControlManager.Instance.CurrentControl;
             var grids = new[] { Field<DevExpress.XtraGrid.GridControl>(screen, "sensorGrid"), Field<DevExpress.XtraGrid.GridControl>(screen, "advancedSettingsGrid") };
             screen.UpdateControl(ControlManager.Instance.CancelTokenSource.Token);
-            Assert.True(Until(() => Field<LabelControl>(screen, "printedserialNumber").Text == printer.SerialNumber), "serial " + screen.IsDisposed);
+            Assert.True(MainFormTests.Until(() => Field<LabelControl>(screen, "printedserialNumber").Text == printer.SerialNumber), "serial " + screen.IsDisposed);
             // The sensors and settings of this load are bound last, in the background.
             foreach (var grid in grids) grid.DataSource = null;
-            Assert.True(Until(() => grids.All(g => g.DataSource != null)), "grids");
+            Assert.True(MainFormTests.Until(() => grids.All(g => g.DataSource != null)), "grids");
             return screen;
         }
 
@@ -155,7 +143,7 @@ namespace Workbench.Tests
         private static void GridControlRows(PrinterInformation screen, string grid, Func<IList, bool> check)
         {
             var control = Field<DevExpress.XtraGrid.GridControl>(screen, grid);
-            Assert.True(Until(() => control.DataSource is IList rows && check(rows)));
+            Assert.True(MainFormTests.Until(() => control.DataSource is IList rows && check(rows)));
         }
 
         [Fact]
@@ -386,7 +374,7 @@ namespace Workbench.Tests
             try
             {
                 Call(screen, "ReloadPrinterData", null, null);
-                Assert.True(Until(() => File.Exists(args) && File.ReadAllText(args).Length > 0));
+                Assert.True(MainFormTests.Until(() => File.Exists(args) && File.ReadAllText(args).Length > 0));
             }
             finally
             {
@@ -403,7 +391,7 @@ namespace Workbench.Tests
 
             Call(screen, "UpdateFirmware", null, null);
 
-            Assert.True(Until(() => Field<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
+            Assert.True(MainFormTests.Until(() => Field<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
         }
 
         [Fact]
@@ -413,7 +401,7 @@ namespace Workbench.Tests
 
             Call(screen, "OpenUpdatesPage", null, null);
 
-            Assert.True(Until(() => ControlManager.Instance.CurrentControl is Updates));
+            Assert.True(MainFormTests.Until(() => ControlManager.Instance.CurrentControl is Updates));
         }
 
         [Fact]
@@ -422,12 +410,12 @@ namespace Workbench.Tests
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
             Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "panelTabPage");
             var panel = Field<Workbench.UI.Controls.User_Controls.LEDControl.RemotePrinterPanel>(screen, "remotePrinterPanel");
-            Assert.True(Until(() => panel.PanelText != null && panel.PanelText.Contains(">Card count")));
+            Assert.True(MainFormTests.Until(() => panel.PanelText != null && panel.PanelText.Contains(">Card count")));
 
             // A click on the down key goes through the printer proxy to the printer.
             Call(Field<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
 
-            Assert.True(Until(() => panel.PanelText.Contains(">Serial")));
+            Assert.True(MainFormTests.Until(() => panel.PanelText.Contains(">Serial")));
             Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "detailTabOne");
         }
 
@@ -438,7 +426,7 @@ namespace Workbench.Tests
             PrinterManager.Instance.RefreshPrinters();
             var printers = Field<CheckedListBoxControl>(screen, "printerCheckList");
             string shared = @"\\WORKBENCH\DTC4500e_FrontDesk";
-            Assert.True(Until(() => printers.Items.Cast<CheckedListBoxItem>().Any(i => i.Value.ToString() == shared)));
+            Assert.True(MainFormTests.Until(() => printers.Items.Cast<CheckedListBoxItem>().Any(i => i.Value.ToString() == shared)));
             printers.Items.Cast<CheckedListBoxItem>().First(i => i.Value.ToString() == shared).CheckState = CheckState.Checked;
             Field<TextEdit>(screen, "firstValueEdit").Text = "GET";
             Field<TextEdit>(screen, "secondValueEdit").Text = "Serial";
@@ -450,7 +438,7 @@ namespace Workbench.Tests
             Call(screen, "MoveCheckedPrintersToStation", null, EventArgs.Empty);
 
             Assert.True(Field<XtraTabPage>(screen, "internalTab").PageVisible);
-            Assert.True(Until(() => log.Text.Contains("(DTC4500e_FrontDesk) B4500117")), log.Text);
+            Assert.True(MainFormTests.Until(() => log.Text.Contains("(DTC4500e_FrontDesk) B4500117")), log.Text);
             Assert.Equal("Magnetic", (string)Device("DTC4500e_FrontDesk").Attribute("CardStation"));
         }
     }
