@@ -1,4 +1,5 @@
 using System.Drawing;
+using Workbench.UI.Classes;
 using Workbench.UI.Controls;
 using Xunit;
 
@@ -26,6 +27,20 @@ namespace Workbench.Tests
                     }
                 Assert.True(blue > 20);
             }
+        }
+
+        // Without a branding DLL next to the program, Global falls back to its own defaults and the
+        // pictures of the Properties resources.
+        [Fact]
+        public void WithoutBrandingGlobalTakesItsDefaults()
+        {
+            Assert.Null(Global.Branding);
+            Assert.Equal("Blue", Global.DefaultSkinName);
+            Assert.True(Global.WebUpdatesEnabled && Global.SecureImagingEnabled && Global.InhibitPanelEnabled);
+            Assert.False(Global.AllowCustomMagValues);
+            Assert.Equal(Color.FromArgb(0, 83, 155), Global.HomeBottomGroupBackgroundColor);
+            Assert.NotNull(Global.SplashScreen);
+            Assert.NotNull(Global.FormIcon);
         }
     }
 }
