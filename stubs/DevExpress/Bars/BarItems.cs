@@ -1,4 +1,5 @@
 // Stands in for DevExpress WinForms bars (DevExpress.XtraBars): bar items and their links, shown as ToolStrip items.
+using DevExpress.XtraEditors.Controls;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -205,21 +206,13 @@ namespace DevExpress.XtraBars
         IEnumerator IEnumerable.GetEnumerator() => links.GetEnumerator();
     }
 
-    public class BarItems : Collection<BarItem>
+    public class BarItems : RangeCollection<BarItem>
     {
         private readonly RibbonControl ribbon;
 
         internal BarItems(RibbonControl ribbon)
         {
             this.ribbon = ribbon;
-        }
-
-        public void AddRange(BarItem[] items)
-        {
-            foreach (BarItem item in items)
-            {
-                Add(item);
-            }
         }
 
         protected override void InsertItem(int index, BarItem item)

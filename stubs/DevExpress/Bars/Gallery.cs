@@ -1,4 +1,5 @@
 // Stands in for DevExpress WinForms galleries (DevExpress.XtraBars.Ribbon): gallery drop-downs, gallery control, skin gallery helper.
+using DevExpress.XtraEditors.Controls;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -69,21 +70,13 @@ namespace DevExpress.XtraBars.Ribbon
         public override string ToString() => Caption;
     }
 
-    public class GalleryItemCollection : Collection<GalleryItem>
+    public class GalleryItemCollection : RangeCollection<GalleryItem>
     {
         private readonly GalleryItemGroup group;
 
         internal GalleryItemCollection(GalleryItemGroup group)
         {
             this.group = group;
-        }
-
-        public void AddRange(GalleryItem[] items)
-        {
-            foreach (GalleryItem item in items)
-            {
-                Add(item);
-            }
         }
 
         protected override void InsertItem(int index, GalleryItem item)
@@ -119,21 +112,13 @@ namespace DevExpress.XtraBars.Ribbon
         public BaseGallery Gallery { get; internal set; }
     }
 
-    public class GalleryItemGroupCollection : Collection<GalleryItemGroup>
+    public class GalleryItemGroupCollection : RangeCollection<GalleryItemGroup>
     {
         private readonly BaseGallery gallery;
 
         internal GalleryItemGroupCollection(BaseGallery gallery)
         {
             this.gallery = gallery;
-        }
-
-        public void AddRange(GalleryItemGroup[] groups)
-        {
-            foreach (GalleryItemGroup group in groups)
-            {
-                Add(group);
-            }
         }
 
         protected override void InsertItem(int index, GalleryItemGroup item)

@@ -33,15 +33,8 @@ namespace DevExpress.XtraGrid
     {
     }
 
-    public class GridColumnSummaryItemCollection : Collection<GridSummaryItem>
+    public class GridColumnSummaryItemCollection : RangeCollection<GridSummaryItem>
     {
-        public void AddRange(GridSummaryItem[] items)
-        {
-            foreach (GridSummaryItem item in items)
-            {
-                Add(item);
-            }
-        }
     }
 
     public class GridControlNavigator
@@ -59,15 +52,8 @@ namespace DevExpress.XtraGrid
         public string ToolTipTitle { get; set; }
     }
 
-    public class ViewRepositoryCollection : Collection<BaseView>
+    public class ViewRepositoryCollection : RangeCollection<BaseView>
     {
-        public void AddRange(BaseView[] views)
-        {
-            foreach (BaseView view in views)
-            {
-                Add(view);
-            }
-        }
     }
 
     /// <summary>Shows the data source's rows through its MainView in a DataGridView that fills the control.</summary>
@@ -230,7 +216,7 @@ namespace DevExpress.XtraGrid.Columns
         private void Changed() => View?.Populate();
     }
 
-    public class GridColumnCollection : Collection<GridColumn>
+    public class GridColumnCollection : RangeCollection<GridColumn>
     {
         private readonly ColumnView view;
 
@@ -241,14 +227,6 @@ namespace DevExpress.XtraGrid.Columns
 
         /// <summary>The column with this field name (or name), or null.</summary>
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
-
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn column in columns)
-            {
-                Add(column);
-            }
-        }
 
         protected override void InsertItem(int index, GridColumn item)
         {

@@ -1,4 +1,5 @@
 // Stands in for DevExpress WinForms ribbon (DevExpress.XtraBars.Ribbon): ribbon form, ribbon drawn as a TabControl of ToolStrips, status bar, application menu.
+using DevExpress.XtraEditors.Controls;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -325,7 +326,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageCollection : Collection<RibbonPage>
+    public class RibbonPageCollection : RangeCollection<RibbonPage>
     {
         internal RibbonPageCollection(RibbonControl ribbon)
         {
@@ -333,14 +334,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         internal RibbonControl Ribbon { get; set; }
-
-        public void AddRange(RibbonPage[] pages)
-        {
-            foreach (RibbonPage page in pages)
-            {
-                Add(page);
-            }
-        }
 
         protected override void InsertItem(int index, RibbonPage item)
         {
@@ -383,21 +376,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageCategoryCollection : Collection<RibbonPageCategory>
+    public class RibbonPageCategoryCollection : RangeCollection<RibbonPageCategory>
     {
         private readonly RibbonControl ribbon;
 
         internal RibbonPageCategoryCollection(RibbonControl ribbon)
         {
             this.ribbon = ribbon;
-        }
-
-        public void AddRange(RibbonPageCategory[] categories)
-        {
-            foreach (RibbonPageCategory category in categories)
-            {
-                Add(category);
-            }
         }
 
         protected override void InsertItem(int index, RibbonPageCategory item)
@@ -449,21 +434,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+    public class RibbonPageGroupCollection : RangeCollection<RibbonPageGroup>
     {
         private readonly RibbonPage page;
 
         internal RibbonPageGroupCollection(RibbonPage page)
         {
             this.page = page;
-        }
-
-        public void AddRange(RibbonPageGroup[] groups)
-        {
-            foreach (RibbonPageGroup group in groups)
-            {
-                Add(group);
-            }
         }
 
         protected override void InsertItem(int index, RibbonPageGroup item)

@@ -73,13 +73,18 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
     }
 
-    public class EditorButtonCollection : Collection<EditorButton>
+    public class EditorButtonCollection : RangeCollection<EditorButton>
     {
-        public void AddRange(EditorButton[] buttons)
+    }
+
+    /// <summary>Collection with the AddRange the designers call.</summary>
+    public class RangeCollection<T> : Collection<T>
+    {
+        public void AddRange(T[] items)
         {
-            foreach (EditorButton b in buttons)
+            foreach (T item in items)
             {
-                Add(b);
+                Add(item);
             }
         }
     }

@@ -55,15 +55,8 @@ namespace DevExpress.XtraEditors.Repository
         protected void OnChanged() => PropertiesChanged?.Invoke();
     }
 
-    public class RepositoryItemCollection : Collection<RepositoryItem>
+    public class RepositoryItemCollection : RangeCollection<RepositoryItem>
     {
-        public void AddRange(RepositoryItem[] items)
-        {
-            foreach (RepositoryItem item in items)
-            {
-                Add(item);
-            }
-        }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem

@@ -1,4 +1,5 @@
 // Stands in for DevExpress WinForms: DevExpress.XtraTab (tab control whose pages can be hidden and shown in place).
+using DevExpress.XtraEditors.Controls;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -57,21 +58,13 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class XtraTabPageCollection : Collection<XtraTabPage>
+    public class XtraTabPageCollection : RangeCollection<XtraTabPage>
     {
         private readonly XtraTabControl owner;
 
         internal XtraTabPageCollection(XtraTabControl owner)
         {
             this.owner = owner;
-        }
-
-        public void AddRange(XtraTabPage[] pages)
-        {
-            foreach (XtraTabPage page in pages)
-            {
-                Add(page);
-            }
         }
 
         protected override void InsertItem(int index, XtraTabPage item)

@@ -846,9 +846,8 @@ namespace Workbench.UI.Classes
                                              where u.ProductID == productID
                                              select u))
                 {
-                    // TryTake takes any update of the bag, so the bag is rebuilt without this one
                     ProductUpdate trash = u;
-                    ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Where(o => o != u));
+                    ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Where(o => o != trash));
                     if (trash == null)
                         logger.Debug("removed {0} from update list", u.Name);
                 }
