@@ -119,7 +119,7 @@ namespace Workbench.Tests
         private T Get<T>(string name) => Get<T>(form, name);
 
         /// <summary>Runs the action while a timer closes the first message box it shows (No to a question); returns its text.</summary>
-        private static string Answer(Action action)
+        internal static string Answer(Action action)
         {
             string message = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -188,6 +188,8 @@ namespace Workbench.Tests
             var hide = Get<CheckEdit>("optionsCheckEdit");
             try
             {
+                // a refresh an earlier test started may still be refilling the list
+                Assert.True(Until(() => models.Items.Cast<CheckedListBoxItem>().Any(i => i.ToString() == "HDP5000")));
                 models.Items.Cast<CheckedListBoxItem>().First(i => i.ToString() == "HDP5000").CheckState = CheckState.Checked;
                 Assert.Equal(new[] { "HDP5000_Badging" }, Listed());
                 models.Items[0].CheckState = CheckState.Checked;
@@ -250,11 +252,12 @@ namespace Workbench.Tests
         {
             Settings.Default.WindowSize = System.Drawing.Size.Empty;
             Settings.Default.WindowLocation = System.Drawing.Point.Empty;
-            form.Size = new System.Drawing.Size(900, 700);
-            form.Location = new System.Drawing.Point(40, 30);
-            Assert.True(Until(() => Settings.Default.WindowSize.Width == 900 && Settings.Default.WindowLocation.X == 40));
-            Assert.Equal(new System.Drawing.Size(900, 700), Settings.Default.WindowSize);
-            Assert.Equal(new System.Drawing.Point(40, 30), Settings.Default.WindowLocation);
+            // not the size and place an earlier run saved, which the window starts with
+            var size = new System.Drawing.Size(form.Width == 900 ? 880 : 900, 700);
+            var place = new System.Drawing.Point(form.Left == 40 ? 60 : 40, 30);
+            form.Size = size;
+            form.Location = place;
+            Assert.True(Until(() => Settings.Default.WindowSize == size && Settings.Default.WindowLocation == place));
         }
 
         [Fact]

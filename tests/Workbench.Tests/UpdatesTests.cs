@@ -1,13 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
 using Garderio.PrinterSDK;
 using HID.ProductUpdater;
 using HID.ProductUpdater.Client;
 using Workbench.Core.Printers;
+using Workbench.Core.Printers.Components.Firmware;
+using Workbench.UI;
 using Workbench.UI.Classes;
 using Workbench.UI.Properties;
 using Xunit;
@@ -16,13 +26,13 @@ namespace Workbench.Tests
 {
     // Update checks and downloads against the update-server stand-in (stubs/UpdateServer), which
     // each test starts on the port of the app setting ProductUpdateURL and stops again.
-    public class UpdatesTests : IDisposable
+    public abstract class UpdateServerTests : IDisposable
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "updates-tests-" + Guid.NewGuid().ToString("N"));
+        protected static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "updates-tests-" + Guid.NewGuid().ToString("N"));
         private Process server;
 
-        public UpdatesTests()
+        protected UpdateServerTests()
         {
             Directory.CreateDirectory(folder);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), Path.Combine(folder, "printers.xml"));
@@ -59,7 +69,7 @@ namespace Workbench.Tests
             Assert.StartsWith("update server on", server.StandardOutput.ReadLine());
         }
 
-        private void StopServer()
+        protected void StopServer()
         {
             if (server == null) return;
             server.Kill();
@@ -69,7 +79,7 @@ namespace Workbench.Tests
 
         // Runs UpdateManager's check and waits until the server's answer has been handled;
         // false when no answer came.
-        private static bool Check(bool force, int timeout = 15000)
+        protected static bool Check(bool force, int timeout = 15000)
         {
             var answered = new ManualResetEventSlim();
             EventHandler<ProductUpdateEventArgs> onAnswer = (s, e) => answered.Set();
@@ -85,11 +95,14 @@ namespace Workbench.Tests
             }
         }
 
-        private static ProductUpdate Update(string name)
+        protected static ProductUpdate Update(string name)
         {
             return UpdateManager.Instance.ProductUpdates.FirstOrDefault(u => u.Name == name);
         }
+    }
 
+    public class UpdatesTests : UpdateServerTests
+    {
         [Fact]
         public void CheckNowListsTheNewerUpdatesOfConnectedPrinters()
         {
@@ -160,6 +173,151 @@ namespace Workbench.Tests
             {
                 UpdateManager.Instance.ProductsUpToDate -= onUpToDate;
             }
+        }
+    }
+
+    // The Updates screen's jobs, opened from the main window (only the first screen made is built:
+    // Global.UpdatesApp), through the handlers its designer attaches.
+    [Collection("Main window")]
+    public class UpdatesScreenTests : UpdateServerTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        private readonly Updates screen;
+
+        public UpdatesScreenTests()
+        {
+            MainWindow.Form.ChangeControl(typeof(Updates));
+            Assert.True(MainFormTests.Until(() => Global.UpdatesApp != null));
+            screen = (Updates)Global.UpdatesApp;
+        }
+
+        private T Get<T>(string field) => (T)typeof(Updates).GetField(field, Private).GetValue(screen);
+
+        private static void Click(HyperLinkEdit link)
+        {
+            typeof(LinkLabel).GetMethod("OnLinkClicked", Private).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+        }
+
+        private List<ProductUpdate> Rows()
+        {
+            GridView view = Get<GridView>("UpdateGridView");
+            return Enumerable.Range(0, view.RowCount).Select(r => (ProductUpdate)view.GetRow(r)).ToList();
+        }
+
+        // Clicks the check link and waits for the grid to show the answer (not the rows of an
+        // earlier check); returns the row of the DTC4500 firmware update.
+        private int CheckNow()
+        {
+            var answered = new ManualResetEventSlim();
+            EventHandler<ProductUpdateEventArgs> onAnswer = (s, e) => answered.Set();
+            UpdateManager.Instance.ProductUpdater.UpdatesAvailable += onAnswer;
+            Click(Get<HyperLinkEdit>("openFileLink"));
+            Assert.True(MainFormTests.Until(() => answered.IsSet && Rows().Contains(Update("DTC4500 Firmware")), 15000));
+            UpdateManager.Instance.ProductUpdater.UpdatesAvailable -= onAnswer;
+            return Rows().IndexOf(Update("DTC4500 Firmware"));
+        }
+
+        private void ClickCell(int row, string column)
+        {
+            GridView view = Get<GridView>("UpdateGridView");
+            view.FocusedRowHandle = row;
+            typeof(GridView).GetMethod("OnRowCellClick", Private).Invoke(view, new object[] { new RowCellClickEventArgs(MouseButtons.Left, 1, 0, 0, row, Get<GridColumn>(column), null) });
+        }
+
+        // J45, J46: check now lists the update, its title cell shows the change log and its action
+        // cell downloads it with progress into its folder.
+        [Fact]
+        public void CheckNowReadChangeLogAndDownload()
+        {
+            int row = CheckNow();
+            Assert.Equal(new Version(4, 4, 0, 0), Rows()[row].NewVersion);
+            Assert.Contains(Rows(), u => u.Name == "Workbench");
+            Assert.Contains("Fixes card jams after the flipper.", MainFormTests.Answer(() => ClickCell(row, "progressColumn")));
+            ProductUpdate firmware = Rows()[row];
+            ClickCell(row, "actionColumn");
+            Assert.True(MainFormTests.Until(() => firmware.Download.Status == DownloadStatus.Complete, 15000));
+            Assert.True(MainFormTests.Until(() => Equals(Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("sizeColumn")), 100)));
+            Assert.True(File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(firmware)));
+        }
+
+        // J50: the release notes link downloads every listed update.
+        [Fact]
+        public void ReleaseNotesLinkDownloadsEveryUpdate()
+        {
+            CheckNow();
+            Click(Get<HyperLinkEdit>("ReleaseNotesLink"));
+            Assert.True(MainFormTests.Until(() => Rows().All(u => u.Download.Status == DownloadStatus.Complete && File.Exists(u.Download.LocalFilePath)), 15000));
+        }
+
+        // J47: the folder is handed to the program named "karenina".
+        [Fact]
+        public void DownloadFolderOpensWithItsProgram()
+        {
+            string opened = Path.Combine(folder, "opened");
+            File.WriteAllText(Path.Combine(folder, "karenina"), "#!/bin/sh\necho \"$*\" > '" + opened + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "karenina")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                Click(Get<HyperLinkEdit>("browseLink"));
+                Assert.True(MainFormTests.Until(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == UpdateManager.DownloadFolderPath));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        // J48
+        [Fact]
+        public void AutomaticCheckAndDownloadAreSaved()
+        {
+            bool check = Settings.Default.AutoCheckForUpdates;
+            Get<CheckEdit>("autoCheckCheck").Checked = !check;
+            Get<CheckEdit>("autoDownloadCheck").Checked = true;
+            Assert.Equal(!check, Settings.Default.AutoCheckForUpdates);
+            Assert.True(Settings.Default.AutoDownloadUpdates);
+            Get<CheckEdit>("autoCheckCheck").Checked = check;
+            Get<CheckEdit>("autoDownloadCheck").Checked = false;
+        }
+
+        // On the updates tab (an apply shows the printers tab), selects a model and checks the
+        // printers at the given indexes of the printer list (0: all of the model).
+        private void SelectPrinters(string model, params int[] checkedIndexes)
+        {
+            Get<XtraTabControl>("tabControl").SelectedTabPage = Get<XtraTabPage>("updatesTabPage");
+            Get<ListBoxControl>("modelList").SelectedItem = model;
+            CheckedListBoxControl printers = Get<CheckedListBoxControl>("printerCheckList");
+            foreach (CheckedListBoxItem item in printers.Items)
+                item.CheckState = CheckState.Unchecked;
+            foreach (int index in checkedIndexes)
+                printers.Items[index].CheckState = CheckState.Checked;
+        }
+
+        // J49: the firmware of a stand-in printer is flashed, its stages shown as a row.
+        [Fact]
+        public void FirmwareUpdateShowsItsProgressRow()
+        {
+            Get<CheckEdit>("useLatestFirmwareCheck").Checked = true;
+            SelectPrinters("DTC4500", 1);
+            Get<SimpleButton>("applyButton").PerformClick();
+            GridView rows = Get<GridView>("FirmwareGridView");
+            Assert.True(MainFormTests.Until(() => rows.RowCount == 1 && (FirmwareUpdateStage)rows.GetRowCellValue(0, "Stage") == FirmwareUpdateStage.UpdateComplete, 20000));
+            Assert.Equal("DTC4500e_FrontDesk", rows.GetRowCellValue(0, "PrinterName"));
+            Assert.Equal("4.4.0.0", PrinterManager.Instance.Printers.Single(p => p.InstalledName == "DTC4500e_FrontDesk").Firmware.Version);
+        }
+
+        // J49's refusals: no printer checked; a custom file chosen but not there.
+        [Fact]
+        public void FirmwareUpdateRefusals()
+        {
+            SelectPrinters("DTC4500");
+            Assert.Equal(Resources.PleaseSelectAPrinter, MainFormTests.Answer(() => Get<SimpleButton>("applyButton").PerformClick()));
+            SelectPrinters("DTC4500", 1);
+            Get<CheckEdit>("useCustomFileCheck").Checked = true;
+            Assert.Equal(Resources.PleaseSelectFirmwareFile, MainFormTests.Answer(() => Get<SimpleButton>("applyButton").PerformClick()));
+            Get<CheckEdit>("useLatestFirmwareCheck").Checked = true;
         }
     }
 }
