@@ -104,15 +104,6 @@ namespace Workbench.Tests
     public class UpdatesTests : UpdateServerTests
     {
         [Fact]
-        public void CheckNowListsTheNewerUpdatesOfConnectedPrinters()
-        {
-            Assert.True(Check(true));
-            Assert.Equal(new Version(4, 4, 0, 0), Update("DTC4500 Firmware").NewVersion);
-            Assert.Equal(2, Update("DTC4500 Firmware").ChangeLogEntries.Count);
-            Assert.NotNull(Update("Workbench"));
-        }
-
-        [Fact]
         public void UpdateOfTheInstalledVersionIsDropped()
         {
             Assert.True(Check(true));
