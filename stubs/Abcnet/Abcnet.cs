@@ -74,15 +74,6 @@ namespace AbcnetLib
                 case GraphicsUnit.Document:
                     value = value * dpi / 300;
                     break;
-                case GraphicsUnit.Inch:
-                    value = value * dpi;
-                    break;
-                case GraphicsUnit.Point:
-                    value = value * dpi / 72;
-                    break;
-                case GraphicsUnit.Millimeter:
-                    value = value * dpi / 25.4f;
-                    break;
             }
             return Math.Max(1, (int)Math.Round(value));
         }

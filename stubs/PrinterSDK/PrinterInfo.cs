@@ -60,7 +60,7 @@ namespace Garderio.PrinterSDK
             return Online(p => p.Elements("Setting").Select(s => new SettingData
             {
                 Name = (string)s.Attribute("Name"), Level = (int)s.Attribute("Level"), Value = (int)s.Attribute("Value"),
-                Default = (int)s.Attribute("Default"), Minimum = (int)s.Attribute("Minimum"), Maximum = (int)s.Attribute("Maximum")
+                Minimum = (int)s.Attribute("Minimum"), Maximum = (int)s.Attribute("Maximum")
             }).ToArray(), null);
         }
 
@@ -164,7 +164,6 @@ namespace Garderio.PrinterSDK
             {
                 var c = p.Element("Cleaning");
                 c.SetAttributeValue("Count", (int)c.Attribute("Count") + 1);
-                c.SetAttributeValue("CardsSinceCleaning", 0);
                 c.SetAttributeValue("Started", DateTime.UtcNow.ToString("o"));
                 p.SetAttributeValue("Status", "Cleaning");
                 return true;
@@ -302,13 +301,7 @@ namespace Garderio.PrinterSDK
 
         public EncoderData[] GetEncoders()
         {
-            return Read(p => p.Elements("Encoder").Select(e => new EncoderData
-            {
-                Name = (string)e.Attribute("Name"), Type = (string)e.Attribute("Type"), Station = (string)e.Attribute("Station"),
-                SamFirmware = (string)e.Attribute("SamFirmware"), SamLatest = (string)e.Attribute("SamLatest"),
-                Technologies = ((string)e.Attribute("Technologies") ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries),
-                Tests = e.Elements("Test").ToDictionary(t => (string)t.Attribute("Name"), t => ((string)t.Attribute("Response")).Split('|'))
-            }).ToArray(), new EncoderData[0]);
+            return Read(p => p.Elements("Encoder").Select(e => new EncoderData { Type = (string)e.Attribute("Type") }).ToArray(), new EncoderData[0]);
         }
 
         public bool PasswordEnabled { get { return Read(p => (string)p.Element("Password").Attribute("Enabled") == "true", false); } }
@@ -419,8 +412,6 @@ namespace Garderio.PrinterSDK
         private static void AddCards(XElement p, int count)
         {
             p.SetAttributeValue("CardCount", (int)p.Attribute("CardCount") + count);
-            var c = p.Element("Cleaning");
-            if (c != null) c.SetAttributeValue("CardsSinceCleaning", (int)c.Attribute("CardsSinceCleaning") + count);
         }
 
         private static string FieldValue(XElement p, string field)
@@ -487,19 +478,12 @@ namespace Garderio.PrinterSDK
         public string Name;
         public int Level;
         public int Value;
-        public int Default;
         public int Minimum;
         public int Maximum;
     }
 
     public class EncoderData
     {
-        public string Name;
         public string Type;
-        public string Station;
-        public string SamFirmware;
-        public string SamLatest;
-        public string[] Technologies;
-        public Dictionary<string, string[]> Tests;
     }
 }

@@ -62,9 +62,8 @@ class Handler(BaseHTTPRequestHandler):
 
 if __name__ == "__main__":
     parser = argparse.ArgumentParser()
-    parser.add_argument("--config", default=os.path.join(HERE, "..", "..", "App.config"))
     parser.add_argument("--port", type=int)
     options = parser.parse_args()
-    server = ThreadingHTTPServer(("127.0.0.1", options.port or configured_port(options.config)), Handler)
+    server = ThreadingHTTPServer(("127.0.0.1", options.port or configured_port(os.path.join(HERE, "..", "..", "App.config"))), Handler)
     print("update server on http://127.0.0.1:%d/" % server.server_port, flush=True)
     server.serve_forever()

@@ -27,13 +27,3 @@ int DrawFocusRect(void *hdc, const int *rect)
 {
     return 1;
 }
-
-/* No device context of a Win32 window exists here: NULL, as Windows gives on failure. */
-void *GetDC(void *hwnd)
-{
-    return 0;
-}
-
-void ReleaseDC(void *hdc)
-{
-}

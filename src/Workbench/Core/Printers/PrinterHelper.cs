@@ -18,19 +18,11 @@ namespace Workbench.Core.Printers
         }
 
         /// <summary>
-        /// Pointer to the memory of a global handle (a devmode). Where kernel32 is missing, handles are
-        /// plain pointers, which lock to themselves.
+        /// Pointer to the memory of a global handle (a devmode).
         /// </summary>
         public static IntPtr GlobalLock(IntPtr hMem)
         {
-            try
-            {
-                return NativeGlobalLock(hMem);
-            }
-            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
-            {
-                return hMem;
-            }
+            return NativeGlobalLock(hMem);
         }
     }
 }
