@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using Workbench.Core.Encoding;
 #region using directives
 
 using DevExpress.Utils;
@@ -15,6 +16,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Workbench.Core.Encoding.SAMEncoder;
 using Workbench.Core.Encoding.SmartCards;
+using Workbench.Core.Printers;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.SAMEncoder;
 using Workbench.UI.Controls.User_Controls;

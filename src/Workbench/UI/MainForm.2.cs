@@ -11,6 +11,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NLog;
+using Workbench.Core;
 using Workbench.Core.Printers;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;

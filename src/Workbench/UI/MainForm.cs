@@ -1,3 +1,4 @@
+using AbcnetLib;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

@@ -15,6 +15,7 @@ using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Controls.User_Controls.LEDControl;
 using Workbench.UI.Properties;
 using NLog;
+using Workbench.Core;
 
 namespace Workbench.UI
 {
@@ -24,12 +25,12 @@ namespace Workbench.UI
 
         private void OnPrinterUpdated(object sender, PrinterEventArgs e)
         {
-            RefreshPrinterStatus();
+            RefreshSensorsView();
         }
 
         private void OnPrinterChanged(object sender, PrinterEventArgs e)
         {
-            ReloadCurrentPrinter();
+            RefreshAdvancedSettingsView();
         }
 
         private void UpdatePanelLayout()
@@ -166,7 +167,7 @@ namespace Workbench.UI
 
         private void ReloadDetails()
         {
-            UpdateConnectionList();
+            LoadPrinterList();
         }
 
         /// <summary>
@@ -337,35 +338,11 @@ namespace Workbench.UI
         private bool _Sensor_Cancel;
 
         /// <summary>
-        /// Raised through Printer.SensorsLoaded: shows the sensors just read.
-        /// </summary>
-        private void RefreshPrinterStatus()
-        {
-            RefreshSensorsView();
-        }
-
-        /// <summary>
-        /// Raised through Printer.AdvancedSettingsLoaded: shows the settings just read.
-        /// </summary>
-        private void ReloadCurrentPrinter()
-        {
-            RefreshAdvancedSettingsView();
-        }
-
-        /// <summary>
         /// Shows the waiting text until the first poll of the panel returns the printer's own text.
         /// </summary>
         private void ShowPanelWelcomeMessage()
         {
             remotePrinterPanel.PanelText = Resources.WaitingForPrinter;
-        }
-
-        /// <summary>
-        /// Adds the printers that have appeared since the list was filled.
-        /// </summary>
-        private void UpdateConnectionList()
-        {
-            LoadPrinterList();
         }
 
         /// <summary>

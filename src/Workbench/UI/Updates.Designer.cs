@@ -208,7 +208,7 @@ namespace Workbench.UI
 			this.versionColumn.AppearanceHeader.Options.UseFont = true;
 			resources.ApplyResources(this.versionColumn, "DClhv08PtF");
 			this.versionColumn.FieldName = resources.GetString("DClhv08PtF.FieldName");
-			this.versionColumn.Name = "ReleaseDate";
+			this.versionColumn.Name = "DClhv08PtF";
 			this.versionColumn.OptionsColumn.AllowFocus = false;
 			this.versionColumn.UnboundType = DevExpress.Data.UnboundColumnType.String;
 			this.statusColumn.AppearanceHeader.Font = ((System.Drawing.Font) (resources.GetObject("TaThs1mQGx.AppearanceHeader.Font")));

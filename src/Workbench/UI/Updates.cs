@@ -367,7 +367,7 @@ namespace Workbench.UI
 			if (printerToChange != null)
 			{
 				printerToChange.Firmware.SetFirmwareUpdateStatus(status);
-				// OnCheckProgress runs on a task so this status callback returns without waiting
+				// RefreshFirmwareStatus runs on a task so this status callback returns without waiting
 				// for it.
 				Task.Factory.StartNew(() => RefreshFirmwareStatus());
 			}

@@ -43,7 +43,7 @@ namespace Workbench.UI
         private const string GridColumnChangeLog = "ChangeLogEntries";
         private const string GridColumnProductProgress = "Progress";
         private const string GridColumnDownload = "Action";
-        private const string GridColumnReleaseDate = "ReleaseDate";
+        private const string GridColumnReleaseDate = "DClhv08PtF";
 
         #endregion
 
@@ -554,11 +554,13 @@ namespace Workbench.UI
         {
            // The firmware update is started and not awaited, so any exception stays inside the
            // task. Its stages come back as rows of the firmware grid; a custom file is flashed as chosen.
-           printer.Firmware.FirmwareUpdateStatusChange += OnFirmwareUpdateStatusChanged;
            if (useCustomFileCheck.Checked)
-               printer.Firmware.UpgradeFirmware(firmwarePath, false);
-           else
-               Task.Factory.StartNew(() => printer.UpdateFirmware(), TaskCreationOptions.LongRunning);
+           {
+               ApplyUpdate(printer);
+               return;
+           }
+           printer.Firmware.FirmwareUpdateStatusChange += OnFirmwareUpdateStatusChanged;
+           Task.Factory.StartNew(() => printer.UpdateFirmware(), TaskCreationOptions.LongRunning);
         }
 
         #endregion

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using System.Configuration;
 using Microsoft.Win32;
 using NLog;
+using Workbench.Core;
 using Workbench.Core.OEM;
 using Workbench.Core.Printers;
 using Workbench.UI.Properties;

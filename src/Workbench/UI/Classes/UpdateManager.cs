@@ -15,6 +15,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using Workbench.Core.Properties;
 
 namespace Workbench.UI.Classes
 {

@@ -1279,15 +1279,6 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to New updates are available..
-        /// </summary>
-        internal static string NewUpdatesAvailable {
-            get {
-                return ResourceManager.GetString("NewUpdatesAvailable", resourceCulture);
-            }
-        }
-        
-        /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
         internal static System.Drawing.Bitmap No_caption__3__16x16 {

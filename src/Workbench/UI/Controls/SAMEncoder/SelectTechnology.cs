@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Workbench.Core;
+using Workbench.Core.Enums;
 
 namespace Workbench.UI.Controls.SAMEncoder
 {
