@@ -29,11 +29,9 @@ namespace DevExpress.XtraBars
         public ItemClickEventArgs(BarItem item, BarItemLink link)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public class BarItemImageOptions
@@ -54,7 +52,6 @@ namespace DevExpress.XtraBars
         private bool enabled = true;
         private BarItemVisibility visibility;
         private SuperToolTip superTip;
-        private string hint;
         internal readonly List<BarItemLink> Links = new List<BarItemLink>();
 
         protected BarItem()
@@ -76,10 +73,8 @@ namespace DevExpress.XtraBars
         public StateAppearances ItemAppearance { get; } = new StateAppearances();
         public StateAppearances ItemInMenuAppearance { get; } = new StateAppearances();
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
-        public RibbonControl Ribbon { get; internal set; }
 
         public string Caption { get { return caption; } set { caption = value ?? ""; UpdateLinks(); } }
-        public string Hint { get { return hint; } set { hint = value; UpdateLinks(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; UpdateLinks(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; UpdateLinks(); } }
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; UpdateLinks(); } }
@@ -108,7 +103,7 @@ namespace DevExpress.XtraBars
             view.Image = image;
             view.Enabled = Enabled;
             view.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
-            view.ToolTipText = SuperTip?.ToString() ?? Hint;
+            view.ToolTipText = SuperTip?.ToString();
             if (Alignment != BarItemLinkAlignment.Default)
             {
                 view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
@@ -161,7 +156,6 @@ namespace DevExpress.XtraBars
         internal event Action Changed;
 
         public int Count => links.Count;
-        public BarItemLink this[int index] => links[index];
 
         public BarItemLink Add(BarItem item) => Add(item, false);
 
@@ -173,17 +167,6 @@ namespace DevExpress.XtraBars
             links.Add(link);
             Changed?.Invoke();
             return link;
-        }
-
-        public void Clear()
-        {
-            foreach (BarItemLink link in links)
-            {
-                link.Item.Links.Remove(link);
-            }
-
-            links.Clear();
-            Changed?.Invoke();
         }
 
         /// <summary>Makes the ToolStrip items of all links, with separators before the links that begin a group.</summary>
@@ -208,18 +191,6 @@ namespace DevExpress.XtraBars
 
     public class BarItems : RangeCollection<BarItem>
     {
-        private readonly RibbonControl ribbon;
-
-        internal BarItems(RibbonControl ribbon)
-        {
-            this.ribbon = ribbon;
-        }
-
-        protected override void InsertItem(int index, BarItem item)
-        {
-            base.InsertItem(index, item);
-            item.Ribbon = ribbon;
-        }
     }
 
     /// <summary>Push button; with ButtonStyle Check a click toggles Down before ItemClick is raised.</summary>
@@ -279,7 +250,6 @@ namespace DevExpress.XtraBars
         private int width;
 
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
-        public StringAlignment TextAlignment { get; set; }
 
         public int Width
         {
@@ -307,11 +277,9 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>Sub-menu of item links; Popup is raised before the links are shown.</summary>
+    /// <summary>Sub-menu of item links.</summary>
     public class BarSubItem : BarItem
     {
-        public event EventHandler Popup;
-
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
@@ -320,11 +288,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
             FillDropDown(view);
-            view.DropDownOpening += (s, e) =>
-            {
-                Popup?.Invoke(this, EventArgs.Empty);
-                FillDropDown(view);
-            };
+            view.DropDownOpening += (s, e) => FillDropDown(view);
             return view;
         }
 
@@ -332,11 +296,6 @@ namespace DevExpress.XtraBars
         {
             ToolStripItems.ClearAndDispose(view.DropDownItems);
             ItemLinks.CreateViews(view.DropDownItems, true);
-            if (view.DropDownItems.Count == 0)
-            {
-                // An empty entry lets the menu open, so that Popup can fill it.
-                view.DropDownItems.Add(new ToolStripMenuItem { Enabled = false });
-            }
         }
     }
 
@@ -349,7 +308,6 @@ namespace DevExpress.XtraBars
 
         public RepositoryItem Edit { get; set; }
         public int EditHeight { get; set; }
-        public int EditWidth { get; set; }
         public bool AutoHideEdit { get; set; } = true;
         public bool AllowRightClickInMenu { get; set; } = true;
         public HorzAlignment CaptionAlignment { get; set; }
@@ -397,7 +355,7 @@ namespace DevExpress.XtraBars
 
             Label label = new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
             label.Click += (s, e) => OnClick(link);
-            editor.Control.Width = EditWidth > 0 ? EditWidth : Math.Max(editor.Control.Width, 100);
+            editor.Control.Width = Math.Max(editor.Control.Width, 100);
             if (EditHeight > 0)
             {
                 editor.Control.Height = EditHeight;
@@ -489,32 +447,23 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>Bar manager of a ribbon: update counter, active editor and open menus.</summary>
+    /// <summary>Bar manager of a ribbon: active editor and open menus.</summary>
     public class RibbonBarManager
     {
         private readonly RibbonControl ribbon;
-        private int updating;
 
         internal RibbonBarManager(RibbonControl ribbon)
         {
             this.ribbon = ribbon;
         }
 
-        public bool IsUpdateLocked => updating > 0;
-
         /// <summary>The edit link whose editor has the focus, or null.</summary>
         public BarEditItemLink ActiveEditItemLink =>
             ribbon.Items.OfType<BarEditItem>().SelectMany(i => i.Links).OfType<BarEditItemLink>()
                 .FirstOrDefault(l => l.Editor != null && l.Editor.Control.ContainsFocus);
 
-        public void BeginUpdate() => updating++;
-
         public void EndUpdate()
         {
-            if (updating > 0)
-            {
-                updating--;
-            }
         }
 
         public void CloseMenus() => ribbon.CloseMenus();
@@ -534,21 +483,6 @@ namespace DevExpress.XtraBars
         }
 
         public RibbonControl Ribbon { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowSizeGrip { get; set; }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            if (Parent != null)
-            {
-                Location = Parent.PointToClient(screenPoint);
-            }
-
-            Show();
-            BringToFront();
-        }
-
-        public void HidePopup() => Hide();
 
         void ISupportInitialize.BeginInit()
         {

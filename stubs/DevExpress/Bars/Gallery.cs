@@ -107,7 +107,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public string Caption { get; set; } = "";
-        public bool Visible { get; set; } = true;
         public GalleryItemCollection Items { get; }
         public BaseGallery Gallery { get; internal set; }
     }
@@ -192,7 +191,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void CreateMenuItems(ToolStripItemCollection target)
         {
             ToolStripItems.ClearAndDispose(target);
-            foreach (GalleryItemGroup group in Groups.Where(g => g.Visible))
+            foreach (GalleryItemGroup group in Groups)
             {
                 if (ShowGroupCaption && group.Caption.Length > 0)
                 {
@@ -280,15 +279,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public void EndInit() => UpdateScrollSize();
 
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (e.Control is GalleryControlClient)
-            {
-                e.Control.Visible = false;
-            }
-        }
-
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
@@ -361,7 +351,7 @@ namespace DevExpress.XtraBars.Ribbon
             int x = AutoScrollPosition.X + Pad;
             int y = AutoScrollPosition.Y + Pad;
             int width = Math.Max(1, ClientSize.Width - 2 * Pad);
-            foreach (GalleryItemGroup group in Gallery.Groups.Where(g => g.Visible))
+            foreach (GalleryItemGroup group in Gallery.Groups)
             {
                 if (Gallery.ShowGroupCaption)
                 {
@@ -391,25 +381,9 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraBars
 {
-    /// <summary>Bar item dropping down its gallery's items.</summary>
+    /// <summary>Gallery bar item; the designer makes one that no page shows.</summary>
     public class RibbonGalleryBarItem : BarItem
     {
-        public RibbonGalleryBarItem()
-        {
-            Gallery.ItemClick += (s, e) => GalleryItemClick?.Invoke(this, e);
-        }
-
-        public event GalleryItemClickEventHandler GalleryItemClick;
-
-        public BaseGallery Gallery { get; } = new BaseGallery();
-
-        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
-        {
-            ToolStripDropDownItem view = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
-            Gallery.CreateMenuItems(view.DropDownItems);
-            view.DropDownOpening += (s, e) => Gallery.CreateMenuItems(view.DropDownItems);
-            return view;
-        }
     }
 }
 

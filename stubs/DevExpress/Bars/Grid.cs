@@ -25,8 +25,6 @@ namespace DevExpress.XtraGrid
 {
     public class GridSummaryItem
     {
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -147,9 +145,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
-        public bool ReadOnly { get; set; }
-        public bool AllowSize { get; set; } = true;
-        public DefaultBoolean AllowSort { get; set; }
     }
 
     /// <summary>Column bound to FieldName, or unbound (UnboundType set) with values from CustomUnboundColumnData.</summary>
@@ -249,7 +244,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
 
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
-    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
     public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
 
     public class CustomColumnDataEventArgs : EventArgs
@@ -268,23 +262,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData => !IsGetData;
-    }
-
-    public class CustomColumnDisplayTextEventArgs : EventArgs
-    {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, int listSourceRowIndex, object value, string displayText)
-        {
-            Column = column;
-            ListSourceRowIndex = listSourceRowIndex;
-            Value = value;
-            DisplayText = displayText;
-        }
-
-        public GridColumn Column { get; }
-        public int ListSourceRowIndex { get; }
-        public object Value { get; }
-        public string DisplayText { get; set; }
     }
 
     public class CustomDrawEventArgs : EventArgs
@@ -299,7 +276,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Graphics Graphics { get; }
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
-        public bool Handled { get; set; }
     }
 
     public abstract class BaseView : Component, ISupportInitialize
@@ -350,7 +326,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
-        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
 
@@ -566,7 +541,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (IsActive && e.RowIndex >= 0 && e.ColumnIndex >= 0)
                 {
                     Rectangle cell = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-                    OnRowCellClick(new RowCellClickEventArgs(e.Button, e.Clicks, cell.X + e.X, cell.Y + e.Y, e.RowIndex, ColumnAt(e.ColumnIndex), GetRowCellValue(e.RowIndex, ColumnAt(e.ColumnIndex))));
+                    OnRowCellClick(new RowCellClickEventArgs(e.Button, e.Clicks, cell.X + e.X, cell.Y + e.Y, e.RowIndex, ColumnAt(e.ColumnIndex), null));
                 }
             };
             grid.Paint += (s, e) =>
@@ -594,14 +569,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Value = e.Value + " %";
                 e.FormattingApplied = true;
             }
-
-            if (CustomColumnDisplayText != null && column != null)
-            {
-                CustomColumnDisplayTextEventArgs args = new CustomColumnDisplayTextEventArgs(column, e.RowIndex, e.Value, e.Value?.ToString() ?? "");
-                CustomColumnDisplayText(this, args);
-                e.Value = args.DisplayText;
-                e.FormattingApplied = true;
-            }
         }
 
         /// <summary>Raises ValidatingEditor for a value typed in a cell; false keeps the editor open.</summary>
@@ -611,11 +578,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Type type = row == null || column == null ? null : TypeDescriptor.GetProperties(row).Find(column.FieldName, false)?.PropertyType;
             BaseContainerValidateEditorEventArgs args = new BaseContainerValidateEditorEventArgs(type == null ? typed : ConvertTo(typed, type));
             ValidatingEditor?.Invoke(this, args);
-            if (!args.Valid && !string.IsNullOrEmpty(args.ErrorText))
-            {
-                SetColumnError(column, args.ErrorText);
-            }
-
             return args.Valid;
         }
 
@@ -641,7 +603,7 @@ namespace DevExpress.XtraGrid.Views.Base
             shown.Tag = column;
             shown.MinimumWidth = Math.Max(2, column.MinWidth);
             shown.FillWeight = Math.Max(1, column.Width);
-            shown.ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly;
+            shown.ReadOnly = !column.OptionsColumn.AllowEdit;
             return shown;
         }
 
@@ -700,15 +662,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowCellClickEventArgs(MouseButtons button, int clicks, int x, int y, int rowHandle, GridColumn column, object cellValue)
             : base(button, clicks, x, y, 0)
         {
-            RowHandle = rowHandle;
             Column = column;
-            CellValue = cellValue;
         }
 
-        public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
-        public bool Handled { get; set; }
     }
 
     public class GridOptionsBehavior
@@ -732,7 +689,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public DefaultBoolean ShowHorizontalLines { get; set; }
     }
 
     public class GridOptionsSelection
@@ -741,7 +697,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool UseIndicatorForSelection { get; set; } = true;
-        public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
     }
 
@@ -792,15 +747,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridView : ColumnView
     {
-        public GridView()
-        {
-        }
-
-        public GridView(GridControl gridControl)
-        {
-            GridControl = gridControl;
-        }
-
         public event RowCellClickEventHandler RowCellClick;
 
         public DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -811,21 +757,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!IsActive)
             {
-                return new GridHitInfo(point, GridHitTest.None, GridControl.InvalidRowHandle, null);
+                return new GridHitInfo(GridHitTest.None, GridControl.InvalidRowHandle);
             }
 
             DataGridView.HitTestInfo hit = Grid.HitTest(point.X, point.Y);
-            GridColumn column = hit.ColumnIndex >= 0 ? Grid.Columns[hit.ColumnIndex].Tag as GridColumn : null;
             switch (hit.Type)
             {
                 case DataGridViewHitTestType.Cell:
-                    return new GridHitInfo(point, GridHitTest.RowCell, hit.RowIndex, column);
+                    return new GridHitInfo(GridHitTest.RowCell, hit.RowIndex);
                 case DataGridViewHitTestType.ColumnHeader:
-                    return new GridHitInfo(point, GridHitTest.Column, GridControl.InvalidRowHandle, column);
+                    return new GridHitInfo(GridHitTest.Column, GridControl.InvalidRowHandle);
                 case DataGridViewHitTestType.RowHeader:
-                    return new GridHitInfo(point, GridHitTest.RowIndicator, hit.RowIndex, null);
+                    return new GridHitInfo(GridHitTest.RowIndicator, hit.RowIndex);
                 default:
-                    return new GridHitInfo(point, RowCount == 0 ? GridHitTest.EmptyRow : GridHitTest.None, GridControl.InvalidRowHandle, null);
+                    return new GridHitInfo(RowCount == 0 ? GridHitTest.EmptyRow : GridHitTest.None, GridControl.InvalidRowHandle);
             }
         }
 
@@ -839,18 +784,14 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
     public class GridHitInfo
     {
-        public GridHitInfo(Point hitPoint, GridHitTest hitTest, int rowHandle, GridColumn column)
+        public GridHitInfo(GridHitTest hitTest, int rowHandle)
         {
-            HitPoint = hitPoint;
             HitTest = hitTest;
             RowHandle = rowHandle;
-            Column = column;
         }
 
-        public Point HitPoint { get; }
         public GridHitTest HitTest { get; }
         public int RowHandle { get; }
-        public GridColumn Column { get; }
     }
 }
 

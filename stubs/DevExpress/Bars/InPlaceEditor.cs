@@ -100,23 +100,8 @@ namespace DevExpress.XtraBars
                     return FromEditor(editor, item);
                 }
 
-                case RepositoryItemHyperLinkEdit _:
-                    return FromEditor(new HyperLinkEdit { AutoSize = true }, item);
-
-                case RepositoryItemPictureEdit _:
-                    return FromEditor(new PictureEdit { Size = new Size(20, 20), SizeMode = PictureBoxSizeMode.Zoom }, item);
-
-                case RepositoryItemBaseProgressBar bar:
-                {
-                    ProgressBar editor = new ProgressBar { Width = 100, Height = 14 };
-                    if (bar is RepositoryItemMarqueeProgressBar)
-                    {
-                        editor.Style = ProgressBarStyle.Marquee;
-                        return new InPlaceEditor(editor, () => null, v => { });
-                    }
-
-                    return new InPlaceEditor(editor, () => editor.Value, v => editor.Value = Convert.ToInt32(v ?? 0));
-                }
+                case RepositoryItemMarqueeProgressBar _:
+                    return new InPlaceEditor(new ProgressBar { Width = 100, Height = 14, Style = ProgressBarStyle.Marquee }, () => null, v => { });
 
                 case RepositoryItemColorEdit _:
                     return CreateColorEditor(item);

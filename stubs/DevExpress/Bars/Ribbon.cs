@@ -73,9 +73,7 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Top;
             Height = ExpandedHeight;
             Manager = new RibbonBarManager(this);
-            Items = new BarItems(this);
             Pages = new RibbonPageCollection(this);
-            PageCategories = new RibbonPageCategoryCollection(this);
             PageHeaderItemLinks.Changed += RequestRebuild;
             applicationButton.Click += (s, e) => OnApplicationButtonClick();
             tabs.SelectedIndexChanged += (s, e) =>
@@ -91,12 +89,10 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public event EventHandler ApplicationButtonClick;
-        public event EventHandler MinimizedChanged;
 
         public RibbonBarManager Manager { get; }
-        public BarItems Items { get; }
+        public BarItems Items { get; } = new BarItems();
         public RibbonPageCollection Pages { get; }
-        public RibbonPageCategoryCollection PageCategories { get; }
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public RibbonQuickAccessToolbar Toolbar { get; } = new RibbonQuickAccessToolbar();
@@ -110,11 +106,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public bool ShowCategoryInCaption { get; set; } = true;
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
-        public DefaultBoolean ShowApplicationButton { get; set; }
         public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
-        public bool TransparentEditors { get; set; }
         public DefaultBoolean TransparentEditorsMode { get; set; }
 
         /// <summary>Shown before the application caption in the form's title.</summary>
@@ -179,13 +173,11 @@ namespace DevExpress.XtraBars.Ribbon
 
                 minimized = value;
                 Height = value ? header.Height + tabs.ItemSize.Height + 6 : ExpandedHeight;
-                MinimizedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
-        /// <summary>Pages shown as tabs, in order: the ribbon's pages, then those of visible categories.</summary>
-        internal IEnumerable<RibbonPage> VisiblePages =>
-            Pages.Concat(PageCategories.Where(c => c.Visible).SelectMany(c => c.Pages)).Where(p => p.Visible);
+        /// <summary>Pages shown as tabs, in order.</summary>
+        internal IEnumerable<RibbonPage> VisiblePages => Pages.Where(p => p.Visible);
 
         public void BeginInit() => initializing = true;
 
@@ -255,7 +247,7 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (RibbonPage page in VisiblePages)
             {
                 ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
-                foreach (RibbonPageGroup group in page.Groups.Where(g => g.Visible))
+                foreach (RibbonPageGroup group in page.Groups)
                 {
                     if (strip.Items.Count > 0)
                     {
@@ -301,16 +293,9 @@ namespace DevExpress.XtraBars.Ribbon
             Groups = new RibbonPageGroupCollection(this);
         }
 
-        public RibbonPage(string text) : this()
-        {
-            this.text = text ?? "";
-        }
-
         public string Name { get; set; }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonControl Ribbon { get; internal set; }
-        public Image Image { get; set; }
-        public int MergeOrder { get; set; }
 
         public string Text
         {
@@ -333,84 +318,35 @@ namespace DevExpress.XtraBars.Ribbon
             Ribbon = ribbon;
         }
 
-        internal RibbonControl Ribbon { get; set; }
+        internal RibbonControl Ribbon { get; }
 
         protected override void InsertItem(int index, RibbonPage item)
         {
             base.InsertItem(index, item);
             item.Ribbon = Ribbon;
-            Ribbon?.RequestRebuild();
+            Ribbon.RequestRebuild();
         }
 
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
-            Ribbon?.RequestRebuild();
+            Ribbon.RequestRebuild();
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
-            Ribbon?.RequestRebuild();
-        }
-    }
-
-    public class RibbonPageCategory : Component
-    {
-        private bool visible = true;
-
-        public RibbonPageCategory()
-        {
-            Pages = new RibbonPageCollection(null);
-        }
-
-        public string Name { get; set; }
-        public string Text { get; set; } = "";
-        public Color Color { get; set; }
-        public RibbonPageCollection Pages { get; }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Pages.Ribbon?.RequestRebuild(); }
-        }
-    }
-
-    public class RibbonPageCategoryCollection : RangeCollection<RibbonPageCategory>
-    {
-        private readonly RibbonControl ribbon;
-
-        internal RibbonPageCategoryCollection(RibbonControl ribbon)
-        {
-            this.ribbon = ribbon;
-        }
-
-        protected override void InsertItem(int index, RibbonPageCategory item)
-        {
-            base.InsertItem(index, item);
-            item.Pages.Ribbon = ribbon;
-            foreach (RibbonPage page in item.Pages)
-            {
-                page.Ribbon = ribbon;
-            }
-
-            ribbon.RequestRebuild();
+            Ribbon.RequestRebuild();
         }
     }
 
     public class RibbonPageGroup : Component
     {
         private string text = "";
-        private bool visible = true;
 
         public RibbonPageGroup()
         {
             ItemLinks.Changed += () => Page?.Ribbon?.RequestRebuild();
-        }
-
-        public RibbonPageGroup(string text) : this()
-        {
-            this.text = text ?? "";
         }
 
         public string Name { get; set; }
@@ -419,18 +355,11 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowCaptionButton { get; set; } = true;
         public int MergeOrder { get; set; }
         public bool AllowTextClipping { get; set; } = true;
-        public Image Glyph { get; set; }
 
         public string Text
         {
             get { return text; }
             set { text = value ?? ""; Page?.Ribbon?.RequestRebuild(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Page?.Ribbon?.RequestRebuild(); }
         }
     }
 
@@ -470,12 +399,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
-
-        public bool ShowSizeGrip
-        {
-            get { return strip.SizingGrip; }
-            set { strip.SizingGrip = value; }
-        }
     }
 
     /// <summary>Menu of the application button: its links, then the bottom pane container.</summary>
@@ -484,10 +407,6 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
         private ToolStripControlHost bottomPane;
         private ToolStripSeparator paneSeparator;
-
-        public ApplicationMenu()
-        {
-        }
 
         public ApplicationMenu(IContainer container)
         {
@@ -501,7 +420,6 @@ namespace DevExpress.XtraBars.Ribbon
         public int MinWidth { get; set; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public bool AllowRibbonQATMenu { get; set; } = true;
-        public bool Visible => menu.Visible;
 
         public void ShowPopup(Point screenPoint)
         {

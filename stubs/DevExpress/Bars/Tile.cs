@@ -47,7 +47,6 @@ namespace DevExpress.XtraEditors
         public event TileItemClickEventHandler ItemClick;
 
         public object Tag { get; set; }
-        public bool Visible { get; set; } = true;
         public StateAppearances AppearanceItem { get; } = new StateAppearances();
         public TileItemElementCollection Elements { get; } = new TileItemElementCollection();
         public TileGroup Group { get; internal set; }
@@ -232,7 +231,7 @@ namespace DevExpress.XtraEditors
             int x = AutoScrollPosition.X + Pad;
             foreach (TileGroup group in Groups)
             {
-                List<TileItem> items = group.Items.Where(i => i.Visible).ToList();
+                List<TileItem> items = group.Items.ToList();
                 for (int i = 0; i < items.Count; i++)
                 {
                     tiles.Add(new KeyValuePair<TileItem, Rectangle>(items[i], new Rectangle(x + i / rows * step, AutoScrollPosition.Y + Pad + i % rows * step, ItemSize, ItemSize)));

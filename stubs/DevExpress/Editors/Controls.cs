@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils.Localization;
 
 namespace DevExpress.XtraEditors.Mask
 {
@@ -36,10 +35,10 @@ namespace DevExpress.XtraEditors.Controls
     public enum ProgressViewStyle { Default, Broken, Solid }
     public enum ResizeMode { Default, FrameResize, LiveResize }
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Undo, Redo, Delete, Minus, Plus, OK, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, DropDown, Search, Clear, Separator }
-    public enum StringId { XtraMessageBoxOkButtonText, XtraMessageBoxCancelButtonText, XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText, XtraMessageBoxAbortButtonText, XtraMessageBoxRetryButtonText, XtraMessageBoxIgnoreButtonText }
+    public enum StringId { XtraMessageBoxYesButtonText, XtraMessageBoxNoButtonText }
 
     /// <summary>Texts of the editors; Active is the one in use.</summary>
-    public class Localizer : XtraLocalizer<StringId>
+    public class Localizer
     {
         private static Localizer active = new Localizer();
 
@@ -49,10 +48,11 @@ namespace DevExpress.XtraEditors.Controls
             set { active = value ?? new Localizer(); }
         }
 
-        public override string GetLocalizedString(StringId id)
+        /// <summary>The button text in the id's name, as an access key: "&amp;Yes", "&amp;No".</summary>
+        public virtual string GetLocalizedString(StringId id)
         {
             string name = id.ToString();
-            return name.StartsWith("XtraMessageBox") ? "&" + name.Substring(14, name.Length - 24) : base.GetLocalizedString(id);
+            return "&" + name.Substring(14, name.Length - 24);
         }
     }
 
@@ -64,13 +64,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
-        public string Caption { get; set; } = "";
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
     }
 
     public class EditorButtonCollection : RangeCollection<EditorButton>
@@ -116,11 +110,6 @@ namespace DevExpress.XtraEditors.Controls
         {
         }
 
-        public ComboBoxItem(object value)
-        {
-            Value = value;
-        }
-
         public object Value { get; set; }
 
         public override string ToString() => Value?.ToString() ?? "";
@@ -128,11 +117,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ComboBoxItemCollection : NotifyingCollection<object>
     {
-        private int updating;
-
-        public void BeginUpdate() => updating++;
-        public void EndUpdate() => updating--;
-
         /// <summary>True when the item or the Value of one of the ComboBoxItems equals value.</summary>
         public new bool Contains(object value)
         {
@@ -142,10 +126,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem()
-        {
-        }
-
         public RadioGroupItem(object value, string description)
         {
             Value = value;
@@ -154,7 +134,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public override string ToString() => Description ?? Value?.ToString() ?? "";
     }
@@ -166,10 +145,6 @@ namespace DevExpress.XtraEditors.Controls
     public class CheckedListBoxItem
     {
         private CheckState checkState;
-
-        public CheckedListBoxItem()
-        {
-        }
 
         public CheckedListBoxItem(object value) : this(value, CheckState.Unchecked)
         {
@@ -194,7 +169,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Value { get; set; }
         public string Description { get; set; }
-        public bool Enabled { get; set; } = true;
 
         /// <summary>Setting it on a listed item changes the list and raises its ItemCheck.</summary>
         public CheckState CheckState
@@ -272,21 +246,18 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public object EditValue { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
     public class ItemCheckEventArgs : EventArgs
     {
-        public ItemCheckEventArgs(int index, CheckState state)
+        public ItemCheckEventArgs(int index)
         {
             Index = index;
-            State = state;
         }
 
         public int Index { get; }
-        public CheckState State { get; }
     }
 
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
@@ -300,7 +271,6 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Value { get; set; }
         public bool Valid { get; set; } = true;
-        public string ErrorText { get; set; }
     }
 
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);

@@ -25,7 +25,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
-        public object MenuManager { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public bool EnterMoveNextControl { get; set; }
@@ -74,10 +73,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public bool AllowFocus { get; set; } = true;
-        public ImageLocation ImageLocation { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public class SimpleButtonImageOptions
@@ -105,8 +102,6 @@ namespace DevExpress.XtraEditors
             get { return autoSizeMode; }
             set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
         }
-
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
@@ -165,8 +160,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public class XtraUserControl : UserControl
@@ -181,10 +174,6 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
     }
 
     /// <summary>Check box; with CheckStyle Radio the edits of one RadioGroupIndex under one parent are exclusive.</summary>
@@ -272,7 +261,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
-        public object MenuManager { get; set; }
 
         public new decimal Value
         {
@@ -310,10 +298,7 @@ namespace DevExpress.XtraEditors
             Properties.PropertiesChanged += ApplyProperties;
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemComboBox Properties { get; } = new RepositoryItemComboBox();
-        public object MenuManager { get; set; }
 
         public object EditValue
         {
@@ -349,12 +334,6 @@ namespace DevExpress.XtraEditors
             base.OnSelectedIndexChanged(e);
             Properties.RaiseSelectedValueChanged(this, e);
         }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            EditValueChanged?.Invoke(this, e);
-        }
     }
 
     /// <summary>Link text; a click raises OpenLink. Properties.Caption, when set, is shown instead of the text.</summary>
@@ -368,7 +347,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event OpenLinkEventHandler OpenLink;
-        public event EventHandler EditValueChanged;
 
         public RepositoryItemHyperLinkEdit Properties { get; } = new RepositoryItemHyperLinkEdit();
         public string ToolTip { get; set; }
@@ -381,7 +359,6 @@ namespace DevExpress.XtraEditors
             {
                 editText = value ?? "";
                 ShowText();
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -411,7 +388,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event EventHandler ImageChanged;
-        public event EventHandler EditValueChanged;
 
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
         public object MenuManager { get; set; }
@@ -423,7 +399,6 @@ namespace DevExpress.XtraEditors
             {
                 base.Image = value;
                 ImageChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -513,7 +488,7 @@ namespace DevExpress.XtraEditors
             }
 
             Items[ice.Index].SetState(ice.NewValue);
-            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index, ice.NewValue));
+            ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(ice.Index));
         }
     }
 
@@ -533,7 +508,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
 
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
-        public object MenuManager { get; set; }
 
         public int SelectedIndex
         {
@@ -742,10 +716,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 {
     public class DXErrorProvider : ErrorProvider
     {
-        public DXErrorProvider()
-        {
-        }
-
         public DXErrorProvider(IContainer container) : base(container)
         {
         }

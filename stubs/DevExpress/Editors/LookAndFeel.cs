@@ -13,7 +13,6 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public string SkinName { get; set; } = "DevExpress Style";
-        public bool UseWindowsXPTheme { get; set; }
 
         public void SetSkinStyle(string skinName)
         {
@@ -24,10 +23,6 @@ namespace DevExpress.LookAndFeel
 
     public class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel()
-        {
-        }
-
         public DefaultLookAndFeel(IContainer container)
         {
             container?.Add(this);

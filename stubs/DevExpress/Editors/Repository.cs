@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
-        public bool UseParentBackground { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public string NullText { get; set; } = "";
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -36,7 +35,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool ReadOnly
         {
@@ -69,15 +67,10 @@ namespace DevExpress.XtraEditors.Repository
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
 
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnChanged(); } }
         public bool UseSystemPasswordChar { get { return useSystemPasswordChar; } set { useSystemPasswordChar = value; OnChanged(); } }
-    }
-
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -127,8 +120,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public decimal MinValue { get { return minValue; } set { minValue = value; OnChanged(); } }
         public decimal MaxValue { get { return maxValue; } set { maxValue = value; OnChanged(); } }
-        public bool IsFloatValue { get; set; } = true;
-        public decimal Increment { get; set; } = 1m;
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
@@ -158,7 +149,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DisplayValueGrayed { get; set; }
         public object DisplayValueUnchecked { get; set; }
         public StyleIndeterminate NullStyle { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
 
         /// <summary>Raises CheckedChanged for the editor or bar item showing these settings.</summary>
         public void RaiseCheckedChanged(object sender, EventArgs e) => CheckedChanged?.Invoke(sender, e);
@@ -229,8 +219,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
     {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 100;
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar

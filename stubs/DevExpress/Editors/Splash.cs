@@ -34,13 +34,11 @@ namespace DevExpress.XtraSplashScreen
     public class SplashScreenManager : Component
     {
         private readonly Form parent;
-        private readonly Type formType;
         private Form form;
 
         public SplashScreenManager(Form parentForm, Type formType, bool useFadeIn, bool useFadeOut)
         {
             parent = parentForm;
-            this.formType = formType;
         }
 
         public static SplashScreenManager Default { get; private set; }
@@ -80,8 +78,6 @@ namespace DevExpress.XtraSplashScreen
             Default.CloseWaitForm();
         }
 
-        public void ShowWaitForm() => Show(formType ?? typeof(WaitForm));
-
         public void CloseWaitForm()
         {
             Form shown = form;
@@ -97,11 +93,7 @@ namespace DevExpress.XtraSplashScreen
             }
         }
 
-        public void SetWaitFormCaption(string caption) => OnFormThread(() => (form as WaitForm)?.SetCaption(caption));
-
         public void SetWaitFormDescription(string description) => OnFormThread(() => (form as WaitForm)?.SetDescription(description));
-
-        public void SendCommand(Enum cmd, object arg) => OnFormThread(() => (form as SplashFormBase)?.ProcessCommand(cmd, arg));
 
         /// <summary>Runs the action on the thread that owns the form shown (callers may be on worker threads).</summary>
         private void OnFormThread(Action action)
@@ -149,11 +141,13 @@ namespace DevExpress.XtraWaitForm
 
     public class WaitForm : DevExpress.XtraSplashScreen.SplashFormBase
     {
-        public string Caption { get; private set; }
-        public string Description { get; private set; }
+        public virtual void SetCaption(string caption)
+        {
+        }
 
-        public virtual void SetCaption(string caption) => Caption = caption;
-        public virtual void SetDescription(string description) => Description = description;
+        public virtual void SetDescription(string description)
+        {
+        }
     }
 
     /// <summary>Caption over description, beside a marquee bar.</summary>

@@ -7,20 +7,11 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.LookAndFeel;
 
 namespace DevExpress.XtraTab
 {
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
     }
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
@@ -55,7 +46,6 @@ namespace DevExpress.XtraTab
         }
 
         public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraTabPageCollection : RangeCollection<XtraTabPage>
@@ -96,8 +86,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>TabPages holds every page; the WinForms tab control shows the visible ones in that order.</summary>
@@ -117,7 +105,6 @@ namespace DevExpress.XtraTab
         public new XtraTabPageCollection TabPages { get; }
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public XtraTabPageAppearance AppearancePage { get; } = new XtraTabPageAppearance();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -162,9 +149,8 @@ namespace DevExpress.XtraTab
             XtraTabPage page = SelectedTabPage;
             if (page != shownPage)
             {
-                XtraTabPage prev = shownPage;
                 shownPage = page;
-                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, page));
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs());
             }
         }
 

@@ -24,7 +24,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseImage { get; set; }
         public bool UseTextOptions { get; set; }
     }
@@ -60,10 +59,7 @@ namespace DevExpress.Utils
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
         public AppearanceObject Selected { get; } = new AppearanceObject();
-        public AppearanceObject Focused { get; } = new AppearanceObject();
     }
 
     public class FormatInfo
@@ -75,9 +71,6 @@ namespace DevExpress.Utils
     public class ToolTipItem
     {
         public string Text { get; set; } = "";
-        public Image Image { get; set; }
-        public int LeftIndent { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class ToolTipTitleItem : ToolTipItem
@@ -114,10 +107,6 @@ namespace DevExpress.Utils
 
     public class ToolTipControlInfo
     {
-        public ToolTipControlInfo()
-        {
-        }
-
         public ToolTipControlInfo(object obj, string text)
         {
             Object = obj;
@@ -149,10 +138,6 @@ namespace DevExpress.Utils
     {
         private readonly ToolTip tip = new ToolTip();
         private object lastObject;
-
-        public ToolTipController()
-        {
-        }
 
         public ToolTipController(IContainer container)
         {
@@ -203,16 +188,4 @@ namespace DevExpress.Utils.Drawing
 {
     public enum ProgressAnimationMode { Default, Cycle, PingPong }
     public enum ImageLayoutMode { Default, Stretch, ZoomInside, ZoomOutside, Squeeze, StretchHorizontal, StretchVertical, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-}
-
-namespace DevExpress.Utils.Localization
-{
-    /// <summary>Base of the string localizers: maps an id to its text, the active one answers.</summary>
-    public abstract class XtraLocalizer<T> where T : struct
-    {
-        public virtual string GetLocalizedString(T id)
-        {
-            return id.ToString();
-        }
-    }
 }
