@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -21,23 +20,10 @@ namespace Workbench.Tests
     /// Card Samples jobs on the printer simulator, through the screen the main window shows.
     /// </summary>
     [Collection("Main window")]
-    public class CardSamplesTests : IClassFixture<CardSamplesTests.Closer>
+    public class CardSamplesTests
     {
-        /// <summary>
-        /// Forgets the main window after the last test of the class; the window is shared by the
-        /// classes of the collection, which closes it.
-        /// </summary>
-        public class Closer : IDisposable
-        {
-            public void Dispose()
-            {
-                form = null;
-            }
-        }
-
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private static readonly string folder = Path.Combine(Path.GetTempPath(), "cardsamples-tests");
-        private static MainForm form;
         private static CardSamples screen;
 
         /// <summary>
@@ -46,38 +32,25 @@ namespace Workbench.Tests
         private static CardSamples Screen(string printer)
         {
             string data = Path.Combine(folder, "printers.xml");
-            if (form == null)
+            if (screen == null)
             {
                 Directory.CreateDirectory(folder);
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printers.xml"), data, true);
                 PrinterSimulator.DataFile = data;
-                form = MainWindow.Form;
-                form.ChangeControl(typeof(CardSamples));
-                Until(() => Global.CardSamplesApp != null && PrinterManager.Instance.InitialPrintersLoaded);
+                MainWindow.Form.ChangeControl(typeof(CardSamples));
+                MainFormTests.Until(() => Global.CardSamplesApp != null && PrinterManager.Instance.InitialPrintersLoaded);
                 screen = (CardSamples)Global.CardSamplesApp;
             }
             PrinterSimulator.DataFile = data;
             IWorkbenchPrinter chosen = PrinterManager.Instance.Printers.FirstOrDefault(p => p.InstalledName == printer);
-            form.CurrentPrinter = chosen;
+            MainWindow.Form.CurrentPrinter = chosen;
             if (chosen != null && chosen.Connected)
             {
                 // chosen in the main window; its options are read as the information screen does
-                form.PrinterChanged(chosen);
+                MainWindow.Form.PrinterChanged(chosen);
                 chosen.UpdatePrinter(true);
             }
             return screen;
-        }
-
-        /// <summary>
-        /// Runs the window's messages until the condition holds (at most ten seconds).
-        /// </summary>
-        private static void Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 500 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         private static object Call(string method, params object[] args)
@@ -99,25 +72,17 @@ namespace Workbench.Tests
         }
 
         /// <summary>
-        /// Runs the action while a timer answers the first message box or file dialog it opens:
-        /// returns the message, or types the file name into the dialog and confirms it.
+        /// Runs the action while a timer types the file name into the first file dialog it opens and confirms it.
         /// </summary>
-        private static string Answer(Action action, string fileName = null)
+        private static void Answer(Action action, string fileName)
         {
-            string message = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
-                    box.Close();
-                }
                 foreach (FileDialog dialog in new FileDialog[] { Get<SaveFileDialog>("saveFileDialog1"), Get<OpenFileDialog>("openFileDialog1") })
                 {
                     var name = (Control)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog);
-                    if (fileName == null || !name.Visible)
+                    if (!name.Visible)
                         continue;
                     timer.Stop();
                     name.Text = fileName;
@@ -133,7 +98,6 @@ namespace Workbench.Tests
             {
                 timer.Dispose();
             }
-            return message;
         }
 
         private static void PickFront(CardSamples cards)
@@ -159,14 +123,14 @@ namespace Workbench.Tests
             CardSamples cards = Screen("DTC4500e_FrontDesk");
             PickFront(cards);
 
-            form.ckbPrimarySettings.PerformClick();
-            form.ckbShowBarcode.PerformClick();
-            form.CkbDualSided.PerformClick();
+            MainWindow.Form.ckbPrimarySettings.PerformClick();
+            MainWindow.Form.ckbShowBarcode.PerformClick();
+            MainWindow.Form.CkbDualSided.PerformClick();
             Call("ckbSinglePrint_CheckChanged", new CheckEdit { Checked = true }, EventArgs.Empty);
 
             Assert.True(cards.ShowText && cards.ShowBarcode && cards.PrintOnBackSideOnly);
             Assert.False(cards.DualSided);
-            Assert.Equal(false, form.CkbDualSided.EditValue);
+            Assert.Equal(false, MainWindow.Form.CkbDualSided.EditValue);
             Assert.Same(cards.CardPreviewImageFrontModified, Get<PictureEdit>("picUploadFront").Image);
             Call("ckbSinglePrint_CheckChanged", new CheckEdit { Checked = false }, EventArgs.Empty);
         }
@@ -201,7 +165,7 @@ namespace Workbench.Tests
 
             Assert.Contains("<FontSize>9</FontSize>", File.ReadAllText(file));
             Assert.Equal(9, cards.FontSize);
-            Assert.Equal(9, form.rpeFontSize.EditValue);
+            Assert.Equal(9, MainWindow.Form.rpeFontSize.EditValue);
         }
 
         [Fact]
@@ -229,7 +193,7 @@ namespace Workbench.Tests
             Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty);
 
             Assert.Equal("~1%" + Resources.Mag_TrackDataAlphaNumeric.ToUpperInvariant() + "?", Get<MagneticEncoding>("_magEncoding").Track1.MagTildeCommand);
-            Until(() => File.Exists(queue) && File.ReadAllText(queue).Contains("%%EOF"));
+            MainFormTests.Until(() => File.Exists(queue) && File.ReadAllText(queue).Contains("%%EOF"));
             Assert.Contains("(~", File.ReadAllText(queue));
         }
 
@@ -240,7 +204,7 @@ namespace Workbench.Tests
             Formats(1, 1, 1);
 
             Call("btnReadMagneticData_Click", null, EventArgs.Empty);
-            Until(() => Track(3) != string.Empty);
+            MainFormTests.Until(() => Track(3) != string.Empty);
 
             Assert.Equal("B4111111111111111^CARDHOLDER/TEST^2512101", Track(1));
             Assert.Equal("4111111111111111=2512101", Track(2));
@@ -251,19 +215,19 @@ namespace Workbench.Tests
         public void RefusalsWithoutPrinterOfflineNothingToEncodeAndBadCopies()
         {
             CardSamples cards = Screen(null);
-            Assert.Equal(Resources.SelectAPrinter, Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
-            Assert.Equal(Resources.SelectAPrinterToEnablePrinting, Answer(() => Call("btnExportCardImage_ItemClick", null, null)));
+            Assert.Equal(Resources.SelectAPrinter, MainFormTests.Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
+            Assert.Equal(Resources.SelectAPrinterToEnablePrinting, MainFormTests.Answer(() => Call("btnExportCardImage_ItemClick", null, null)));
 
             Screen("C50_Lobby");
-            Assert.Equal(string.Format(Resources.PrinterNotConnected, "C50_Lobby"), Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
-            Assert.Equal(Resources.SelectAPrinterToEnablePrinting, Answer(() => Call("btnExportCardImage_ItemClick", null, null)));
+            Assert.Equal(string.Format(Resources.PrinterNotConnected, "C50_Lobby"), MainFormTests.Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
+            Assert.Equal(Resources.SelectAPrinterToEnablePrinting, MainFormTests.Answer(() => Call("btnExportCardImage_ItemClick", null, null)));
 
             Screen("DTC4500e_FrontDesk");
             Call("ResetEncodingData");
-            Assert.Equal(Resources.PleaseGenerateDataToEncode, Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
+            Assert.Equal(Resources.PleaseGenerateDataToEncode, MainFormTests.Answer(() => Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty)));
 
-            form.rpeNumberCopies.EditValue = "3";
-            form.rpeNumberCopies.EditValue = "2.5";
+            MainWindow.Form.rpeNumberCopies.EditValue = "3";
+            MainWindow.Form.rpeNumberCopies.EditValue = "2.5";
             Assert.Equal(3, cards.PrintCopies);
         }
 

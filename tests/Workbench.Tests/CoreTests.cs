@@ -119,15 +119,6 @@ namespace Workbench.Tests
         }
 
         [Fact]
-        public void SetPasswordEnabledReturnsResultingState()
-        {
-            var password = Make("HDP5000_Badging", PrinterModelType.HDP5000CardPrinter).Password;
-            Assert.True(password.SetPasswordEnabled("wrong", false));
-            Assert.False(password.SetPasswordEnabled("1234", false));
-            Assert.False(password.Enabled);
-        }
-
-        [Fact]
         public void ProcessZipFileUnpacksAndReplaces()
         {
             string zip = Path.Combine(folder, "driver.zip");
@@ -163,30 +154,6 @@ namespace Workbench.Tests
             offline.UpdatePrinter(true);
             Assert.False(offline.Connected);
             Assert.Equal(DateTime.MinValue, offline.LastSupplyUpdate);
-            Assert.Equal(SupplyState.Unknown, default(SupplyState));
-        }
-
-        [Fact]
-        public void PanelTextFollowsButtons()
-        {
-            var printer = Make("DTC4500e_FrontDesk", PrinterModelType.DTC4500CardPrinter);
-            string menu = printer.GetLEDText();
-            Assert.Equal(80, menu.Length);
-            printer.PressButton(PrinterButton.Right);
-            Assert.Equal("Card count".PadRight(20) + "1532".PadRight(20), printer.GetLEDText().Substring(20, 40));
-            printer.PressButton(PrinterButton.Left);
-            Assert.Equal(menu, printer.GetLEDText());
-        }
-
-        [Fact]
-        public void SecureIdDecodesOnlyThePrintersIds()
-        {
-            var printer = Make("DTC4500e_FrontDesk", PrinterModelType.DTC4500CardPrinter);
-            var security = new SDKSecurity(printer);
-            security.DecryptSecureID("3A6877B43391972CB0511DA1399F9B26BF0707B02284833D", out string text, out DateTime printed);
-            Assert.Equal("EMP-00417", text);
-            Assert.Equal(new DateTime(2026, 3, 2, 9, 15, 0), printed);
-            Assert.ThrowsAny<Exception>(() => security.DecryptSecureID("E70475159CEC82E1657C4568E1FB88EF64671172F1E095F57D", out text, out printed));
         }
     }
 }

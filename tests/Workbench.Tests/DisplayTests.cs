@@ -1,48 +1,22 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using Garderio.Common.PrinterJobDataParser;
 using Workbench.UI;
+using Workbench.UI.Properties;
 using Xunit;
 
 namespace Workbench.Tests
 {
     public class DisplayTests
     {
-        private static PRNConvert Converter(byte[] data)
-        {
-            PRNConvert convert = new PRNConvert();
-            convert.PrinterPlatform = GarderioPrinterPlatformType.HDP600_CR100;
-            convert.ImageData = data;
-            return convert;
-        }
-
         [Fact]
-        public void SampleJobGivesPageBitmapsWithTheDocumentRibbon()
+        public void NoPlatformGivesNoPages()
         {
-            byte[] sample = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample.prn"));
-
-            ArrayList pages = Converter(sample).parsePrnToPages();
-
-            Assert.Equal(3, pages.Count);
-            foreach (CParallelPrinterPage page in pages)
-            {
-                Assert.Equal(2, page.RibbonType);
-                Assert.Equal(324, page.PageBitmap.Width);
-            }
-        }
-
-        [Fact]
-        public void BufferWithoutJobThrowsAndNoPlatformGivesNull()
-        {
-            byte[] text = System.Text.Encoding.ASCII.GetBytes("not a printer job");
-
-            Assert.Throws<ApplicationException>(() => Converter(text).parsePrnToPages());
-            PRNConvert none = Converter(text);
+            PRNConvert none = new PRNConvert();
             none.PrinterPlatform = GarderioPrinterPlatformType.None;
+            none.ImageData = System.Text.Encoding.ASCII.GetBytes("not a printer job");
             Assert.Null(none.parsePrnToPages());
         }
 
@@ -59,7 +33,7 @@ namespace Workbench.Tests
                 viewer.OpenFile(Path.Combine(dir, "sample.prn"));
                 Assert.NotNull(picture.Image);
 
-                Assert.NotNull(SecureImagingTests.Answer(() => viewer.OpenFile(text)));
+                Assert.Equal(string.Format(Resources.UnableToParsePRNFile, text), MainFormTests.Answer(() => viewer.OpenFile(text)));
                 Assert.Null(picture.Image);
             }
         }

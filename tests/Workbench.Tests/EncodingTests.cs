@@ -16,6 +16,7 @@ using Workbench.UI.Controls.SAMEncoder;
 using Workbench.UI.Properties;
 using Xunit;
 using Encoding = Workbench.UI.Encoding;
+using static Workbench.Tests.MainFormTests;
 
 namespace Workbench.Tests
 {
@@ -35,11 +36,6 @@ namespace Workbench.Tests
         public void Dispose()
         {
             Directory.Delete(folder, true);
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>Clicks a link of the screen (its OpenLink handler).</summary>
@@ -69,7 +65,7 @@ namespace Workbench.Tests
         {
             using (var dialog = new SelectTechnology())
             {
-                var list = Field<CheckedListBoxControl>(dialog, "chkListTechnology");
+                var list = Get<CheckedListBoxControl>(dialog, "chkListTechnology");
                 return Enumerable.Range(0, list.Items.Count).Select(list.GetItemValue).ToArray();
             }
         }
@@ -90,11 +86,11 @@ namespace Workbench.Tests
             Assert.True(MainFormTests.Until(() => PrinterManager.Instance.InitialPrintersLoaded));
             // The printer's options (its encoders) are read as Printer Information reads them.
             PrinterManager.Instance.Printers.First(p => p.InstalledName == printerName).UpdatePrinter(true);
-            Field<DevExpress.XtraBars.BarEditItem>(form, "printerEditItem").EditValue = printerName;
+            Get<DevExpress.XtraBars.BarEditItem>(form, "printerEditItem").EditValue = printerName;
             bool shown = false;
             ControlManager.ControlNavigationCompleteEventHandler onShown = (s, e) => shown = true;
             ControlManager.Instance.ControlNavigationComplete += onShown;
-            typeof(MainForm).GetMethod("OnEncodingClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            Call(form, "OnEncodingClick", null, null);
             Assert.True(MainFormTests.Until(() => shown));
             ControlManager.Instance.ControlNavigationComplete -= onShown;
             var screen = (Encoding)ControlManager.Instance.CurrentControl;
@@ -113,8 +109,8 @@ namespace Workbench.Tests
 
         private static void Choose(Encoding screen, string technology, string reader)
         {
-            Field<CheckEdit>(screen, "checkEdit" + technology).Checked = true;
-            Field<ComboBoxEdit>(screen, "ComboBoxEncoders").SelectedItem = reader;
+            Get<CheckEdit>(screen, "checkEdit" + technology).Checked = true;
+            Get<ComboBoxEdit>(screen, "ComboBoxEncoders").SelectedItem = reader;
         }
 
         [Fact]
@@ -122,9 +118,9 @@ namespace Workbench.Tests
         {
             Encoding screen = OpenScreen("DTC4500e_FrontDesk");
             Choose(screen, "iClass", "iCLASS SE Encoder 0");
-            Field<ComboBoxEdit>(screen, "ComboBoxTests").SelectedItem = "Read Block 6";
+            Get<ComboBoxEdit>(screen, "ComboBoxTests").SelectedItem = "Read Block 6";
             Click(screen, "linkRunTest");
-            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
+            MemoEdit log = Get<MemoEdit>(screen, "TextBoxMessages");
             Assert.True(MainFormTests.Until(() => log.Text.Contains("Credential: 26-bit, FC 42, ID 1077")));
             Assert.Contains("Block 6: 03 03 03 03 00 03 E0 14", log.Text);
         }
@@ -139,8 +135,8 @@ namespace Workbench.Tests
             Click(screen, "linkEject");
             Assert.Equal("Eject", Attribute("Printer", "DTC4500e_FrontDesk", "CardStation"));
 
-            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
-            Field<CheckEdit>(screen, "checkEditHideSmartcardData").Checked = true;
+            MemoEdit log = Get<MemoEdit>(screen, "TextBoxMessages");
+            Get<CheckEdit>(screen, "checkEditHideSmartcardData").Checked = true;
             log.Text = string.Join("\r\n", Enumerable.Repeat("line", 200));
             Assert.Equal(log.Text.Length, log.SelectionStart);
             Click(screen, "linkClean");
@@ -148,7 +144,7 @@ namespace Workbench.Tests
 
             Click(screen, "linkEncoder");
             Assert.True(MainFormTests.Until(() => ControlManager.Instance.CurrentControl is CardSamples samples
-                && Field<DevExpress.XtraTab.XtraTabControl>(samples, "xtraTabControl2").SelectedTabPage == Field<DevExpress.XtraTab.XtraTabPage>(samples, "xtraTabPage2")));
+                && Get<DevExpress.XtraTab.XtraTabControl>(samples, "xtraTabControl2").SelectedTabPage == Get<DevExpress.XtraTab.XtraTabPage>(samples, "xtraTabPage2")));
         }
 
         [Fact]
@@ -156,11 +152,11 @@ namespace Workbench.Tests
         {
             Encoding screen = OpenScreen("DTC4500e_FrontDesk");
             Choose(screen, "Contact", "Contact Card Encoder 0");
-            Assert.True(MainFormTests.Until(() => Field<HyperLinkEdit>(screen, "LinkSAMFirmareDowload").Enabled));
+            Assert.True(MainFormTests.Until(() => Get<HyperLinkEdit>(screen, "LinkSAMFirmareDowload").Enabled));
             using (Answer<SamFirmwareUpgradeForm>(f => f.DialogResult = DialogResult.OK))
             using (Answer<SelectTechnology>(f =>
             {
-                var list = Field<CheckedListBoxControl>(f, "chkListTechnology");
+                var list = Get<CheckedListBoxControl>(f, "chkListTechnology");
                 list.Items[0].CheckState = list.Items[2].CheckState = CheckState.Checked;
                 f.DialogResult = DialogResult.OK;
             }))
@@ -172,7 +168,7 @@ namespace Workbench.Tests
             Assert.Equal(values[0] + "," + values[2], Attribute("Encoder", "Contact Card Encoder 0", "Technologies"));
 
             Click(screen, "linkSAMFirmwareDowload");
-            Assert.Contains(Resources.FirmwareStatus_Current, Field<MemoEdit>(screen, "TextBoxMessages").Text);
+            Assert.Contains(Resources.FirmwareStatus_Current, Get<MemoEdit>(screen, "TextBoxMessages").Text);
         }
 
         [Fact]
@@ -187,7 +183,7 @@ namespace Workbench.Tests
             bool preChecked = false;
             using (Answer<SelectTechnology>(f =>
             {
-                var list = Field<CheckedListBoxControl>(f, "chkListTechnology");
+                var list = Get<CheckedListBoxControl>(f, "chkListTechnology");
                 preChecked = list.Items[1].CheckState == CheckState.Checked && list.Items[0].CheckState == CheckState.Unchecked;
                 list.Items[3].CheckState = CheckState.Checked;
                 f.DialogResult = DialogResult.OK;
@@ -214,7 +210,7 @@ namespace Workbench.Tests
         public void Refusals()
         {
             Encoding screen = OpenScreen("DTC4500e_FrontDesk");
-            MemoEdit log = Field<MemoEdit>(screen, "TextBoxMessages");
+            MemoEdit log = Get<MemoEdit>(screen, "TextBoxMessages");
             // No test for this technology at this reader.
             Choose(screen, "Seos", "iCLASS SE Encoder 0");
             Click(screen, "linkRunTest");
@@ -230,8 +226,8 @@ namespace Workbench.Tests
             Assert.Equal(string.Empty, Attribute("Encoder", "Contact Card Encoder 0", "Technologies"));
             // A printer without encoders offers no technology and no reader.
             screen = OpenScreen("DTC400e_Warehouse");
-            Assert.False(Field<CheckEdit>(screen, "checkEditiClass").Enabled || Field<CheckEdit>(screen, "checkEditContact").Enabled);
-            Assert.Empty(Field<ComboBoxEdit>(screen, "ComboBoxEncoders").Properties.Items);
+            Assert.False(Get<CheckEdit>(screen, "checkEditiClass").Enabled || Get<CheckEdit>(screen, "checkEditContact").Enabled);
+            Assert.Empty(Get<ComboBoxEdit>(screen, "ComboBoxEncoders").Properties.Items);
             Click(screen, "linkRunTest");
             Assert.Equal(string.Empty, log.Text);
         }
@@ -241,15 +237,13 @@ namespace Workbench.Tests
         {
             using (var dialog = new Workbench.UI.Controls.SAMEncoder.SelectTechnology())
             {
-                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-                var items = ((DevExpress.XtraEditors.CheckedListBoxControl)dialog.GetType().GetField("chkListTechnology", flags).GetValue(dialog)).Items;
+                var items = Get<CheckedListBoxControl>(dialog, "chkListTechnology").Items;
                 object second = items[1].Value;
                 dialog.GetSelectedTechnology = new List<object> { second, "none" };
                 Assert.Equal(new[] { second }, dialog.GetSelectedTechnology);
-                var select = dialog.GetType().GetMethod("lnkSelectAll_OpenLink", flags);
-                select.Invoke(dialog, new object[] { null, null });
+                Call(dialog, "lnkSelectAll_OpenLink", null, null);
                 Assert.Equal(items.Count, dialog.GetSelectedTechnology.Count);
-                select.Invoke(dialog, new object[] { null, null });
+                Call(dialog, "lnkSelectAll_OpenLink", null, null);
                 Assert.Empty(dialog.GetSelectedTechnology);
             }
         }

@@ -101,9 +101,9 @@ namespace Workbench.Tests
             return condition();
         }
 
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
+        internal static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Private).GetValue(o);
 
-        private static object Call(object o, string name, params object[] args)
+        internal static object Call(object o, string name, params object[] args)
         {
             try
             {
@@ -365,19 +365,11 @@ namespace Workbench.Tests
                     }
                     return written.Contains("Spooler service is running");
                 };
-                bool ok = Until(started, 20000);
+                bool ok = MainFormTests.Until(started, 20000);
                 workbench.Kill();
                 Assert.True(ok, written);
             }
             Assert.Contains("Registry culture 'DE-ch', selected culture 'de-CH'", written);
-        }
-
-        private static bool Until(Func<bool> condition, int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!condition() && DateTime.Now < end)
-                Thread.Sleep(100);
-            return condition();
         }
     }
 }

@@ -20,6 +20,7 @@ using Workbench.UI.Classes;
 using Workbench.UI.Controls.User_Controls;
 using Workbench.UI.Properties;
 using Xunit;
+using static Workbench.Tests.MainFormTests;
 
 namespace Workbench.Tests
 {
@@ -59,16 +60,6 @@ namespace Workbench.Tests
             PrinterSimulator.DataFile = fixture.Data;
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         /// <summary>Runs the action once the condition holds, from the message loop of a dialog shown meanwhile.</summary>
         private static void When(Func<bool> ready, Action action)
         {
@@ -101,7 +92,7 @@ namespace Workbench.Tests
 
         private string Status()
         {
-            object item = Field<object>(fixture.Main, "statusItem");
+            object item = Get<object>(fixture.Main, "statusItem");
             return (string)item.GetType().GetProperty("Caption").GetValue(item);
         }
 
@@ -117,9 +108,9 @@ namespace Workbench.Tests
                 Assert.True(MainFormTests.Until(() => ControlManager.Instance.CurrentControl is PrinterInformation), "shown " + ControlManager.Instance.CurrentControl);
             }
             var screen = (PrinterInformation)ControlManager.Instance.CurrentControl;
-            var grids = new[] { Field<DevExpress.XtraGrid.GridControl>(screen, "sensorGrid"), Field<DevExpress.XtraGrid.GridControl>(screen, "advancedSettingsGrid") };
+            var grids = new[] { Get<DevExpress.XtraGrid.GridControl>(screen, "sensorGrid"), Get<DevExpress.XtraGrid.GridControl>(screen, "advancedSettingsGrid") };
             screen.UpdateControl(ControlManager.Instance.CancelTokenSource.Token);
-            Assert.True(MainFormTests.Until(() => Field<LabelControl>(screen, "printedserialNumber").Text == printer.SerialNumber), "serial " + screen.IsDisposed);
+            Assert.True(MainFormTests.Until(() => Get<LabelControl>(screen, "printedserialNumber").Text == printer.SerialNumber), "serial " + screen.IsDisposed);
             // The sensors and settings of this load are bound last, in the background.
             foreach (var grid in grids) grid.DataSource = null;
             Assert.True(MainFormTests.Until(() => grids.All(g => g.DataSource != null)), "grids");
@@ -131,9 +122,9 @@ namespace Workbench.Tests
         {
             PrinterInformation screen = Open("HDP5000_Badging");
 
-            Assert.Equal("HDP5000", Field<LabelControl>(screen, "modelName").Text);
-            Assert.Equal("20411", Field<LabelControl>(screen, "cardCount").Text);
-            Assert.Equal("12%", Field<LabelControl>(screen, "ribbonRemain").Text);
+            Assert.Equal("HDP5000", Get<LabelControl>(screen, "modelName").Text);
+            Assert.Equal("20411", Get<LabelControl>(screen, "cardCount").Text);
+            Assert.Equal("12%", Get<LabelControl>(screen, "ribbonRemain").Text);
             // Ribbon 12 and laminate 2 at 20 are critical, film 55 and laminate 1 at 80 are fine.
             Assert.Equal(new[] { SupplyState.Critical, SupplyState.Ok, SupplyState.Ok, SupplyState.Critical },
                 new[] { screen.RibbonState, screen.FilmState, screen.LaminateState1, screen.LaminateState2 });
@@ -142,7 +133,7 @@ namespace Workbench.Tests
 
         private static void GridControlRows(PrinterInformation screen, string grid, Func<IList, bool> check)
         {
-            var control = Field<DevExpress.XtraGrid.GridControl>(screen, grid);
+            var control = Get<DevExpress.XtraGrid.GridControl>(screen, grid);
             Assert.True(MainFormTests.Until(() => control.DataSource is IList rows && check(rows)));
         }
 
@@ -169,8 +160,8 @@ namespace Workbench.Tests
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
             int cards = (int)Device("DTC4500e_FrontDesk").Attribute("CardCount");
-            Field<XtraTabControl>(screen, "mainTabs").SelectedTabPage = Field<XtraTabPage>(screen, "sensorsTab");
-            ListBoxControl selfTests = Field<ListBoxControl>(screen, "sensorListBox");
+            Get<XtraTabControl>(screen, "mainTabs").SelectedTabPage = Get<XtraTabPage>(screen, "sensorsTab");
+            ListBoxControl selfTests = Get<ListBoxControl>(screen, "sensorListBox");
             selfTests.SelectedItem = selfTests.Items.Cast<Test>().First(t => t.TestParser.TestName == "SelfTest");
 
             Call(screen, "RunSelectedTest", null, null);
@@ -197,13 +188,13 @@ namespace Workbench.Tests
             decimal high = 0, low = 0;
             WhenShown<Workbench.UI.Forms.CardEraser>(eraser =>
             {
-                var count = Field<SpinEdit>(eraser, "spinEditCardsToErase");
+                var count = Get<SpinEdit>(eraser, "spinEditCardsToErase");
                 count.Value = 60;
                 high = count.Value;
                 count.Value = 0;
                 low = count.Value;
                 count.Value = 3;
-                Field<SimpleButton>(eraser, "cmdDoErase").PerformClick();
+                Get<SimpleButton>(eraser, "cmdDoErase").PerformClick();
             });
 
             Call(screen, "OpenCardEraser", null, null);
@@ -216,10 +207,10 @@ namespace Workbench.Tests
         public void AdvancedSettingIsEditedCheckedAndSaved()
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
-            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "detailTabFour");
+            Get<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Get<XtraTabPage>(screen, "detailTabFour");
             GridControlRows(screen, "advancedSettingsGrid", rows => rows.Cast<AdvancedSetting>().Any(r => r.Name == "PrintSpeed"));
-            var view = Field<GridView>(screen, "commandGridView");
-            var value = Field<GridColumn>(screen, "commandColumn2");
+            var view = Get<GridView>(screen, "commandGridView");
+            var value = Get<GridColumn>(screen, "commandColumn2");
             int speed = Enumerable.Range(0, view.RowCount).First(i => ((AdvancedSetting)view.GetRow(i)).Name == "PrintSpeed");
             FocusCell(view, speed, value);
 
@@ -259,7 +250,7 @@ namespace Workbench.Tests
         public void DetailsAreExportedToXml()
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
-            SaveFileDialog dialog = Field<SaveFileDialog>(screen, "saveFileDialog");
+            SaveFileDialog dialog = Get<SaveFileDialog>(screen, "saveFileDialog");
             string file = Path.Combine(fixture.Folder, "export.xml");
             // The dialog of Mono's SaveFileDialog is its own form; its name box and Save button are fields of the dialog.
             Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
@@ -282,17 +273,17 @@ namespace Workbench.Tests
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
             IWorkbenchPrinter printer = fixture.Main.CurrentPrinter;
-            Field<CheckEdit>(screen, "enableCheck").Checked = true;
-            Field<RadioGroup>(screen, "unitRadio").SelectedIndex = 0;
-            Field<ComboBoxEdit>(screen, "languageCombo").SelectedIndex = 2;
+            Get<CheckEdit>(screen, "enableCheck").Checked = true;
+            Get<RadioGroup>(screen, "unitRadio").SelectedIndex = 0;
+            Get<ComboBoxEdit>(screen, "languageCombo").SelectedIndex = 2;
             string mismatch = null;
             WhenShown<PasswordPrompt>(prompt =>
             {
-                Field<TextEdit>(prompt, "txtNewPassword").Text = "4321";
-                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4312";
+                Get<TextEdit>(prompt, "txtNewPassword").Text = "4321";
+                Get<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4312";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
-                mismatch = Field<LabelControl>(prompt, "lblPasswordVerify").Text;
-                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4321";
+                mismatch = Get<LabelControl>(prompt, "lblPasswordVerify").Text;
+                Get<TextEdit>(prompt, "txtConfirmNewPassword").Text = "4321";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
             });
 
@@ -305,14 +296,14 @@ namespace Workbench.Tests
             Assert.Equal("10", printer.Password.PasswordAfterDelayTime);
 
             screen = Open("DTC4500e_FrontDesk");
-            Field<CheckEdit>(screen, "enableCheck").Checked = false;
+            Get<CheckEdit>(screen, "enableCheck").Checked = false;
             string wrong = null;
             WhenShown<PasswordPrompt>(prompt =>
             {
-                Field<TextEdit>(prompt, "txtCurrentPassword").Text = "0000";
+                Get<TextEdit>(prompt, "txtCurrentPassword").Text = "0000";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
-                wrong = Field<LabelControl>(prompt, "lblPasswordVerify").Text;
-                Field<TextEdit>(prompt, "txtCurrentPassword").Text = "4321";
+                wrong = Get<LabelControl>(prompt, "lblPasswordVerify").Text;
+                Get<TextEdit>(prompt, "txtCurrentPassword").Text = "4321";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
             });
 
@@ -328,11 +319,11 @@ namespace Workbench.Tests
             PrinterInformation screen = Open("HDP5000_Badging");
             IWorkbenchPrinter printer = fixture.Main.CurrentPrinter;
             string password = (string)Device(printer.InstalledName).Element("Password").Attribute("Value");
-            Field<CheckEdit>(screen, "enableCheck").Checked = true;
-            Field<RadioGroup>(screen, "unitRadio").SelectedIndex = 2;
+            Get<CheckEdit>(screen, "enableCheck").Checked = true;
+            Get<RadioGroup>(screen, "unitRadio").SelectedIndex = 2;
             WhenShown<PasswordPrompt>(prompt =>
             {
-                Field<TextEdit>(prompt, "txtCurrentPassword").Text = password;
+                Get<TextEdit>(prompt, "txtCurrentPassword").Text = password;
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
             });
 
@@ -349,9 +340,9 @@ namespace Workbench.Tests
             string password = (string)Device("HDP5000_Badging").Element("Password").Attribute("Value");
             WhenShown<PasswordPrompt>(prompt =>
             {
-                Field<TextEdit>(prompt, "txtCurrentPassword").Text = password;
-                Field<TextEdit>(prompt, "txtNewPassword").Text = password + "9";
-                Field<TextEdit>(prompt, "txtConfirmNewPassword").Text = password + "9";
+                Get<TextEdit>(prompt, "txtCurrentPassword").Text = password;
+                Get<TextEdit>(prompt, "txtNewPassword").Text = password + "9";
+                Get<TextEdit>(prompt, "txtConfirmNewPassword").Text = password + "9";
                 Call(prompt, "btnOK_Click", null, EventArgs.Empty);
             });
 
@@ -391,7 +382,7 @@ namespace Workbench.Tests
 
             Call(screen, "UpdateFirmware", null, null);
 
-            Assert.True(MainFormTests.Until(() => Field<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
+            Assert.True(MainFormTests.Until(() => Get<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
         }
 
         [Fact]
@@ -408,15 +399,15 @@ namespace Workbench.Tests
         public void OperatorPanelButtonsChangeTheLcdText()
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
-            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "panelTabPage");
-            var panel = Field<Workbench.UI.Controls.User_Controls.LEDControl.RemotePrinterPanel>(screen, "remotePrinterPanel");
+            Get<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Get<XtraTabPage>(screen, "panelTabPage");
+            var panel = Get<Workbench.UI.Controls.User_Controls.LEDControl.RemotePrinterPanel>(screen, "remotePrinterPanel");
             Assert.True(MainFormTests.Until(() => panel.PanelText != null && panel.PanelText.Contains(">Card count")));
 
             // A click on the down key goes through the printer proxy to the printer.
-            Call(Field<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
+            Call(Get<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
 
             Assert.True(MainFormTests.Until(() => panel.PanelText.Contains(">Serial")));
-            Field<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Field<XtraTabPage>(screen, "detailTabOne");
+            Get<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Get<XtraTabPage>(screen, "detailTabOne");
         }
 
         [Fact]
@@ -424,20 +415,20 @@ namespace Workbench.Tests
         {
             PrinterInformation screen = Open("DTC4500e_FrontDesk");
             PrinterManager.Instance.RefreshPrinters();
-            var printers = Field<CheckedListBoxControl>(screen, "printerCheckList");
+            var printers = Get<CheckedListBoxControl>(screen, "printerCheckList");
             string shared = @"\\WORKBENCH\DTC4500e_FrontDesk";
             Assert.True(MainFormTests.Until(() => printers.Items.Cast<CheckedListBoxItem>().Any(i => i.Value.ToString() == shared)));
             printers.Items.Cast<CheckedListBoxItem>().First(i => i.Value.ToString() == shared).CheckState = CheckState.Checked;
-            Field<TextEdit>(screen, "firstValueEdit").Text = "GET";
-            Field<TextEdit>(screen, "secondValueEdit").Text = "Serial";
-            Field<CheckEdit>(screen, "forceCheck").Checked = true;
-            Field<ComboBoxEdit>(screen, "stationComboBox").SelectedItem = "Magnetic";
-            var log = Field<MemoEdit>(screen, "wQfuTPYRED");
+            Get<TextEdit>(screen, "firstValueEdit").Text = "GET";
+            Get<TextEdit>(screen, "secondValueEdit").Text = "Serial";
+            Get<CheckEdit>(screen, "forceCheck").Checked = true;
+            Get<ComboBoxEdit>(screen, "stationComboBox").SelectedItem = "Magnetic";
+            var log = Get<MemoEdit>(screen, "wQfuTPYRED");
 
             Call(screen, "RunUtilityCommands", null, EventArgs.Empty);
             Call(screen, "MoveCheckedPrintersToStation", null, EventArgs.Empty);
 
-            Assert.True(Field<XtraTabPage>(screen, "internalTab").PageVisible);
+            Assert.True(Get<XtraTabPage>(screen, "internalTab").PageVisible);
             Assert.True(MainFormTests.Until(() => log.Text.Contains("(DTC4500e_FrontDesk) B4500117")), log.Text);
             Assert.Equal("Magnetic", (string)Device("DTC4500e_FrontDesk").Attribute("CardStation"));
         }

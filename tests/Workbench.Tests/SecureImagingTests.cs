@@ -10,6 +10,7 @@ using Workbench.UI;
 using Workbench.UI.Classes;
 using Workbench.UI.Controls;
 using Xunit;
+using static Workbench.Tests.MainFormTests;
 
 namespace Workbench.Tests
 {
@@ -33,16 +34,6 @@ namespace Workbench.Tests
             Call(secure, "LoadConfiguration");
         }
 
-        private static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, Any).GetValue(o);
-        }
-
-        private static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, Any).Invoke(o, args);
-        }
-
         private static void Raise(Control c, string name, EventArgs e)
         {
             typeof(Control).GetMethod(name, Any).Invoke(c, new object[] { e });
@@ -55,25 +46,6 @@ namespace Workbench.Tests
             Raise(c, "OnMouseMove", new MouseEventArgs(button, 0, x0, y0, 0));
             Raise(c, "OnMouseMove", new MouseEventArgs(button, 0, x1, y1, 0));
             Raise(c, "OnMouseUp", new MouseEventArgs(button, 1, x1, y1, 0));
-        }
-
-        // Runs an action that may show a message box; returns the box's caption after closing it.
-        internal static string Answer(Action action)
-        {
-            string caption = null;
-            using (Timer t = new Timer { Interval = 100 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box == null) return;
-                    caption = box.Text;
-                    box.Close();
-                };
-                t.Start();
-                action();
-            }
-            return caption;
         }
 
         private static CardImageControl FrontOverlay()
@@ -147,7 +119,7 @@ namespace Workbench.Tests
             Assert.Equal("09:15:00", Get<Control>(secure, "txtTimeStr").Text);
 
             enc.Text = "";
-            Assert.Equal(Workbench.UI.Properties.Resources.ValidSecureIDRequired, Answer(convert.PerformClick));
+            Assert.Equal(Workbench.UI.Properties.Resources.EnterValidSecureID, Answer(convert.PerformClick));
             enc.Text = "0011";
             Assert.Equal(Workbench.UI.Properties.Resources.InvalidSecureID, Answer(convert.PerformClick));
         }
