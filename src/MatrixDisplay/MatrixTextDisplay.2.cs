@@ -14,13 +14,10 @@ namespace MatrixDisplay
         }
 
         /// <summary>
-        /// Kept for the designer; OnPaint always lays the text out from the left.
+        /// OnPaint always lays the text out from the left, so the alignment only brings a repaint.
         /// </summary>
-        Alignment.HorizontalAlignment textAlignment;
-
         public void SetTextAlignment(Alignment.HorizontalAlignment alignment)
         {
-            textAlignment = alignment;
             Invalidate();
         }
     }

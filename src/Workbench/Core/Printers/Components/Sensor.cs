@@ -1,5 +1,3 @@
-using System;
-
 namespace Workbench.Core.Printers.Components
 {
     public enum SensorType
@@ -31,7 +29,7 @@ namespace Workbench.Core.Printers.Components
         /// </summary>
         public static string GetName(this SensorType type)
         {
-            return Enum.GetName(typeof(SensorType), type) ?? type.ToString();
+            return type.ToString();
         }
     }
 }
