@@ -358,6 +358,8 @@ namespace Workbench.Tests
             {
                 Func<bool> started = () =>
                 {
+                    if (!File.Exists(log))
+                        return false;
                     using (var stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         stream.Seek(start, SeekOrigin.Begin);
