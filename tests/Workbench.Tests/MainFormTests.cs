@@ -157,6 +157,7 @@ namespace Workbench.Tests
 
             string message = Answer(() => item.EditValue = "C50_Lobby" + Core.Properties.Resources.PrinterOfflinePostfix);
             Assert.Equal(string.Format(Resources.PrinterNotConnected, "C50_Lobby"), message);
+            Assert.Contains("C50_Lobby", message);
             Assert.Equal("HDP5000_Badging", form.CurrentPrinter.InstalledName);
             Assert.Equal("HDP5000_Badging", item.EditValue);
         }

@@ -197,7 +197,11 @@ namespace Workbench.Tests
                 Get<SimpleButton>(eraser, "cmdDoErase").PerformClick();
             });
 
-            Call(screen, "OpenCardEraser", null, null);
+            // A click where Mono's link label finds the link: in its caption.
+            HyperLinkEdit link = Get<HyperLinkEdit>(screen, "cleanCardButton");
+            var at = new MouseEventArgs(MouseButtons.Left, 1, 3, link.Height / 2, 0);
+            Call(link, "OnMouseDown", at);
+            Call(link, "OnMouseUp", at);
 
             Assert.Equal(new[] { 50m, 1m }, new[] { high, low });
             Assert.Equal(erased + 3, (int)Device("DTC4500e_FrontDesk").Element("Erasing").Attribute("Count"));
@@ -212,10 +216,10 @@ namespace Workbench.Tests
             var view = Get<GridView>(screen, "commandGridView");
             var value = Get<GridColumn>(screen, "commandColumn2");
             int speed = Enumerable.Range(0, view.RowCount).First(i => ((AdvancedSetting)view.GetRow(i)).Name == "PrintSpeed");
-            FocusCell(view, speed, value);
+            DataGridViewCell cell = FocusCell(view, speed, value);
 
             Call(screen, "ToggleAdvancedSettingsEditing", null, null);
-            Assert.True(value.OptionsColumn.AllowEdit);
+            Assert.False(cell.ReadOnly);
             var outOfRange = new BaseContainerValidateEditorEventArgs("11");
             Call(screen, "ValidateAdvancedSettingValue", view, outOfRange);
             var inRange = new BaseContainerValidateEditorEventArgs("10");
@@ -228,10 +232,11 @@ namespace Workbench.Tests
             Assert.Equal("10", (string)Device("DTC4500e_FrontDesk").Elements("Setting").First(s => (string)s.Attribute("Name") == "PrintSpeed").Attribute("Value"));
         }
 
-        private static void FocusCell(GridView view, int row, GridColumn column)
+        private static DataGridViewCell FocusCell(GridView view, int row, GridColumn column)
         {
             var grid = (DataGridView)view.GridControl.GetType().GetProperty("Grid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view.GridControl);
             grid.CurrentCell = grid[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == column).Index, row];
+            return grid.CurrentCell;
         }
 
         [Fact]
@@ -266,6 +271,7 @@ namespace Workbench.Tests
             Assert.Equal("Printer", root.Name.LocalName);
             Assert.NotNull(root.Attribute("Exported"));
             Assert.Equal("DTC4500e_FrontDesk", (string)root.Elements().First().Element("InstalledName"));
+            Assert.Contains(file, Status());
         }
 
         [Fact]
@@ -296,6 +302,11 @@ namespace Workbench.Tests
             Assert.Equal("10", printer.Password.PasswordAfterDelayTime);
 
             screen = Open("DTC4500e_FrontDesk");
+            Assert.Equal(2, Get<ComboBoxEdit>(screen, "languageCombo").SelectedIndex);
+            WhenShown<PasswordPrompt>(prompt => Call(prompt, "btnCancel_Click", null, EventArgs.Empty));
+            Call(screen, "SavePasswordSettings", null, EventArgs.Empty);
+            Assert.Equal(Resources.SavingPasswordSettingsCanceled, Status());
+
             Get<CheckEdit>(screen, "enableCheck").Checked = false;
             string wrong = null;
             WhenShown<PasswordPrompt>(prompt =>

@@ -287,20 +287,20 @@ namespace Workbench.UI
                 if (CurrentPrinter.Password.PasswordAfterDelayEnabled == true)
                 {
                     unitRadio.SelectedIndex = 0;
-                    // Only the delays "5", "10", "20" and "30" select an entry; any other value
-                    // leaves the seconds combo as it was.
+                    // The delays "1", "5", "10" and "15" the save writes select their entry; any other
+                    // value leaves the seconds combo as it was.
                     switch (CurrentPrinter.Password.PasswordAfterDelayTime)
                     {
-                        case "5":
+                        case "1":
                             languageCombo.SelectedIndex = 0;
                             break;
-                        case "10":
+                        case "5":
                             languageCombo.SelectedIndex = 1;
                             break;
-                        case "20":
+                        case "10":
                             languageCombo.SelectedIndex = 2;
                             break;
-                        case "30":
+                        case "15":
                             languageCombo.SelectedIndex = 3;
                             break;
                     }

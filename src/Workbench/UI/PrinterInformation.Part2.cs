@@ -495,14 +495,14 @@ namespace Workbench.UI
             if (CurrentPrinter.Password.Enabled)
             {
                 passwordPrompt = ShowCurrentPasswordPrompt();
-                if (!passwordPrompt.Verified)
-                {
-                    ParentForm.SetStatusBar(Properties.Resources.UnableToValidatePassword, 6000);
-                    return;
-                }
                 if (passwordPrompt.Canceled)
                 {
                     ParentForm.SetStatusBar(Properties.Resources.SavingPasswordSettingsCanceled, 6000);
+                    return;
+                }
+                if (!passwordPrompt.Verified)
+                {
+                    ParentForm.SetStatusBar(Properties.Resources.UnableToValidatePassword, 6000);
                     return;
                 }
             }

@@ -143,7 +143,12 @@ namespace DevExpress.XtraGrid.Columns
 {
     public class OptionsColumn
     {
-        public bool AllowEdit { get; set; } = true;
+        private bool allowEdit = true;
+
+        internal event Action Changed;
+
+        /// <summary>Applies at once to the shown column.</summary>
+        public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
     }
 
@@ -166,6 +171,11 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public XtraGrid.GridColumnSummaryItemCollection Summary { get; } = new XtraGrid.GridColumnSummaryItemCollection();
         public ColumnView View { get; internal set; }
+
+        public GridColumn()
+        {
+            OptionsColumn.Changed += () => View?.ApplyAllowEdit(this);
+        }
 
         public string Caption { get { return caption; } set { caption = value ?? ""; Changed(); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
@@ -438,6 +448,15 @@ namespace DevExpress.XtraGrid.Views.Base
             else
             {
                 Grid.Rows[row].ErrorText = errorText;
+            }
+        }
+
+        internal void ApplyAllowEdit(GridColumn column)
+        {
+            DataGridViewColumn shown = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (shown != null)
+            {
+                shown.ReadOnly = !column.OptionsColumn.AllowEdit;
             }
         }
 

@@ -336,7 +336,8 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>Link text; a click raises OpenLink. Properties.Caption, when set, is shown instead of the text.</summary>
+    /// <summary>Link text; a click raises OpenLink. Properties.Caption, when set, is shown and clicked instead of the text
+    /// (Text is what shows, as Mono's LinkLabel paints and hit-tests from it; EditValue keeps the text).</summary>
     public class HyperLinkEdit : LinkLabel
     {
         private string editText = "";
@@ -354,7 +355,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return editText; }
+            get { return Properties.Caption.Length > 0 ? Properties.Caption : editText; }
             set
             {
                 editText = value ?? "";
@@ -370,7 +371,7 @@ namespace DevExpress.XtraEditors
 
         private void ShowText()
         {
-            base.Text = Properties.Caption.Length > 0 ? Properties.Caption : editText;
+            base.Text = Text;
         }
 
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
