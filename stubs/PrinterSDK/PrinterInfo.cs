@@ -214,20 +214,19 @@ namespace Garderio.PrinterSDK
         }
 
         /// <summary>
-        /// Starts flashing a firmware image (a .hex or .zip file; null flashes the image bundled with the
-        /// driver). The printer restarts: it is offline until the flash is over. A printer that is not
-        /// connected takes an image only in recovery mode.
+        /// Starts flashing a firmware image (a .hex or .zip file). The printer restarts: it is offline
+        /// until the flash is over. A printer that is not connected takes an image only in recovery mode.
         /// </summary>
         public bool BeginFirmwareFlash(string imageFile, bool recovery)
         {
-            string version = imageFile == null ? null : ImageVersion(imageFile);
+            string version = ImageVersion(imageFile);
             return Read(p =>
             {
-                if (imageFile != null && version == null) return false;
+                if (version == null) return false;
                 if ((string)p.Attribute("Connected") != "true" && !recovery) return false;
                 var f = p.Element("Firmware");
                 if (f.Attribute("FlashStarted") != null) return false;
-                f.SetAttributeValue("FlashTarget", version ?? (string)f.Attribute("DriverImage"));
+                f.SetAttributeValue("FlashTarget", version);
                 f.SetAttributeValue("FlashStarted", DateTime.UtcNow.ToString("o"));
                 p.SetAttributeValue("Connected", "false");
                 p.SetAttributeValue("Status", "Updating firmware");
@@ -250,11 +249,6 @@ namespace Garderio.PrinterSDK
                 }, -1);
             }
         }
-
-        /// <summary>
-        /// The image bundled with the driver.
-        /// </summary>
-        public string DriverFirmwareVersion { get { return Read(p => (string)p.Element("Firmware").Attribute("DriverImage"), null); } }
 
         /// <summary>
         /// Utility command of four fields: GET field, SET field value, STATUS, RESETCOUNT, CLEAN, as far

@@ -7,7 +7,7 @@
   GET /files/<name>           a file of the folder files/ beside this script
 
 The catalogue is catalogue.xml beside this script. The port is the one of the app setting
-ProductUpdateURL in App.config (or --config FILE), unless --port is given.
+ProductUpdateURL in App.config, unless --port is given.
 Start: python3 stubs/UpdateServer/update_server.py
 """
 import argparse

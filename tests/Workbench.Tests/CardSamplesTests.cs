@@ -187,14 +187,17 @@ namespace Workbench.Tests
             Screen("DTC4500e_FrontDesk");
             string queue = "/tmp/workbench-prints/DTC4500e_FrontDesk.ps";
             File.Delete(queue);
-            Formats(1, 0, 0);
+            Formats(1, 1, 1);
             Call("btnWriteMagData_Click", null, EventArgs.Empty);
 
             Call("btnPrintMagneticFlat_Click", null, EventArgs.Empty);
 
-            Assert.Equal("~1%" + Resources.Mag_TrackDataAlphaNumeric.ToUpperInvariant() + "?", Get<MagneticEncoding>("_magEncoding").Track1.MagTildeCommand);
+            var encoding = Get<MagneticEncoding>("_magEncoding");
+            Assert.Equal("~1%" + Resources.Mag_TrackDataAlphaNumeric.ToUpperInvariant() + "?", encoding.Track1.MagTildeCommand);
             MainFormTests.Until(() => File.Exists(queue) && File.ReadAllText(queue).Contains("%%EOF"));
-            Assert.Contains("(~", File.ReadAllText(queue));
+            // each track's command starts "~n" (the queue's PostScript shows each character apart)
+            foreach (int track in new[] { 1, 2, 3 })
+                Assert.Matches(@"\(~\)-?\d*\(" + track + @"\)", File.ReadAllText(queue));
         }
 
         [Fact]

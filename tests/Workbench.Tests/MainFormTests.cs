@@ -166,19 +166,27 @@ namespace Workbench.Tests
         public void RefreshByButtonAndF5ShowTheConnectionChanges()
         {
             string offline = "HDP5000_Badging" + Core.Properties.Resources.PrinterOfflinePostfix;
+            // C50_Lobby comes online as a printer never seen online, and is left so.
+            var lobby = (Printer)PrinterManager.Instance.Printers.Single(p => p.InstalledName == "C50_Lobby");
+            lobby.WasConnected = false;
             try
             {
                 Connect("HDP5000_Badging", false);
                 Call(form, "OnRefreshPrintersClick", null, null);
                 Assert.True(Until(() => Listed().Contains(offline)));
                 Connect("HDP5000_Badging", true);
+                Connect("C50_Lobby", true);
                 Call(form, "OnPrinterListKeyDown", null, new KeyEventArgs(Keys.F5));
                 Assert.True(Until(() => Listed().Contains("HDP5000_Badging")));
+                Assert.True(Until(() => Get<BarStaticItem>("statusItem").Caption == string.Format(Resources.PrinterHasConnected, "C50_Lobby")));
             }
             finally
             {
                 Connect("HDP5000_Badging", true);
-                Until(() => PrinterManager.Instance.Printers.Single(p => p.InstalledName == "HDP5000_Badging").Connected);
+                Connect("C50_Lobby", false);
+                Call(form, "OnRefreshPrintersClick", null, null);
+                Until(() => PrinterManager.Instance.Printers.Single(p => p.InstalledName == "HDP5000_Badging").Connected && !lobby.Connected);
+                lobby.WasConnected = false;
             }
         }
 
@@ -259,6 +267,8 @@ namespace Workbench.Tests
             form.Size = size;
             form.Location = place;
             Assert.True(Until(() => Settings.Default.WindowSize == size && Settings.Default.WindowLocation == place));
+            // the start position under which the saved place is taken at the next start
+            Assert.Equal(FormStartPosition.Manual, form.StartPosition);
         }
 
         [Fact]
@@ -315,8 +325,9 @@ namespace Workbench.Tests
             Assert.True(Until(() => ControlManager.Instance.CurrentControl is Options));
             var options = ControlManager.Instance.CurrentControl;
             var autoNav = Get<CheckEdit>(options, "chkAutoNavPrinterInfo");
-            autoNav.Checked = !autoNav.Checked;
-            Assert.Equal(autoNav.Checked, Settings.Default.AutoNavigateToPrinterInfoOnPrinterChange);
+            autoNav.Checked = false;
+            autoNav.Checked = true;
+            Assert.True(Settings.Default.AutoNavigateToPrinterInfoOnPrinterChange);
             var autoLoad = Get<CheckEdit>(options, "chkLoadConnectedPrinter");
             autoLoad.Checked = !autoLoad.Checked;
             Assert.Equal(autoLoad.Checked, Settings.Default.AutoLoadConnectedPrinter);
@@ -328,6 +339,11 @@ namespace Workbench.Tests
             Get<SpinEdit>(options, "numericUpDown2").Value = 12;
             Assert.Equal(12, Settings.Default.SupplyMonitorRibbonCritical);
             Assert.Equal(40, Settings.Default.SupplyMonitorRibbonWarning);
+
+            // with the box on, a printer change shows Printer Information
+            Get<BarEditItem>("printerEditItem").EditValue = form.CurrentPrinter?.InstalledName == "HDP5000_Badging" ? "DTC4500e_FrontDesk" : "HDP5000_Badging";
+            Assert.True(Until(() => ControlManager.Instance.CurrentControl is PrinterInformation));
+            Settings.Default.AutoNavigateToPrinterInfoOnPrinterChange = false;
         }
     }
 

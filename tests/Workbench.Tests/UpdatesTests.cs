@@ -147,24 +147,6 @@ namespace Workbench.Tests
             Assert.Equal(File.ReadAllBytes(Path.Combine(Root, "stubs/UpdateServer/files/DTC4500_4.4.0.0.hex")), File.ReadAllBytes(file));
             Assert.Equal(100, firmware.Download.PercentComplete);
         }
-
-        [Fact]
-        public void ServerNotAnsweringLeavesProductsUpToDate()
-        {
-            StopServer();
-            var upToDate = new ManualResetEventSlim();
-            UpdateManager.ProductsUpToDateEventHandler onUpToDate = (s, e) => upToDate.Set();
-            UpdateManager.Instance.ProductsUpToDate += onUpToDate;
-            try
-            {
-                Assert.True(Check(true));
-                Assert.True(upToDate.IsSet);
-            }
-            finally
-            {
-                UpdateManager.Instance.ProductsUpToDate -= onUpToDate;
-            }
-        }
     }
 
     // The Updates screen's jobs, opened from the main window (only the first screen made is built:
@@ -223,12 +205,23 @@ namespace Workbench.Tests
             int row = CheckNow();
             Assert.Equal(new Version(4, 4, 0, 0), Rows()[row].NewVersion);
             Assert.Contains(Rows(), u => u.Name == "Workbench");
+            Assert.StartsWith(Resources.Hyperlink, (string)Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("progressColumn")));
             Assert.Contains("Fixes card jams after the flipper.", MainFormTests.Answer(() => ClickCell(row, "progressColumn")));
             ProductUpdate firmware = Rows()[row];
             ClickCell(row, "actionColumn");
             Assert.True(MainFormTests.Until(() => firmware.Download.Status == DownloadStatus.Complete, 15000));
             Assert.True(MainFormTests.Until(() => Equals(Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("sizeColumn")), 100)));
             Assert.True(File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(firmware)));
+        }
+
+        // J45 with the server down: the status bar says all products are up to date.
+        [Fact]
+        public void CheckNowWithTheServerDownSaysAllProductsAreUpToDate()
+        {
+            StopServer();
+            Click(Get<HyperLinkEdit>("openFileLink"));
+            var status = MainFormTests.Get<DevExpress.XtraBars.BarStaticItem>(MainWindow.Form, "statusItem");
+            Assert.True(MainFormTests.Until(() => status.Caption == Resources.AllProductsUpToDate, 15000));
         }
 
         // J50: the release notes link downloads every listed update.
@@ -286,17 +279,22 @@ namespace Workbench.Tests
                 printers.Items[index].CheckState = CheckState.Checked;
         }
 
-        // J49: the firmware of a stand-in printer is flashed, its stages shown as a row.
+        // J49: the on-line firmware is downloaded and flashed to a stand-in printer, its stages
+        // shown as a row.
         [Fact]
         public void FirmwareUpdateShowsItsProgressRow()
         {
+            CheckNow();
+            ProductUpdate firmware = Update("DTC4500 Firmware");
             Get<CheckEdit>("useLatestFirmwareCheck").Checked = true;
             SelectPrinters("DTC4500", 1);
             Get<SimpleButton>("applyButton").PerformClick();
             GridView rows = Get<GridView>("FirmwareGridView");
             Assert.True(MainFormTests.Until(() => rows.RowCount == 1 && (FirmwareUpdateStage)rows.GetRowCellValue(0, "Stage") == FirmwareUpdateStage.UpdateComplete, 20000));
             Assert.Equal("DTC4500e_FrontDesk", rows.GetRowCellValue(0, "PrinterName"));
+            Assert.Equal(DownloadStatus.Complete, firmware.Download.Status);
             Assert.Equal("4.4.0.0", PrinterManager.Instance.Printers.Single(p => p.InstalledName == "DTC4500e_FrontDesk").Firmware.Version);
+            Assert.Equal("4.4.0.0", (string)System.Xml.Linq.XDocument.Load(PrinterSimulator.DataFile).Root.Elements("Printer").Single(p => (string)p.Attribute("InstalledName") == "DTC4500e_FrontDesk").Element("Firmware").Attribute("Version"));
         }
 
         // J49's refusals: no printer checked; a custom file chosen but not there.

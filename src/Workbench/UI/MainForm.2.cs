@@ -88,7 +88,7 @@ namespace Workbench.UI
         {
             ShowCheckingForUpdates(false);
             InvokeOnUIThread(HideUpdateNotice);
-            SetStatusBar(Global.GetResourceString("NewUpdatesAvailable"), 6000, null);
+            SetStatusBar(Global.GetResourceString("AllProductsUpToDate"), 6000, null);
         }
 
         private void OnUpdatesFound(object sender, EventArgs e)
@@ -536,6 +536,8 @@ namespace Workbench.UI
 
             InvokeOnUIThread(UpdateCurrentPrinterView);
 
+            if (autoLoadPrinterInfo)
+                ChangeControl(typeof(PrinterInformation));
         }
 
         private void ApplyDocumentCaption(IWorkbenchPrinter printer)

@@ -432,7 +432,7 @@ namespace Workbench.UI
             // A printer flagged WasConnected reconnects silently. Only one seen for the first time
             // gets a message.
             if (!(e.Printer.WasConnected))
-                SetStatusBar(e.Printer.InstalledName + Properties.Resources.PrinterHasConnected, Properties.Resources.NetworkOnline);
+                SetStatusBar(string.Format(Properties.Resources.PrinterHasConnected, e.Printer.InstalledName), Properties.Resources.NetworkOnline);
         }
 
         private void OnConnectionLost(object sender, EventArgs e)

@@ -553,14 +553,8 @@ namespace Workbench.UI
         void ApplyFirmwareToPrinter(IWorkbenchPrinter printer)
         {
            // The firmware update is started and not awaited, so any exception stays inside the
-           // task. Its stages come back as rows of the firmware grid; a custom file is flashed as chosen.
-           if (useCustomFileCheck.Checked)
-           {
-               ApplyUpdate(printer);
-               return;
-           }
-           printer.Firmware.FirmwareUpdateStatusChange += OnFirmwareUpdateStatusChanged;
-           Task.Factory.StartNew(() => printer.UpdateFirmware(), TaskCreationOptions.LongRunning);
+           // task. Its stages come back as rows of the firmware grid.
+           ApplyUpdate(printer);
         }
 
         #endregion

@@ -329,6 +329,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private readonly List<DataGridView> attached = new List<DataGridView>();
         private IList rows = new object[0];
         private bool populating;
+        private GridColumn filling;
 
         protected ColumnView()
         {
@@ -400,8 +401,24 @@ namespace DevExpress.XtraGrid.Views.Base
 
             if (column.UnboundType != UnboundColumnType.Bound)
             {
+                // A handler that reads the column it is filling gets the text of the column's editor:
+                // a link editor's caption.
+                if (filling == column)
+                {
+                    return (column.ColumnEdit as RepositoryItemHyperLinkEdit)?.Caption;
+                }
+
                 CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowHandle, row, null, true);
-                CustomUnboundColumnData?.Invoke(this, args);
+                filling = column;
+                try
+                {
+                    CustomUnboundColumnData?.Invoke(this, args);
+                }
+                finally
+                {
+                    filling = null;
+                }
+
                 return args.Value;
             }
 

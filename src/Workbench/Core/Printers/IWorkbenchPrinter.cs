@@ -58,6 +58,5 @@ namespace Workbench.Core.Printers
         void PressButton(PrinterButton button);
         string GetLEDText();
         Bitmap GetLCDImage();
-        void UpdateFirmware();
     }
 }

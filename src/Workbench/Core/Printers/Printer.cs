@@ -194,19 +194,6 @@ namespace Workbench.Core.Printers
         }
 
         /// <summary>
-        /// Flashes the firmware bundled with the driver when it is newer than the printer's; returns
-        /// when the flash is over.
-        /// </summary>
-        public void UpdateFirmware()
-        {
-            Version bundled, current;
-            if (!Version.TryParse(Device.DriverFirmwareVersion, out bundled)) return;
-            if (string.IsNullOrEmpty(Firmware.Version)) Firmware.GetFirmwareVersion();
-            if (Version.TryParse(Firmware.Version, out current) && current >= bundled) return;
-            Firmware.Flash(null, false);
-        }
-
-        /// <summary>
         /// Sends a four-field utility command to a printer (installed or network name); the answer
         /// comes back through UtilityCommandResultReturned.
         /// </summary>

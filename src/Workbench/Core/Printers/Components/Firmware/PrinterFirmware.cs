@@ -53,7 +53,7 @@ namespace Workbench.Core.Printers.Components.Firmware
         }
 
         /// <summary>
-        /// Flashes an image (null: the image bundled with the driver) and follows the printer until it
+        /// Flashes an image and follows the printer until it
         /// is back with the new version, or the flash is refused or takes too long.
         /// </summary>
         internal void Flash(string filePath, bool recovery)
