@@ -53,8 +53,8 @@ namespace Workbench.Core.Printers.Components.Firmware
         }
 
         /// <summary>
-        /// Flashes an image and follows the printer until it
-        /// is back with the new version, or the flash is refused or takes too long.
+        /// Flashes an image and follows the printer until it is back with the new version, or the
+        /// flash is refused or takes too long.
         /// </summary>
         internal void Flash(string filePath, bool recovery)
         {
