@@ -160,7 +160,7 @@ namespace Workbench.Tests
         public UpdatesScreenTests()
         {
             MainWindow.Form.ChangeControl(typeof(Updates));
-            Assert.True(MainFormTests.Until(() => Global.UpdatesApp != null));
+            Assert.True(MainFormTests.Until(() => Global.UpdatesApp != null && ControlManager.Instance.CurrentControl is Updates));
             screen = (Updates)Global.UpdatesApp;
         }
 
