@@ -267,7 +267,7 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} {1}&lt;br&gt;{2}{3}.
+        ///   Looks up a localized string similar to {0} {1}&lt;br&gt;{2}.
         /// </summary>
         internal static string ColorAssistPrintColorLine {
             get {
@@ -1053,7 +1053,7 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mag Track Data Numeric.
+        ///   Looks up a localized string similar to 1234567890.
         /// </summary>
         internal static string Mag_TrackDataNumeric {
             get {
@@ -1629,7 +1629,7 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Printer information exported to.
+        ///   Looks up a localized string similar to Printer information exported to {0}.
         /// </summary>
         internal static string PrinterExportedTo {
             get {
@@ -1647,7 +1647,7 @@ namespace Workbench.UI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Printer not connected.
+        ///   Looks up a localized string similar to Printer {0} not connected.
         /// </summary>
         internal static string PrinterNotConnected {
             get {
