@@ -157,15 +157,19 @@ namespace Workbench.Tests
             File.Delete(file);
 
             cards.FontSize = 20;
+            Formats(1, 0, 3);
             Answer(() => Call("ckbSaveSettingsAs_ItemClick", null, null), file);
             cards.FontSize = 9;
             Call("ckbSaveSettings_ItemClick", null, null);
             cards.FontSize = 30;
+            Formats(0, 0, 0);
             Answer(() => Call("ckbLoadSettings_ItemClick", null, null), file);
 
             Assert.Contains("<FontSize>9</FontSize>", File.ReadAllText(file));
             Assert.Equal(9, cards.FontSize);
             Assert.Equal(9, MainWindow.Form.rpeFontSize.EditValue);
+            // the track formats chosen in the combos are saved and chosen again
+            Assert.Equal(new[] { 1, 0, 3 }, new[] { 1, 2, 3 }.Select(i => Get<ComboBoxEdit>("cbxST_Track" + i + "EncodingSelection").SelectedIndex));
         }
 
         [Fact]

@@ -32,6 +32,8 @@ namespace Workbench.UI
     public class CardSamples : WorkbenchControl, IWorkbenchControl
     {
         private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
+        [DllImport("kernel32.dll")]
+        private static extern bool GlobalUnlock(IntPtr hMem);
         private string picFront;
         private string picBack;
         private DevExpress.XtraBars.Ribbon.ViewInfo.RibbonHitInfo hitInfo;
@@ -510,21 +512,21 @@ namespace Workbench.UI
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track1EndSentinel))
                 btnST_Track1EndSentinel.Text = sampleCardConfiguration.Mag_Track1EndSentinel;
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track1EncodingType))
-                cbxST_Track1EncodingSelection.SelectedText = sampleCardConfiguration.Mag_Track1EncodingType;
+                cbxST_Track1EncodingSelection.SelectedItem = sampleCardConfiguration.Mag_Track1EncodingType;
 
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track2StartSentinel))
                 btnST_Track2StartSentinel.Text = sampleCardConfiguration.Mag_Track2StartSentinel;
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track2EndSentinel))
                 btnST_Track2EndSentinel.Text = sampleCardConfiguration.Mag_Track2EndSentinel;
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track2EncodingType))
-                cbxST_Track2EncodingSelection.SelectedText = sampleCardConfiguration.Mag_Track2EncodingType;
+                cbxST_Track2EncodingSelection.SelectedItem = sampleCardConfiguration.Mag_Track2EncodingType;
 
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track3StartSentinel))
                 btnST_Track3StartSentinel.Text = sampleCardConfiguration.Mag_Track3StartSentinel;
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track3EndSentinel))
                 btnST_Track3EndSentinel.Text = sampleCardConfiguration.Mag_Track3EndSentinel;
             if (!string.IsNullOrEmpty(sampleCardConfiguration.Mag_Track3EncodingType))
-                cbxST_Track3EncodingSelection.SelectedText = sampleCardConfiguration.Mag_Track3EncodingType;
+                cbxST_Track3EncodingSelection.SelectedItem = sampleCardConfiguration.Mag_Track3EncodingType;
             // Redraws the preview and syncs the back picture once, after every setting is in
             // place.
             CheckSecondaryPicture();
@@ -1081,7 +1083,8 @@ namespace Workbench.UI
                 //get hdevmode from pd file for garderio settings
                 if (hGarderioDevMode != IntPtr.Zero)
                 {
-                    Marshal.FreeHGlobal(hGarderioDevMode);
+                    GlobalUnlock(hDevMode);
+                    Marshal.FreeHGlobal(hDevMode);
                     hDevMode = pd.PrinterSettings.GetHdevmode(pd.PrinterSettings.DefaultPageSettings);
                     hGarderioDevMode = PrinterHelper.GlobalLock(hDevMode);
                 }
@@ -1104,6 +1107,9 @@ namespace Workbench.UI
                                         "\"><EXTERNALSETTINGS LAMINATION = \"0\" LAMINATIONLEVEL = \"0\" JOBSIZEI = \"JOBSIZE0\" COUNTERFLIP = \"2\"" +
                                         " MAGBOTTOM = \"0\" MAGEA = \"1\" PL = \"1\" PRODUCTMODEL = \"" + productModel + "\" CR80 = \"1\" TASKLOCATION = \"0\" SMARTICLEAN = \"0\" SMARTIMPACT = \"0\"/>";
                     myPrinterInfoDuplex1.XMLToDevmodeEx(desiredXmlConfigDuplex1, hDevMode);
+                    pd.PrinterSettings.SetHdevmode(hDevMode);
+                    pd.PrinterSettings.DefaultPageSettings.SetHdevmode(hDevMode);
+                    pd.PrinterSettings.Duplex = Duplex.Horizontal;
                 }
 
                 if (PrintOnBackSideOnly && CurrentPrinter.HasFlipper)
@@ -1116,6 +1122,8 @@ namespace Workbench.UI
                                         "\"><EXTERNALSETTINGS LAMINATION = \"0\" LAMINATIONLEVEL = \"0\" JOBSIZEI = \"JOBSIZE0\" COUNTERFLIP = \"2\"" +
                                         " MAGBOTTOM = \"0\" MAGEA = \"1\" PL = \"1\" PRODUCTMODEL = \"" + productModel + "\" CR80 = \"1\" TASKLOCATION = \"0\" SMARTICLEAN = \"0\" SMARTIMPACT = \"0\"/>";
                     myPrinterInfoDuplex1.XMLToDevmodeEx(desiredXmlConfigDuplex1, hDevMode);
+                    pd.PrinterSettings.SetHdevmode(hDevMode);
+                    pd.PrinterSettings.DefaultPageSettings.SetHdevmode(hDevMode);
                 }
                 if (ShowBarcode)
                 {
@@ -1123,7 +1131,8 @@ namespace Workbench.UI
                     {
                         if (hGarderioDevMode != IntPtr.Zero)
                         {
-                            Marshal.FreeHGlobal(hGarderioDevMode);
+                            GlobalUnlock(hDevMode);
+                            Marshal.FreeHGlobal(hDevMode);
                             hDevMode = pd.PrinterSettings.GetHdevmode(pd.PrinterSettings.DefaultPageSettings);
                             hGarderioDevMode = PrinterHelper.GlobalLock(hDevMode);
                         }
@@ -1295,6 +1304,8 @@ namespace Workbench.UI
                         e.PageSettings.Landscape = vImageBack.Width > vImageBack.Height;
                         e.HasMorePages = true;
                     }
+                    else
+                        printingAltImage = false;
                 }
                 else
                 {
@@ -1398,18 +1409,18 @@ namespace Workbench.UI
             if (btnST_Track1Data.Text != string.Empty) scg.Mag_Track1Data = btnST_Track1Data.Text;
             if (btnST_Track1StartSentinel.Text != string.Empty) scg.Mag_Track1StartSentinel = btnST_Track1StartSentinel.Text;
             if (btnST_Track1EndSentinel.Text != string.Empty) scg.Mag_Track1EndSentinel = btnST_Track1EndSentinel.Text;
-            if (cbxST_Track1EncodingSelection.SelectedText != string.Empty) scg.Mag_Track1EncodingType = cbxST_Track1EncodingSelection.SelectedText;
+            if (cbxST_Track1EncodingSelection.Text != string.Empty) scg.Mag_Track1EncodingType = cbxST_Track1EncodingSelection.Text;
 
             if (btnST_Track2Data.Text != string.Empty) scg.Mag_Track2Data = btnST_Track2Data.Text;
             if (btnST_Track2StartSentinel.Text != string.Empty) scg.Mag_Track2StartSentinel = btnST_Track2StartSentinel.Text;
             if (btnST_Track2EndSentinel.Text != string.Empty) scg.Mag_Track2EndSentinel = btnST_Track2EndSentinel.Text;
-            if (cbxST_Track2EncodingSelection.SelectedText != string.Empty) scg.Mag_Track2EncodingType = cbxST_Track2EncodingSelection.SelectedText;
+            if (cbxST_Track2EncodingSelection.Text != string.Empty) scg.Mag_Track2EncodingType = cbxST_Track2EncodingSelection.Text;
 
 
             if (btnST_Track3Data.Text != string.Empty) scg.Mag_Track3Data = btnST_Track3Data.Text;
             if (btnST_Track3StartSentinel.Text != string.Empty) scg.Mag_Track3StartSentinel = btnST_Track3StartSentinel.Text;
             if (btnST_Track3EndSentinel.Text != string.Empty) scg.Mag_Track3EndSentinel = btnST_Track3EndSentinel.Text;
-            if (cbxST_Track3EncodingSelection.SelectedText != string.Empty) scg.Mag_Track3EncodingType = cbxST_Track3EncodingSelection.SelectedText;
+            if (cbxST_Track3EncodingSelection.Text != string.Empty) scg.Mag_Track3EncodingType = cbxST_Track3EncodingSelection.Text;
 
             return scg;
         }
@@ -1650,6 +1661,7 @@ namespace Workbench.UI
                 ParentForm.CkbDualSided.EditValue = true;
                 DualSided = true;
                 suppressNotifications = false;
+                internalSetPictureDualSided = false;
             }
         }
 
