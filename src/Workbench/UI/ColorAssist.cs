@@ -486,8 +486,11 @@ namespace Workbench.UI
 
                 // Prints every swatch in tile order, whether checked or not.
                 case 2:
-                    cW.SetBaseColor((Classes.ColorAssist.HSLColor)tileGroup_swatches.Items[printIndex].AppearanceItem.Normal.BackColor);
-                    label = tileGroup_swatches.Items[printIndex].Tag.ToString();
+                    if (tileGroup_swatches.Items.Count > 0)
+                    {
+                        cW.SetBaseColor((Classes.ColorAssist.HSLColor)tileGroup_swatches.Items[printIndex].AppearanceItem.Normal.BackColor);
+                        label = tileGroup_swatches.Items[printIndex].Tag.ToString();
+                    }// end if
                     break;
             }// End Switch
 
@@ -542,7 +545,7 @@ namespace Workbench.UI
             else if (Convert.ToInt32(ParentForm.btn_packageSetting.EditValue) == 2)
             {
                 // Same stop rule, counted over all tiles.
-                if (tileGroup_swatches.Items.Count - 1 != printIndex)
+                if (printIndex < tileGroup_swatches.Items.Count - 1)
                 {
                     printIndex++;
                     e.HasMorePages = true;
@@ -877,7 +880,15 @@ namespace Workbench.UI
         {
             if (!(sender is TextEdit)) return;
             if (((TextEdit)sender).ContainsFocus)
-                UpdateColorPanel(GetHSLEntryField());
+            {
+                try
+                {
+                    UpdateColorPanel(GetHSLEntryField());
+                }
+                catch
+                {
+                }// end try
+            }// end if
         }
 
         private System.Drawing.Color GetRGBEntryField()
@@ -914,12 +925,12 @@ namespace Workbench.UI
             {
                 // See if the value is acceptable
                 dxErrorProvider.ClearErrors();
-                // Requires exactly six hex digits with no leading '#'. Anything else only shows an
-                // error, and the color stays unchanged.
-                Regex hexValue = new Regex(@"^[A-Fa-f0-9]{6}$");
+                // Requires exactly six hex digits, with or without a leading '#'. Anything else only
+                // shows an error, and the color stays unchanged.
+                Regex hexValue = new Regex(@"^#?[A-Fa-f0-9]{6}$");
 
                 if (hexValue.IsMatch(tbx_ColorCode.Text))
-                    UpdateColorPanel(ColorTranslator.FromHtml(tbx_ColorCode.Text));
+                    UpdateColorPanel(ColorTranslator.FromHtml("#" + tbx_ColorCode.Text.TrimStart('#')));
                 else
                     dxErrorProvider.SetError(tbx_ColorCode, Properties.Resources.NotValidHexColor);
             }// end if
