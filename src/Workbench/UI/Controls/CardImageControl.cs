@@ -773,7 +773,7 @@ namespace Workbench.UI.Controls
 					
 					dp.Image =  (Bitmap)System.Drawing.Image.FromStream(mss);
 					Graphics gr = Graphics.FromImage(dp.Image);
-					gr.DrawImage(dp.Image, t.DrawRect, 0,0,t.DrawRect.Width, t.DrawRect.Height, GraphicsUnit.Pixel,null, null);
+					gr.DrawImage(dp.Image, new Rectangle(0, 0, t.DrawRect.Width, t.DrawRect.Height), 0,0,t.DrawRect.Width, t.DrawRect.Height, GraphicsUnit.Pixel,null, null);
 					t = dp;
 					t.Name = dp.Name;
 					
