@@ -181,11 +181,12 @@ namespace Workbench.UI.Controls
 			zoomFactor = 1.0f;
 			InitializeComponent();
             // A null array throws here when Length is read.
-            using (MemoryStream ms = new MemoryStream(byteArray.Length))
+            MemoryStream ms = new MemoryStream(byteArray.Length);
 			{
 				for (int i = 0; i < byteArray.Length;)
 					ms.WriteByte(byteArray[i++]);
 
+				ms.Position = 0;
 				CardImage = Image.FromStream(ms);
 			}
 
