@@ -84,6 +84,7 @@ namespace Workbench.UI.Controls
                 if (value is string) {
                     try {
                         FileName fname = new FileName();
+                        fname.Name = (string)value;
                         return fname;
                     } catch {
                         throw new ArgumentException("Convert_Exception" + (string)value + "in_file_name");
