@@ -35,6 +35,7 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
         private UpdateState updateState;
         private bool buttonPending;
         private PrinterButton pendingButton;
+        private PrinterButton sentButton;
         private bool singleRefresh;
         private bool restartPending;
         private IWorkbenchPrinter currentPrinter;
@@ -576,9 +577,25 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
         private void StartUpdate()
         {
             if (updateState == UpdateState.Active) return;
+            if (updateState == UpdateState.Stopped)
+            {
+                // A stopping loop is still running; the new one starts when it finishes.
+                restartPending = true;
+                return;
+            }
             updateState = UpdateState.Active;
             UpdateWorker method = new UpdateWorker(UpdateLoop);
-            method.BeginInvoke(null, null);
+            method.BeginInvoke(delegate(IAsyncResult ar)
+            {
+                try
+                {
+                    method.EndInvoke(ar);
+                }
+                catch (Exception)
+                {
+                    updateState = UpdateState.Idle;
+                }
+            }, null);
         }
         /// <summary>
         /// This does not end the loop at once. The worker notices at its next publish, after
@@ -607,13 +624,13 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
                 // The press is sent before reading the text so the read can reflect it.
                 if (args.ButtonPending)
                 {
-                    printerProxy.PressButton(pendingButton);
+                    printerProxy.PressButton(sentButton);
                 }
                 if (CurrentPrinter == null)
                 {
-                    // The state becomes Stopped, not Idle, and CheckRestart is not run.
+                    // The state becomes Idle, and CheckRestart is not run.
                     // StartUpdate can still start a new loop.
-                    updateState = UpdateState.Stopped;
+                    updateState = UpdateState.Idle;
                     return;
                 }
                 args.Text = CurrentPrinter.GetLEDText();
@@ -637,6 +654,14 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
         }
         private void PublishText(object thread, UpdateContext e)
         {
+            // Without a handle nothing is published; a stopped loop ends here.
+            if (!IsHandleCreated)
+            {
+                e.ButtonPending = false;
+                e.Finished = updateState == UpdateState.Stopped;
+                if (e.Finished) updateState = UpdateState.Idle;
+                return;
+            }
             // This part runs on the UI thread; otherwise the method re-enters itself through
             // Invoke.
             if (!InvokeRequired)
@@ -645,6 +670,7 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
                 // A one-shot refresh ends after one publish.
                 e.Finished = updateState == UpdateState.Stopped || singleRefresh;
                 e.ButtonPending = buttonPending;
+                sentButton = pendingButton;
                 e.Interval = refreshRate;
                 buttonPending = false; // Reset the property regardless of whether it was really done.
 		        if (e.Finished)
@@ -677,8 +703,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
         }
         private void RemotePrinterPanel_HandleDestroyed(object sender, System.EventArgs e)
         {
-            // This marks the loop stopped; the worker notices at its next publish.
-            StopUpdate();
+            // This marks a running loop stopped; the worker notices at its next publish.
+            if (updateState == UpdateState.Active) StopUpdate();
         }
         private void PictureBox_Click(object sender, System.EventArgs e)
         {
