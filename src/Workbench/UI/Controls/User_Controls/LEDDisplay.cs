@@ -117,7 +117,8 @@ namespace Workbench.UI.Controls.User_Controls
         {
             Bitmap bmp = DrawImage();
             if (bmp != null)
-                MainPanel.CreateGraphics().DrawImage(bmp, 0, 0, MainPanel.Width, MainPanel.Height);
+                using (bmp)
+                    e.Graphics.DrawImage(bmp, 0, 0, MainPanel.Width, MainPanel.Height);
         }
 
         private Bitmap DrawImage()
@@ -137,11 +138,9 @@ namespace Workbench.UI.Controls.User_Controls
                     PixelShape[x, y] = new Rectangle(px, py, m_PixelSize, m_PixelSize);
                     PixelShape[x, y].Size = new Size(m_PixelSize, m_PixelSize);
                     PixelShape[x, y].Location = new Point(px, py);
-                    Graphics G = Graphics.FromImage(LedImage);
-                    if (m_BitArray[m])
-                        G.FillRectangle(new SolidBrush(m_ForeColor), PixelShape[x, y]);
-                    else
-                        G.FillRectangle(new SolidBrush(m_BackColor), PixelShape[x, y]);
+                    using (Graphics G = Graphics.FromImage(LedImage))
+                    using (SolidBrush B = new SolidBrush(m_BitArray[m] ? m_ForeColor : m_BackColor))
+                        G.FillRectangle(B, PixelShape[x, y]);
                     m++;
                     px += m_PixelSize + m_GapSize;
                 }
