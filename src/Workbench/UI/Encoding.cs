@@ -184,11 +184,18 @@ namespace Workbench.UI
         private bool CheckEncoderServiceIsRunning()
         {
             // ServiceController.Status throws InvalidOperationException when no service with this
-            // name is installed.
+            // name is installed, which counts as not running.
             using (ServiceController sc = new ServiceController("IntelliCheck GTi PC/SC Service"))
             {
-                Logger.Debug("Service Status", sc.Status.ToString());
-                return (sc.Status == System.ServiceProcess.ServiceControllerStatus.Running);
+                try
+                {
+                    Logger.Debug("Service Status", sc.Status.ToString());
+                    return (sc.Status == System.ServiceProcess.ServiceControllerStatus.Running);
+                }
+                catch (InvalidOperationException)
+                {
+                    return false;
+                }
             }
         }
 
