@@ -104,7 +104,7 @@ namespace Workbench.UI
         /// </summary>
         private void ShowSelectPrinterPrompt()
         {
-            if (printerEditItem.EditValue.ToString() == Resources.PleaseConnectAPrinter)
+            if (printerEditItem.EditValue != null && printerEditItem.EditValue.ToString() == Resources.PleaseConnectAPrinter)
             {
                 printerEditItem.EditValue = Resources.SelectAPrinter;
             }
@@ -165,7 +165,7 @@ namespace Workbench.UI
             {
                 // Only the connect prompt is swapped for the select prompt. A printer name that is
                 // already selected stays as it is.
-                if (printerEditItem.EditValue.ToString() == Resources.PleaseConnectAPrinter)
+                if (printerEditItem.EditValue != null && printerEditItem.EditValue.ToString() == Resources.PleaseConnectAPrinter)
                     printerEditItem.EditValue = Resources.SelectAPrinter;
                 printerComboBox.NullText = printerComboBox.NullValuePrompt =
                     Resources.SelectAPrinter;
