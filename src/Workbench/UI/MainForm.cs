@@ -364,7 +364,7 @@ namespace Workbench.UI
                 if (Int32.TryParse(ConfigurationManager.AppSettings[Core.Models.Constants.AppSettings.RefreshProconFilesMinutes], out refreshProconMinutes))
                 {
                     if (refreshProconMinutes != 0)
-                        refreshTimer.Interval = refreshProconMinutes * 1000;
+                        refreshTimer.Interval = refreshProconMinutes * 60 * 1000;
                 }
             }
 
