@@ -50,6 +50,7 @@ public class Options : WorkbenchControl, IWorkbenchControl
             InitializeComponent();
             chkLoadConnectedPrinter.Checked = Settings.Default.AutoLoadConnectedPrinter;
             chkAutoNavPrinterInfo.Checked = Settings.Default.AutoNavigateToPrinterInfoOnPrinterChange;
+            chkEnableSupplyMonitor.Checked = Settings.Default.SupplyMonitorEnabled;
             // A zero in either stored level counts as unset, and the designer's default range of
             // 10 to 30 is kept. The spin editors only accept 1 to 99, so a stored zero could not
             // be shown anyway.
@@ -187,7 +188,8 @@ public class Options : WorkbenchControl, IWorkbenchControl
 
     /// <summary>
     /// The setting is saved before the controls are enabled or disabled. The checkbox starts
-    /// checked in the designer, so this runs only when the user changes it.
+    /// checked in the designer, so this runs when the user changes it or when the constructor
+    /// loads a saved disabled setting.
     /// </summary>
     private void chkSupplyMonitoring_EditValueChanged(object sender, EventArgs e)
     {
