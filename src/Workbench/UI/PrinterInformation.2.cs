@@ -105,7 +105,7 @@ namespace Workbench.UI
 
                     var printerManagerPrinter = PrinterManager.Instance.Printers.FirstOrDefault(a => a.NetworkName == printer.ToString());
 
-                    if (printerManagerPrinter.Shared && !string.IsNullOrWhiteSpace(printerManagerPrinter.NetworkName))
+                    if (printerManagerPrinter != null && printerManagerPrinter.Shared && !string.IsNullOrWhiteSpace(printerManagerPrinter.NetworkName))
                         Printer.ExecuteUtilityCommand(printerManagerPrinter.NetworkName, firstValueEdit.Text, secondValueEdit.Text, thirdValueEdit.Text, fourthValueEdit.Text, forceCheck.Checked);
                     else
                         Printer.ExecuteUtilityCommand(printer.ToString(), firstValueEdit.Text, secondValueEdit.Text, thirdValueEdit.Text, fourthValueEdit.Text, forceCheck.Checked);
@@ -178,6 +178,11 @@ namespace Workbench.UI
                 {
                     FilmState = SupplyState.Critical;
                 }
+                else
+                {
+                    FilmState = SupplyState.Unknown;
+                    filmPage.PageVisible = false;
+                }
             }
             else
             {
@@ -214,11 +219,11 @@ namespace Workbench.UI
                 var y = CurrentPrinter.Laminator.Laminate2.Remaining;
                 laminatePage2.Tooltip = string.Format(Properties.Resources.Laminate2Percentage, y.ToString());
 
-                if (y > 50)
+                if (y >= 50)
                 {
                     LaminateState2 = SupplyState.Ok;
                 }
-                else if (y < 50 && y > 25)
+                else if (y < 50 && y >= 25)
                 {
                     LaminateState2 = SupplyState.Warning;
                 }
