@@ -320,8 +320,9 @@ namespace Garderio.PrinterSDK
         }
 
         /// <summary>
-        /// Turns the password on or off and returns the resulting state. A printer without a password
-        /// takes the given one when it is turned on; otherwise the password must match.
+        /// Turns the password on or off and returns whether it is now in the asked state. A printer
+        /// without a password takes the given one when it is turned on; otherwise the password must
+        /// match.
         /// </summary>
         public bool SetPasswordEnabled(string password, bool enable)
         {
@@ -333,7 +334,7 @@ namespace Garderio.PrinterSDK
                 if (!string.IsNullOrEmpty(stored) && stored == password) pw.SetAttributeValue("Enabled", enable ? "true" : "false");
                 return true;
             });
-            return PasswordEnabled;
+            return PasswordEnabled == enable;
         }
 
         /// <summary>

@@ -322,6 +322,7 @@ namespace Workbench.Tests
 
             Assert.Equal(Resources.IncorrectPassword, wrong);
             Assert.Equal("false", (string)Device(printer.InstalledName).Element("Password").Attribute("Enabled"));
+            Assert.Equal(Resources.PasswordDisabled, Status());
         }
 
         [Fact]

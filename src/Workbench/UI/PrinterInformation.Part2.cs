@@ -521,7 +521,7 @@ namespace Workbench.UI
             //---Disables the password if checkbox is not checked
             if (!enableCheck.Checked)
             {
-                if (!CurrentPrinter.Password.SetPasswordEnabled(passwordPrompt.OldPassword, false))
+                if (CurrentPrinter.Password.SetPasswordEnabled(passwordPrompt.OldPassword, false))
                 {
                     Logger.Info("{0} Password disabled", CurrentPrinter.InstalledName);
                     ParentForm.SetStatusBar(Properties.Resources.PasswordDisabled, 6000);
