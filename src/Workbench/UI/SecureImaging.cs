@@ -681,6 +681,10 @@ namespace Workbench.UI
                 this.gbBack.Enabled = false;
                 this.chkEditBack.Checked = false;
             }
+            else
+            {
+                this.gbBack.Enabled = true;
+            }
 
             string configCheck = string.Format(Properties.Resources.XMLSecureImagingConfigFile, Global.ApplicationDataPrinterConfigFolder, CurrentPrinter.InstalledName);
 
