@@ -214,6 +214,21 @@ namespace Workbench.Tests
             Assert.True(File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(firmware)));
         }
 
+        // J46: a downloaded driver's action cell unzips it and starts its dpinst.exe, which Mono
+        // refuses as it refuses every Windows installer.
+        [Fact]
+        public void DownloadedDriverIsUnzippedAndItsInstallerStarted()
+        {
+            CheckNow();
+            ProductUpdate driver = Update("DTC4500 Driver");
+            int row = Rows().IndexOf(driver);
+            ClickCell(row, "actionColumn");
+            Assert.True(MainFormTests.Until(() => driver.Download.Status == DownloadStatus.Complete, 15000));
+            var refused = Assert.Throws<TargetInvocationException>(() => ClickCell(row, "actionColumn"));
+            Assert.IsType<System.ComponentModel.Win32Exception>(refused.InnerException);
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(driver.Download.LocalFilePath), "dpinst.exe")));
+        }
+
         // J45 with the server down: the status bar says all products are up to date.
         [Fact]
         public void CheckNowWithTheServerDownSaysAllProductsAreUpToDate()

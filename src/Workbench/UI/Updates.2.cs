@@ -48,7 +48,7 @@ namespace Workbench.UI
                 if (p == null)
                     return;
 
-                if (p.Download.Finished)
+                if (p.Download != null && p.Download.Finished)
                 {
                     if (p.ProductID == Convert.ToInt32(ConfigurationManager.AppSettings["ProductID"]))
                     {
@@ -70,7 +70,7 @@ namespace Workbench.UI
 
                         }
                     } 
-                    else if (p.Download.LocalFilePath.ToLower().Contains(".exe") || (p.Download.LocalFilePath.ToLower().Contains(".dll") && p.ProductType == ProductType.Driver))
+                    else if (p.Download.LocalFilePath.ToLower().Contains(".exe") || (p.Download.LocalFilePath.ToLower().Contains(".zip") && p.ProductType == ProductType.Driver))
                     {
                         bool unzippedDriver = false;
                         var faultyPath = String.Empty;
@@ -82,7 +82,7 @@ namespace Workbench.UI
                             faultyPath = dirInfo.GetFiles("dpinst.exe").FirstOrDefault().FullName;
                         }
                         var model = PrinterManager.Instance.LoadedModels.FirstOrDefault(m => m.DisplayName.Contains(p.Name));
-                        var abcn8connected = PrinterManager.Instance.Printers.Where(printer => printer.Model.Class.GetValueOfClassProperty<string>("Interface") == "USB" && printer.Model.DisplayName == model.DisplayName).ToList();
+                        var abcn8connected = PrinterManager.Instance.Printers.Where(printer => printer.Model.Class.GetValueOfClassProperty<string>("Interface") == "USB" && model != null && printer.Model.DisplayName == model.DisplayName).ToList();
                         if (abcn8connected.Any(printer => printer.Model.Class.GetValueOfClassProperty<string>("Interface").Equals("USB")))
                             XtraMessageBox.Show(String.Format(Properties.Resources.DisconnectUSBPrinters, model.DisplayName));
                         var openFilePath = unzippedDriver ? faultyPath : p.Download.LocalFilePath;
