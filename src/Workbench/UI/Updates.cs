@@ -252,7 +252,7 @@ namespace Workbench.UI
 		private void UpdatesFinished(object sender, ProductUpdateEventArgs e)
 		{
 			InvokeOnUIThread(EnableReleaseLink);
-			if (Properties.Settings.Default.AutoDownloadUpdates)
+			if (Properties.Settings.Default.AutoDownloadUpdates && e.ProductUpdates != null)
 			{
 				// Parallel.ForEach returns only after every update has its handlers attached, so
 				// LoadProductUpdates runs afterwards.
@@ -471,7 +471,10 @@ namespace Workbench.UI
 			// While installing is true, rows still Available show Queued instead of Download.
 			// CheckForUpdates resets it.
 			installing = true;
-			Parallel.ForEach(Classes.UpdateManager.Instance.ProductUpdates, StartDownloadIfNeeded);
+			var productUpdates = Classes.UpdateManager.Instance.ProductUpdates;
+			if (productUpdates == null)
+				return;
+			Parallel.ForEach(productUpdates, StartDownloadIfNeeded);
 		}
 
 		/// <summary>
