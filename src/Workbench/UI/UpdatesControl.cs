@@ -510,7 +510,7 @@ namespace Workbench.UI
             {
                 // Unknown serials are skipped, so the list can be shorter than the number of
                 // checked items, or empty.
-                var p = PrinterManager.Instance.Printers.FirstOrDefault(pm => pm.Serial == printerCheckList.GetItemValue(s));
+                var p = PrinterManager.Instance.Printers.FirstOrDefault(pm => pm.Serial == printerCheckList.GetItemValue(s).ToString());
                 if (p != null)
                     listofprinters.Add(p);
             }
