@@ -17,6 +17,7 @@ namespace Workbench.UI
     {
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraWaitForm.ProgressPanel progressPanel1;
+        private MainForm parentForm;
 
         /// <summary>
         /// Constructor
@@ -25,7 +26,10 @@ namespace Workbench.UI
         {
             // Set the "current thread's" current UI culture to the parent form's CurrentUICulture
             // This will fix the message box captions that display in English when the UI does not
-            Thread.CurrentThread.CurrentUICulture = this.ParentForm.CurrentUICulture;
+            if (this.ParentForm != null)
+            {
+                Thread.CurrentThread.CurrentUICulture = this.ParentForm.CurrentUICulture;
+            }
 
             // Captions are assigned after InitializeComponent so the resource strings override any
             // designer text.
@@ -45,16 +49,16 @@ namespace Workbench.UI
         /// </summary>
         public MainForm ParentForm
         {
-            // Returns the first open MainForm, or null when none is open yet.
+            // Returns the assigned form, else the first open MainForm, or null when none is open yet.
             get
             {
-                return System.Windows.Forms.Application.OpenForms.OfType<MainForm>()
+                return this.parentForm ?? System.Windows.Forms.Application.OpenForms.OfType<MainForm>()
                     .Select(currentForm => currentForm)
                     .FirstOrDefault();
             }
             set
             {
-                this.ParentForm = value;
+                this.parentForm = value;
             }
         }
 
