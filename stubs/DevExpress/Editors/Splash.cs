@@ -176,7 +176,7 @@ namespace DevExpress.XtraWaitForm
 
 namespace DevExpress.XtraSplashScreen
 {
-    /// <summary>The plain wait form, as named from this namespace (MainForm.4 passes typeof(WaitForm)).</summary>
+    /// <summary>The plain wait form, as named from this namespace (MainForm.PrinterList passes typeof(WaitForm)).</summary>
     public class WaitForm : DevExpress.XtraWaitForm.WaitForm
     {
     }
