@@ -61,7 +61,7 @@ namespace Workbench.Tests
             return front;
         }
 
-        // J28: the screen's button adds a Secure-ID field; it is found for saving, moves and goes
+        // The screen's button adds a Secure-ID field; it is found for saving, moves and goes
         // with Del. (Its context menu, a modal loop under Mono, is seen in the running program.)
         [Fact]
         public void DesignAddsMovesAndDeletesASecureIdField()
@@ -78,7 +78,7 @@ namespace Workbench.Tests
             Assert.Empty(front.GetSecureID());
         }
 
-        // J28: double-clicking a text item opens the in-place editor.
+        // Double-clicking a text item opens the in-place editor.
         [Fact]
         public void DoubleClickEditsText()
         {
@@ -89,7 +89,7 @@ namespace Workbench.Tests
             Assert.True(c.Controls[0].Visible);
         }
 
-        // J29: a side's Secure-ID fields go under the printer's layout entry at print resolution.
+        // A side's Secure-ID fields go under the printer's layout entry at print resolution.
         [Fact]
         public void SaveWritesTheSecureIdFields()
         {
@@ -105,7 +105,7 @@ namespace Workbench.Tests
             Assert.Equal("48", point.GetAttribute("x"));
         }
 
-        // J31: an ID printed by this printer decodes to its text, date and time; an empty field and
+        // An ID printed by this printer decodes to its text, date and time; an empty field and
         // an ID it did not print are refused.
         [Fact]
         public void DecodeSecureId()
@@ -124,7 +124,7 @@ namespace Workbench.Tests
             Assert.Equal(Workbench.UI.Properties.Resources.InvalidSecureID, Answer(convert.PerformClick));
         }
 
-        // J32: on the Utopia printer the front mask takes a rectangle, which prints black.
+        // On the Utopia printer the front mask takes a rectangle, which prints black.
         [Fact]
         public void InhibitMaskTakesARectangle()
         {
@@ -144,7 +144,7 @@ namespace Workbench.Tests
             }
         }
 
-        // J33: the first save on a new configuration file writes both print features; a second
+        // The first save on a new configuration file writes both print features; a second
         // save replaces them.
         [Fact]
         public void InhibitSaveWritesPrintFeaturesIntoANewFile()

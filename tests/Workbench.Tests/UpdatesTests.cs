@@ -197,7 +197,7 @@ namespace Workbench.Tests
             typeof(GridView).GetMethod("OnRowCellClick", Private).Invoke(view, new object[] { new RowCellClickEventArgs(MouseButtons.Left, 1, 0, 0, row, Get<GridColumn>(column), null) });
         }
 
-        // J45, J46: check now lists the update, its title cell shows the change log and its action
+        // Check now lists the update, its title cell shows the change log and its action
         // cell downloads it with progress into its folder.
         [Fact]
         public void CheckNowReadChangeLogAndDownload()
@@ -214,7 +214,7 @@ namespace Workbench.Tests
             Assert.True(File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(firmware)));
         }
 
-        // J46: a downloaded driver's action cell unzips it and starts its dpinst.exe, which Mono
+        // A downloaded driver's action cell unzips it and starts its dpinst.exe, which Mono
         // refuses as it refuses every Windows installer.
         [Fact]
         public void DownloadedDriverIsUnzippedAndItsInstallerStarted()
@@ -229,7 +229,7 @@ namespace Workbench.Tests
             Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(driver.Download.LocalFilePath), "dpinst.exe")));
         }
 
-        // J45 with the server down: the status bar says all products are up to date.
+        // With the server down, the status bar says all products are up to date.
         [Fact]
         public void CheckNowWithTheServerDownSaysAllProductsAreUpToDate()
         {
@@ -239,7 +239,7 @@ namespace Workbench.Tests
             Assert.True(MainFormTests.Until(() => status.Caption == Resources.AllProductsUpToDate, 15000));
         }
 
-        // J50: the release notes link downloads every listed update.
+        // The release notes link downloads every listed update.
         [Fact]
         public void ReleaseNotesLinkDownloadsEveryUpdate()
         {
@@ -248,7 +248,7 @@ namespace Workbench.Tests
             Assert.True(MainFormTests.Until(() => Rows().All(u => u.Download.Status == DownloadStatus.Complete && File.Exists(u.Download.LocalFilePath)), 15000));
         }
 
-        // J47: the folder is handed to the program named "karenina".
+        // The folder is handed to the program named "karenina".
         [Fact]
         public void DownloadFolderOpensWithItsProgram()
         {
@@ -268,7 +268,6 @@ namespace Workbench.Tests
             }
         }
 
-        // J48
         [Fact]
         public void AutomaticCheckAndDownloadAreSaved()
         {
@@ -294,7 +293,7 @@ namespace Workbench.Tests
                 printers.Items[index].CheckState = CheckState.Checked;
         }
 
-        // J49: the on-line firmware is downloaded and flashed to a stand-in printer, its stages
+        // The on-line firmware is downloaded and flashed to a stand-in printer, its stages
         // shown as a row.
         [Fact]
         public void FirmwareUpdateShowsItsProgressRow()
@@ -312,7 +311,7 @@ namespace Workbench.Tests
             Assert.Equal("4.4.0.0", (string)System.Xml.Linq.XDocument.Load(PrinterSimulator.DataFile).Root.Elements("Printer").Single(p => (string)p.Attribute("InstalledName") == "DTC4500e_FrontDesk").Element("Firmware").Attribute("Version"));
         }
 
-        // J49's refusals: no printer checked; a custom file chosen but not there.
+        // Firmware update refusals: no printer checked; a custom file chosen but not there.
         [Fact]
         public void FirmwareUpdateRefusals()
         {
