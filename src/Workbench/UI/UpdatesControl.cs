@@ -43,7 +43,7 @@ namespace Workbench.UI
         private const string GridColumnChangeLog = "ChangeLogEntries";
         private const string GridColumnProductProgress = "Progress";
         private const string GridColumnDownload = "Action";
-        private const string GridColumnReleaseDate = "DClhv08PtF";
+        private const string GridColumnReleaseDate = "versionColumn";
 
         #endregion
 

@@ -748,7 +748,7 @@ namespace Workbench.UI.Controls
 			// 
 			// toolBar
 			// 
-			resources.ApplyResources(this.toolBar, "Kx1kqXDpIR");
+			resources.ApplyResources(this.toolBar, "toolBar");
 			this.toolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
 																						   this.previousButton,
 																						   this.nextButton,
@@ -759,38 +759,38 @@ namespace Workbench.UI.Controls
 			this.toolBar.Cursor = System.Windows.Forms.Cursors.Default;
 			this.toolBar.Divider = false;
 			this.toolBar.ImageList = this.toolBarImageList;
-			this.toolBar.Name = "Kx1kqXDpIR";
+			this.toolBar.Name = "toolBar";
 			this.toolBar.ButtonClick += new System.Windows.Forms.ToolBarButtonClickEventHandler(this.ToolBar_ButtonClick);
 			// 
 			// previousButton
 			// 
-			resources.ApplyResources(this.previousButton, "KR1kRHaWI2");
-			this.previousButton.Name = "KR1kRHaWI2";
+			resources.ApplyResources(this.previousButton, "previousButton");
+			this.previousButton.Name = "previousButton";
 			// 
 			// nextButton
 			// 
-			resources.ApplyResources(this.nextButton, "XxCkuAbmYD");
-			this.nextButton.Name = "XxCkuAbmYD";
+			resources.ApplyResources(this.nextButton, "nextButton");
+			this.nextButton.Name = "nextButton";
 			// 
 			// rotateButton
 			// 
-			resources.ApplyResources(this.rotateButton, "vmLkJqbNfj");
-			this.rotateButton.Name = "vmLkJqbNfj";
+			resources.ApplyResources(this.rotateButton, "rotateButton");
+			this.rotateButton.Name = "rotateButton";
 			// 
 			// zoomInButton
 			// 
-			resources.ApplyResources(this.zoomInButton, "Clhk982fdi");
-			this.zoomInButton.Name = "Clhk982fdi";
+			resources.ApplyResources(this.zoomInButton, "zoomInButton");
+			this.zoomInButton.Name = "zoomInButton";
 			// 
 			// zoomNoneButton
 			// 
-			resources.ApplyResources(this.zoomNoneButton, "QpXkAHTaaK");
-			this.zoomNoneButton.Name = "QpXkAHTaaK";
+			resources.ApplyResources(this.zoomNoneButton, "zoomNoneButton");
+			this.zoomNoneButton.Name = "zoomNoneButton";
 			// 
 			// zoomOutButton
 			// 
-			resources.ApplyResources(this.zoomOutButton, "c0rkhOHEIa");
-			this.zoomOutButton.Name = "c0rkhOHEIa";
+			resources.ApplyResources(this.zoomOutButton, "zoomOutButton");
+			this.zoomOutButton.Name = "zoomOutButton";
 			// 
 			// toolBarImageList
 			// 
@@ -800,8 +800,8 @@ namespace Workbench.UI.Controls
 			// 
 			// viewerPanel
 			// 
-			resources.ApplyResources(this.viewerPanel, "DsETV9GAUU");
-			this.viewerPanel.Name = "DsETV9GAUU";
+			resources.ApplyResources(this.viewerPanel, "viewerPanel");
+			this.viewerPanel.Name = "viewerPanel";
 			this.viewerPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.ViewerPanel_Paint);
 			this.viewerPanel.Resize += new System.EventHandler(this.ViewerPanel_Resize);
 			// 

@@ -161,8 +161,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.downButton.BackColor = System.Drawing.Color.Transparent;
             this.downButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.downButton, "UPnyqyNdgI");
-            this.downButton.Name = "UPnyqyNdgI";
+            resources.ApplyResources(this.downButton, "downButton");
+            this.downButton.Name = "downButton";
             this.downButton.TabStop = false;
             this.downButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -170,8 +170,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.upButton.BackColor = System.Drawing.Color.Transparent;
             this.upButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.upButton, "vXUyZakbvt");
-            this.upButton.Name = "vXUyZakbvt";
+            resources.ApplyResources(this.upButton, "upButton");
+            this.upButton.Name = "upButton";
             this.upButton.TabStop = false;
             this.upButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -179,8 +179,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.middleButton.BackColor = System.Drawing.Color.Transparent;
             this.middleButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.middleButton, "pqZyLxyfKJ");
-            this.middleButton.Name = "pqZyLxyfKJ";
+            resources.ApplyResources(this.middleButton, "middleButton");
+            this.middleButton.Name = "middleButton";
             this.middleButton.TabStop = false;
             this.middleButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -188,8 +188,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.leftButton.BackColor = System.Drawing.Color.Transparent;
             this.leftButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.leftButton, "kF1yYFuuQq");
-            this.leftButton.Name = "kF1yYFuuQq";
+            resources.ApplyResources(this.leftButton, "leftButton");
+            this.leftButton.Name = "leftButton";
             this.leftButton.TabStop = false;
             this.leftButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -197,8 +197,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.rightButton.BackColor = System.Drawing.Color.Transparent;
             this.rightButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.rightButton, "WJIyUYtEFi");
-            this.rightButton.Name = "WJIyUYtEFi";
+            resources.ApplyResources(this.rightButton, "rightButton");
+            this.rightButton.Name = "rightButton";
             this.rightButton.TabStop = false;
             this.rightButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -206,8 +206,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.twoLineLeftButton.BackColor = System.Drawing.Color.Transparent;
             this.twoLineLeftButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.twoLineLeftButton, "wqIyAGQlXe");
-            this.twoLineLeftButton.Name = "wqIyAGQlXe";
+            resources.ApplyResources(this.twoLineLeftButton, "twoLineLeftButton");
+            this.twoLineLeftButton.Name = "twoLineLeftButton";
             this.twoLineLeftButton.TabStop = false;
             this.twoLineLeftButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -215,8 +215,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.twoLineRightButton.BackColor = System.Drawing.Color.Transparent;
             this.twoLineRightButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            resources.ApplyResources(this.twoLineRightButton, "LY9yXpMUNw");
-            this.twoLineRightButton.Name = "LY9yXpMUNw";
+            resources.ApplyResources(this.twoLineRightButton, "twoLineRightButton");
+            this.twoLineRightButton.Name = "twoLineRightButton";
             this.twoLineRightButton.TabStop = false;
             this.twoLineRightButton.Click += new System.EventHandler(this.PictureBox_Click);
             // 
@@ -224,8 +224,8 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             // 
             this.lcdDisplay.SetBackgroundColor(System.Drawing.Color.FromArgb(0, 0, 50));
             this.lcdDisplay.SetTextAlignment(Alignment.HorizontalAlignment.Left);
-            resources.ApplyResources(this.lcdDisplay, "xAkyq8775g");
-            this.lcdDisplay.Name = "xAkyq8775g";
+            resources.ApplyResources(this.lcdDisplay, "lcdDisplay");
+            this.lcdDisplay.Name = "lcdDisplay";
             this.lcdDisplay.SetOffColor(System.Drawing.Color.FromArgb(23, 64, 103));
             this.lcdDisplay.SetOnColor(System.Drawing.Color.FromArgb(63, 181, 255));
             this.lcdDisplay.SetSize(MatrixDisplay.MatrixTextDisplay.MatrixSize.Medium);
