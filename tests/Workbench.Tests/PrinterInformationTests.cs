@@ -435,7 +435,7 @@ namespace Workbench.Tests
             Get<TextEdit>(screen, "secondValueEdit").Text = "Serial";
             Get<CheckEdit>(screen, "forceCheck").Checked = true;
             Get<ComboBoxEdit>(screen, "stationComboBox").SelectedItem = "Magnetic";
-            var log = Get<MemoEdit>(screen, "wQfuTPYRED");
+            var log = Get<MemoEdit>(screen, "utilityLogMemo");
 
             Call(screen, "RunUtilityCommands", null, EventArgs.Empty);
             Call(screen, "MoveCheckedPrintersToStation", null, EventArgs.Empty);

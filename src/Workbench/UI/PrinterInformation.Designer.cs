@@ -158,10 +158,10 @@ namespace Workbench.UI
 			this.utilityLabel5 = new LabelControl();
 			this.stationComboBox = new ComboBoxEdit();
 			this.utilityButton2 = new SimpleButton();
-			this.RJoulv5fw9 = new TextEdit();
+			this.dataNameEdit = new TextEdit();
 			this.refreshButton = new SimpleButton();
 			this.utilityLink = new HyperLinkEdit();
-			this.wQfuTPYRED = new MemoEdit();
+			this.utilityLogMemo = new MemoEdit();
 			((System.ComponentModel.ISupportInitialize)(this.printerGroup)).BeginInit();
 			this.printerGroup.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ledTabs)).BeginInit();
@@ -1312,10 +1312,10 @@ namespace Workbench.UI
 			this.internalTab.Controls.Add(this.utilityLabel5);
 			this.internalTab.Controls.Add(this.stationComboBox);
 			this.internalTab.Controls.Add(this.utilityButton2);
-			this.internalTab.Controls.Add(this.RJoulv5fw9);
+			this.internalTab.Controls.Add(this.dataNameEdit);
 			this.internalTab.Controls.Add(this.refreshButton);
 			this.internalTab.Controls.Add(this.utilityLink);
-			this.internalTab.Controls.Add(this.wQfuTPYRED);
+			this.internalTab.Controls.Add(this.utilityLogMemo);
 			this.internalTab.Name = "internalTab";
 			this.internalTab.PageVisible = false;
 			resources.ApplyResources(this.internalTab, "internalTab");
@@ -1399,10 +1399,10 @@ namespace Workbench.UI
 			this.utilityButton2.Name = "utilityButton2";
 			this.utilityButton2.Click += new System.EventHandler(this.MoveCheckedPrintersToStation);
 			// 
-			// RJoulv5fw9
+			// dataNameEdit
 			// 
-			resources.ApplyResources(this.RJoulv5fw9, "RJoulv5fw9");
-			this.RJoulv5fw9.Name = "RJoulv5fw9";
+			resources.ApplyResources(this.dataNameEdit, "dataNameEdit");
+			this.dataNameEdit.Name = "dataNameEdit";
 			// 
 			// refreshButton
 			// 
@@ -1416,11 +1416,11 @@ namespace Workbench.UI
 			this.utilityLink.Name = "utilityLink";
 			this.utilityLink.OpenLink += new DevExpress.XtraEditors.Controls.OpenLinkEventHandler(this.ClearNotesOnLinkOpen);
 			// 
-			// wQfuTPYRED
+			// utilityLogMemo
 			// 
-			resources.ApplyResources(this.wQfuTPYRED, "wQfuTPYRED");
-			this.wQfuTPYRED.Name = "wQfuTPYRED";
-			this.wQfuTPYRED.Properties.ReadOnly = true;
+			resources.ApplyResources(this.utilityLogMemo, "utilityLogMemo");
+			this.utilityLogMemo.Name = "utilityLogMemo";
+			this.utilityLogMemo.Properties.ReadOnly = true;
 			// 
 			// saveFileDialog
 			// 
@@ -1542,7 +1542,7 @@ namespace Workbench.UI
 		private PictureEdit picSmartCard;
 		private PictureEdit pic600DPIHeader;
 		private PictureEdit picLaminator;
-		private MemoEdit wQfuTPYRED;
-		private TextEdit RJoulv5fw9;
+		private MemoEdit utilityLogMemo;
+		private TextEdit dataNameEdit;
 	}
 }

@@ -351,7 +351,7 @@ namespace Workbench.UI
         /// </summary>
         private void consoleOutput(string statement, Workbench.Core.Messaging.ConsoleColors color)
         {
-            wQfuTPYRED.AppendText(statement + Environment.NewLine);
+            utilityLogMemo.AppendText(statement + Environment.NewLine);
         }
 
         /// <summary>

@@ -350,7 +350,7 @@ namespace Workbench.UI
         private void ClearNotesOnLinkOpen(object sender, OpenLinkEventArgs e)
         {
             // Opening a link empties the memo, so the next data read writes no extra line for it.
-            wQfuTPYRED.Text = string.Empty;
+            utilityLogMemo.Text = string.Empty;
         }
 
         /// <summary>
@@ -364,19 +364,19 @@ namespace Workbench.UI
             if (printerCheckList.CheckedItems.Count > 0)
             {
                 // An extra log line is written only when the memo holds text.
-                if (wQfuTPYRED.Text.Length > 0)
+                if (utilityLogMemo.Text.Length > 0)
                     AppendLog(StringLookup.StringLookup.rJY0uIy91Q(-1430025776 ^ -1430001506));
 
                 // The stopwatch starts after the opening log lines, so the elapsed time covers
                 // only the GetPrinterData calls for all checked printers together.
                 var watch = new Stopwatch();
-                AppendLog(string.Format(StringLookup.StringLookup.rJY0uIy91Q(unchecked(1484383231 + -1068108617) ^ 416261832), RJoulv5fw9.Text));
+                AppendLog(string.Format(StringLookup.StringLookup.rJY0uIy91Q(unchecked(1484383231 + -1068108617) ^ 416261832), dataNameEdit.Text));
 
                 watch.Start();
 
                 foreach (var printer in printerCheckList.CheckedItems)
                 {
-                    var result = PrinterManager.Instance.GetPrinterData(printer.ToString(), RJoulv5fw9.Text);
+                    var result = PrinterManager.Instance.GetPrinterData(printer.ToString(), dataNameEdit.Text);
                     AppendLog(string.Format(StringLookup.StringLookup.rJY0uIy91Q(1216729567 ^ 1216720753), printer.ToString(), result));
                 }
                 
