@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using VyCap6mpMGLGlcGX0Wh;
 using Workbench.UI.Classes.ColorAssist;
 
 namespace ColorVariants
@@ -133,16 +132,16 @@ namespace ColorVariants
             graphics.PageUnit = GraphicsUnit.Document;
             foreach (var cell in cells)
             {
-                cell.iBjmr5m3MU(graphics);
+                cell.Draw(graphics);
             }
         }
 
         public void HandleClick(PointF point)
         {
-            // Every cell for which ulBmgxOnPd returns true raises its own event.
+            // Every cell for which Contains returns true raises its own event.
             foreach (var cell in cells)
             {
-                if (cell.ulBmgxOnPd(point))
+                if (cell.Contains(point))
                 {
                     OnColorPicked(cell);
                 }
@@ -152,7 +151,7 @@ namespace ColorVariants
         private void OnColorPicked(VariationCell cell)
         {
             if (colorPicked != null)
-                colorPicked(this, new ColorPickedEventArgs((Color)cell.wJamG5P5s6));
+                colorPicked(this, new ColorPickedEventArgs((Color)cell.CellColor));
         }
 
         public void RebuildCells()
@@ -168,8 +167,8 @@ namespace ColorVariants
             {
                 VariationCell cell = new VariationCell
                 {
-                    g9YmTZ9LZU = new RectangleF(cellSize.Width * i, 0, cellSize.Width, cellSize.Height),
-                    wJamG5P5s6 = new HSLColor((Color)baseColor)
+                    Bounds = new RectangleF(cellSize.Width * i, 0, cellSize.Width, cellSize.Height),
+                    CellColor = new HSLColor((Color)baseColor)
                 };
 
                 // Offsets run from the middle, so with seven cells index 3 is the base and indices
@@ -178,48 +177,48 @@ namespace ColorVariants
                 {
                     // The copy above passes through Color, so the middle cell takes the base HSL
                     // values directly to match them exactly.
-                    cell.wJamG5P5s6.Hue = baseColor.Hue;
-                    cell.wJamG5P5s6.Saturation = baseColor.Saturation;
-                    cell.wJamG5P5s6.Luminosity = baseColor.Luminosity;
-                    cell.g1LmR83jPK = true;
+                    cell.CellColor.Hue = baseColor.Hue;
+                    cell.CellColor.Saturation = baseColor.Saturation;
+                    cell.CellColor.Luminosity = baseColor.Luminosity;
+                    cell.IsBase = true;
                 }
                 else
                 {
-                    cell.g1LmR83jPK = false;
+                    cell.IsBase = false;
                     switch (GetAdjustOption())
                     {
                         case AdjustOption.Hue:
                             double huepos;
                             // Moves half a step per position, so hue step 5 at index 0 of 7 shifts
                             // the hue by -7.5.
-                            if (cell.wJamG5P5s6.Hue + hueStep * (i - cellCount / 2) / 2f < 0)
+                            if (cell.CellColor.Hue + hueStep * (i - cellCount / 2) / 2f < 0)
                             {
                                 huepos = 255f + hueStep * (i - cellCount / 2) / 2f;
                             }
                             else
                             {
-                                huepos = cell.wJamG5P5s6.Hue + hueStep * (i - cellCount / 2) / 2f;
+                                huepos = cell.CellColor.Hue + hueStep * (i - cellCount / 2) / 2f;
                             }
 
-                            cell.wJamG5P5s6.Hue = huepos;
+                            cell.CellColor.Hue = huepos;
                             break;
 
                         case AdjustOption.Saturation:
                             // Moves two steps per position, so saturation step 5 at index 0 of 7
                             // gives -30.
-                            cell.wJamG5P5s6.Saturation = cell.wJamG5P5s6.Saturation + saturationStep * 2 * (i - cellCount / 2);
+                            cell.CellColor.Saturation = cell.CellColor.Saturation + saturationStep * 2 * (i - cellCount / 2);
                             break;
 
                         case AdjustOption.Luminosity:
                             // Moves one step per position, so luminosity step 5 at index 0 of 7
                             // gives -15.
-                            cell.wJamG5P5s6.Luminosity += luminosityStep * (i - cellCount / 2);
+                            cell.CellColor.Luminosity += luminosityStep * (i - cellCount / 2);
                             break;
                     }
                 }
 
                 // Set to the 1-based position, "1" to "7" for seven cells.
-                cell.AopmM4EXtu = (i + 1).ToString();
+                cell.Label = (i + 1).ToString();
                 cells[i] = cell;
             }
         }

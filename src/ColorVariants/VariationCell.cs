@@ -1,7 +1,7 @@
 using System.Drawing;
 using Workbench.UI.Classes.ColorAssist;
 
-namespace VyCap6mpMGLGlcGX0Wh
+namespace ColorVariants
 {
     /// <summary>
     /// One cell of the color variation strip: its bounds, its color, whether it holds the base
@@ -9,33 +9,29 @@ namespace VyCap6mpMGLGlcGX0Wh
     /// </summary>
     internal class VariationCell
     {
-        // Bounds
-        public RectangleF g9YmTZ9LZU { get; set; }
+        public RectangleF Bounds { get; set; }
 
-        // Color
-        public HSLColor wJamG5P5s6 { get; set; }
+        public HSLColor CellColor { get; set; }
 
-        // Holds the base color
-        public bool g1LmR83jPK { get; set; }
+        public bool IsBase { get; set; }
 
-        // Label
-        public string AopmM4EXtu { get; set; }
+        public string Label { get; set; }
 
         /// <summary>
         /// Fills the cell, frames the base cell and writes the label in black on light colors and
         /// white on dark ones.
         /// </summary>
-        public void iBjmr5m3MU(Graphics graphics)
+        public void Draw(Graphics graphics)
         {
-            using (Brush fill = new SolidBrush(wJamG5P5s6))
+            using (Brush fill = new SolidBrush(CellColor))
             {
-                graphics.FillRectangle(fill, g9YmTZ9LZU);
+                graphics.FillRectangle(fill, Bounds);
             }
 
-            Color ink = wJamG5P5s6.Luminosity > 120 ? Color.Black : Color.White;
-            if (g1LmR83jPK)
+            Color ink = CellColor.Luminosity > 120 ? Color.Black : Color.White;
+            if (IsBase)
             {
-                RectangleF frame = g9YmTZ9LZU;
+                RectangleF frame = Bounds;
                 frame.Inflate(-6, -6);
                 using (Pen pen = new Pen(ink, 6))
                 {
@@ -47,16 +43,16 @@ namespace VyCap6mpMGLGlcGX0Wh
             using (Brush brush = new SolidBrush(ink))
             using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Far })
             {
-                graphics.DrawString(AopmM4EXtu, font, brush, g9YmTZ9LZU, format);
+                graphics.DrawString(Label, font, brush, Bounds, format);
             }
         }
 
         /// <summary>
         /// True when the point lies in the cell; the right and bottom edges belong to the next cell.
         /// </summary>
-        public bool ulBmgxOnPd(PointF point)
+        public bool Contains(PointF point)
         {
-            return g9YmTZ9LZU.Contains(point);
+            return Bounds.Contains(point);
         }
     }
 }
