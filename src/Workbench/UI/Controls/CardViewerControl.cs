@@ -743,7 +743,7 @@ namespace Workbench.UI.Controls
 			// buttonImageList
 			// 
 			this.buttonImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
-			resources.ApplyResources(this.buttonImageList, "m7ra55JKAl");
+			resources.ApplyResources(this.buttonImageList, "buttonImageList");
 			this.buttonImageList.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// toolBar
@@ -795,7 +795,7 @@ namespace Workbench.UI.Controls
 			// toolBarImageList
 			// 
 			this.toolBarImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth24Bit;
-			resources.ApplyResources(this.toolBarImageList, "ei0kvPiFXa");
+			resources.ApplyResources(this.toolBarImageList, "toolBarImageList");
 			this.toolBarImageList.TransparentColor = System.Drawing.Color.Transparent;
 			// 
 			// viewerPanel

@@ -7,7 +7,6 @@ using Workbench.Core.Printers;
 using Workbench.Core.Enums;
 using System.Collections;
 using Workbench.UI.Properties;
-using mBtdjdyWJb4YiCc94v4;
 
 namespace Workbench.UI.Controls.User_Controls.LEDControl
 {

@@ -1,4 +1,4 @@
-namespace mBtdjdyWJb4YiCc94v4
+namespace Workbench.UI.Controls.User_Controls.LEDControl
 {
     /// <summary>
     /// State of RemotePrinterPanel's polling loop.
