@@ -184,7 +184,7 @@ namespace Workbench.Tests
             var answered = new ManualResetEventSlim();
             EventHandler<ProductUpdateEventArgs> onAnswer = (s, e) => answered.Set();
             UpdateManager.Instance.ProductUpdater.UpdatesAvailable += onAnswer;
-            Click(Get<HyperLinkEdit>("openFileLink"));
+            Click(Get<HyperLinkEdit>("checkNowLink"));
             Assert.True(MainFormTests.Until(() => answered.IsSet && Rows().Contains(Update("DTC4500 Firmware")), 15000));
             UpdateManager.Instance.ProductUpdater.UpdatesAvailable -= onAnswer;
             return Rows().IndexOf(Update("DTC4500 Firmware"));
@@ -205,12 +205,12 @@ namespace Workbench.Tests
             int row = CheckNow();
             Assert.Equal(new Version(4, 4, 0, 0), Rows()[row].NewVersion);
             Assert.Contains(Rows(), u => u.Name == "Workbench");
-            Assert.StartsWith(Resources.Hyperlink, (string)Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("progressColumn")));
-            Assert.Contains("Fixes card jams after the flipper.", MainFormTests.Answer(() => ClickCell(row, "progressColumn")));
+            Assert.StartsWith(Resources.Hyperlink, (string)Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("changeLogColumn")));
+            Assert.Contains("Fixes card jams after the flipper.", MainFormTests.Answer(() => ClickCell(row, "changeLogColumn")));
             ProductUpdate firmware = Rows()[row];
             ClickCell(row, "actionColumn");
             Assert.True(MainFormTests.Until(() => firmware.Download.Status == DownloadStatus.Complete, 15000));
-            Assert.True(MainFormTests.Until(() => Equals(Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("sizeColumn")), 100)));
+            Assert.True(MainFormTests.Until(() => Equals(Get<GridView>("UpdateGridView").GetRowCellValue(row, Get<GridColumn>("progressColumn")), 100)));
             Assert.True(File.Exists(UpdateManager.Instance.GetFinalDownloadLocation(firmware)));
         }
 
@@ -234,7 +234,7 @@ namespace Workbench.Tests
         public void CheckNowWithTheServerDownSaysAllProductsAreUpToDate()
         {
             StopServer();
-            Click(Get<HyperLinkEdit>("openFileLink"));
+            Click(Get<HyperLinkEdit>("checkNowLink"));
             var status = MainFormTests.Get<DevExpress.XtraBars.BarStaticItem>(MainWindow.Form, "statusItem");
             Assert.True(MainFormTests.Until(() => status.Caption == Resources.AllProductsUpToDate, 15000));
         }
@@ -244,7 +244,7 @@ namespace Workbench.Tests
         public void ReleaseNotesLinkDownloadsEveryUpdate()
         {
             CheckNow();
-            Click(Get<HyperLinkEdit>("ReleaseNotesLink"));
+            Click(Get<HyperLinkEdit>("downloadAllLink"));
             Assert.True(MainFormTests.Until(() => Rows().All(u => u.Download.Status == DownloadStatus.Complete && File.Exists(u.Download.LocalFilePath)), 15000));
         }
 
@@ -259,7 +259,7 @@ namespace Workbench.Tests
             Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
             try
             {
-                Click(Get<HyperLinkEdit>("browseLink"));
+                Click(Get<HyperLinkEdit>("downloadFolderLink"));
                 Assert.True(MainFormTests.Until(() => File.Exists(opened) && File.ReadAllText(opened).Trim() == UpdateManager.DownloadFolderPath));
             }
             finally

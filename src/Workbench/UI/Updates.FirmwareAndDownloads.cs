@@ -155,7 +155,7 @@ namespace Workbench.UI
 
 		private void EnableReleaseLink()
 		{
-			ReleaseNotesLink.Enabled = true;
+			downloadAllLink.Enabled = true;
 		}
 
 		#region Driver Downloaded

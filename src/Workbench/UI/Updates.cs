@@ -464,7 +464,7 @@ namespace Workbench.UI
 
 		#region Grid Updating Functions
 
-		private void OnReleaseNotesLinkClick(object sender, OpenLinkEventArgs e) //Refresh Link
+		private void OnDownloadAllLinkClick(object sender, OpenLinkEventArgs e) //Refresh Link
 		{
 			logger.Debug("Force downloading to start...");
 

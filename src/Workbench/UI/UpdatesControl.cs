@@ -57,21 +57,21 @@ namespace Workbench.UI
         private GridColumn productNameColumn;
         private GridColumn versionColumn;
         private RepositoryItemProgressBar progressRepository;
-        private GridColumn progressColumn;
+        private GridColumn changeLogColumn;
         private RepositoryItemHyperLinkEdit linkRepository;
         private RepositoryItemHyperLinkEdit downloadLinkRepository;
         private RepositoryItemHyperLinkEdit releaseNotesRepository;
-        private HyperLinkEdit ReleaseNotesLink;
+        private HyperLinkEdit downloadAllLink;
         private GridColumn statusColumn;
         private GridColumn actionColumn;
         private RepositoryItemHyperLinkEdit actionLinkRepository;
-        private GridColumn sizeColumn;
+        private GridColumn progressColumn;
         private RepositoryItemProgressBar downloadProgressRepository;
         private CheckEdit showSoftwareCheck;
         private CheckEdit showFirmwareCheck;
         private CheckEdit showDriverCheck;
-        private HyperLinkEdit openFileLink;
-        private HyperLinkEdit browseLink;
+        private HyperLinkEdit checkNowLink;
+        private HyperLinkEdit downloadFolderLink;
         private System.Windows.Forms.FolderBrowserDialog folderDialog;
         private CheckEdit autoDownloadCheck;
         private CheckEdit autoCheckCheck;
@@ -146,7 +146,7 @@ namespace Workbench.UI
                 // straight away.
                 if (UpdateManager.Instance.ProductUpdates == null)
                 {
-                    ReleaseNotesLink.Enabled = false;
+                    downloadAllLink.Enabled = false;
                 }
                 else
                 {
