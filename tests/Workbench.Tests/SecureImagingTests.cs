@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Formatters.Soap;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using Workbench.Core.Printers;
@@ -179,6 +182,31 @@ namespace Workbench.Tests
             Assert.Equal(new Rectangle(16, 16, 74, 24), id.DrawRectNormalized);
             Assert.True(id.FPanel);
             Assert.Equal(12f, id.Font.Size);
+
+            // A file that names a type no design is made of is not read.
+            string other = Path.Combine(Path.GetTempPath(), "si-canvas", "other.xml");
+            using (Stream s = File.Create(other))
+                new SoapFormatter().Serialize(s, new ArrayList { new Uri("http://localhost/") });
+            back.Deserialize(other);
+            Assert.Single(back.GetSecureID());
+        }
+
+        // Print with front and back checked sends both sides, pages 1 and 2, to the printer's queue.
+        // (The design is marked saved: the save before printing stops at the hidden strings.)
+        [Fact]
+        public void PrintSendsTheCheckedSides()
+        {
+            Open();
+            string queue = "/tmp/workbench-prints/DTC4500e_FrontDesk.ps";
+            File.Delete(queue);
+            Get<CheckBox>(secure, "chkEditFront").Checked = true;
+            Get<CheckBox>(secure, "chkEditBack").Checked = true;
+            typeof(SecureImaging).GetField("SecDesginChangeFlag", Any).SetValue(secure, false);
+
+            Call(secure, "barButtonItem2_ItemClick", null, null);
+
+            Assert.True(Until(() => File.Exists(queue) && File.ReadAllText(queue).Contains("%%EOF"), 20000));
+            Assert.Equal(2, Regex.Matches(File.ReadAllText(queue), "^%%Page:", RegexOptions.Multiline).Count);
         }
     }
 }

@@ -131,6 +131,10 @@ namespace Workbench.UI
             using (PrintDocument pd = new System.Drawing.Printing.PrintDocument())
             {
                 pd.PrinterSettings.PrinterName = CurrentPrinter.InstalledName;
+                // The page handler prints the range: it asks for one more page until ToPage is reached.
+                pd.PrinterSettings.PrintRange = PrintRange.SomePages;
+                int printed = 0;
+                pd.PrintPage += (s, e) => e.HasMorePages = pd.PrinterSettings.FromPage + printed++ < pd.PrinterSettings.ToPage;
 
                 if (chkEditFront.Checked)
                 {

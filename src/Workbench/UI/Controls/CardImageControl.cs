@@ -103,6 +103,7 @@ namespace Workbench.UI.Controls
             
             Stream mStreamProgect = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.None);
             IFormatter sopaDeserializator = new SoapFormatter();
+            sopaDeserializator.Binder = new DrawingTypesBinder();
 
             try
             {
@@ -121,6 +122,25 @@ namespace Workbench.UI.Controls
             }
 
             mStreamProgect.Close();
+        }
+
+        /// <summary>
+        /// Lets a project file name only the types a card design is made of: the shapes of this
+        /// namespace, the System.Drawing values they hold, and the list and plain values around
+        /// them. Any other type throws SerializationException, so the file is not loaded.
+        /// </summary>
+        private sealed class DrawingTypesBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                Type element = type != null && type.IsArray ? type.GetElementType() : type;
+                if (element != null && (element == typeof(ArrayList) || element == typeof(object) || element == typeof(string) || element.IsPrimitive
+                    || element.Assembly == typeof(Color).Assembly
+                    || (element.Assembly == typeof(DrawObj).Assembly && element.Namespace == typeof(DrawObj).Namespace)))
+                    return type;
+                throw new SerializationException(typeName);
+            }
         }
 		/// <summary>
 		/// Clean up any resources being used.
