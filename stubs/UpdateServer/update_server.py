@@ -4,6 +4,7 @@
   GET /updates?ids=100,2101   the catalogue's entry for each id it holds, as
                               <updates><update id= name= product= type= version= uri= regex=>
                               <change>text</change>...</update>...</updates>
+                              (no uri for an entry without a file)
   GET /files/<name>           a file of the folder files/ beside this script
 
 The catalogue is catalogue.xml beside this script. The port is the one of the app setting
@@ -45,7 +46,8 @@ class Handler(BaseHTTPRequestHandler):
         for product in ET.parse(os.path.join(HERE, "catalogue.xml")).getroot():
             if product.get("id") in wanted:
                 update = ET.SubElement(answer, "update", {k: v for k, v in product.attrib.items() if k != "file"})
-                update.set("uri", "http://%s/files/%s" % (self.headers["Host"], product.get("file")))
+                if product.get("file"):
+                    update.set("uri", "http://%s/files/%s" % (self.headers["Host"], product.get("file")))
                 update.extend(product.findall("change"))
         self.reply(ET.tostring(answer, encoding="utf-8"), "text/xml; charset=utf-8")
 

@@ -95,6 +95,17 @@ namespace Workbench.Tests
             }
         }
 
+        // Puts files of stubs/UpdateServer/files into the download folder, as downloads left there.
+        protected static void Downloaded(params string[] files)
+        {
+            foreach (var file in files)
+            {
+                string path = Path.Combine(UpdateManager.DownloadFolderPath, file);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.Copy(Path.Combine(Root, "stubs/UpdateServer/files", Path.GetFileName(file)), path);
+            }
+        }
+
         protected static ProductUpdate Update(string name)
         {
             return UpdateManager.Instance.ProductUpdates.FirstOrDefault(u => u.Name == name);
@@ -103,27 +114,44 @@ namespace Workbench.Tests
 
     public class UpdatesTests : UpdateServerTests
     {
+        // Updates of the installed version and updates without a download address are dropped,
+        // and only they.
         [Fact]
-        public void UpdateOfTheInstalledVersionIsDropped()
+        public void UpdatesOfTheInstalledVersionAndWithoutDownloadAreDropped()
         {
             Assert.True(Check(true));
-            Assert.NotNull(Update("HDP5000 Firmware"));
             Assert.Null(Update("DTC400e Firmware"));
+            Assert.Null(Update("DTC400e Driver"));
+            Assert.Equal(new[] { "DTC4500 Driver", "DTC4500 Firmware", "HDP5000 Firmware", "Workbench" }, UpdateManager.Instance.ProductUpdates.Select(u => u.Name).OrderBy(n => n));
         }
 
         [Fact]
         public void DownloadedFirmwareOfModelsWithoutConnectedPrinterIsDropped()
         {
-            foreach (var file in new[] { "C50/Firmware/1.1.0.0/C50_1.1.0.0.hex", "DTC4500/Firmware/4.4.0.0/DTC4500_4.4.0.0.hex" })
-            {
-                string path = Path.Combine(UpdateManager.DownloadFolderPath, file);
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.Copy(Path.Combine(Root, "stubs/UpdateServer/files", Path.GetFileName(file)), path);
-            }
+            Downloaded("C50/Firmware/1.1.0.0/C50_1.1.0.0.hex", "DTC4500/Firmware/4.4.0.0/DTC4500_4.4.0.0.hex");
             UpdateManager.LocateDownloadedUpdates();
             Assert.Equal(2, UpdateManager.Instance.ProductUpdates.Count);
             UpdateManager.Instance.FilterNonApplicableUpdates();
             Assert.Equal("DTC4500", UpdateManager.Instance.ProductUpdates.Single().Name.Split(' ')[0]);
+        }
+
+        // A driver's zip counts only as the driver, and the application's installer takes the
+        // version of its folder, also in a download folder whose path holds numbers.
+        [Fact]
+        public void DownloadedDriverAndApplicationAreFoundByTheirFolders()
+        {
+            string downloads = UpdateManager.DownloadFolderPath;
+            UpdateManager.DownloadFolderPath = Path.Combine(folder, "Updates 2.0");
+            try
+            {
+                Downloaded("DTC4500/Driver/5.5.0.0/DTC4500_Driver_5.5.0.0.zip", "Workbench/9.0.0.0/Workbench_9.0.0.0.msi");
+                UpdateManager.LocateDownloadedUpdates();
+                Assert.Equal(new[] { "Driver 5.5.0.0", "Software 9.0.0.0" }, UpdateManager.Instance.ProductUpdates.Select(u => u.ProductType + " " + u.NewVersion).OrderBy(n => n));
+            }
+            finally
+            {
+                UpdateManager.DownloadFolderPath = downloads;
+            }
         }
 
         [Fact]

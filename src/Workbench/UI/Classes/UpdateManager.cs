@@ -171,16 +171,15 @@ namespace Workbench.UI.Classes
 
                 foreach (ProductUpdate u in ProductUpdates)
                 {
-                    ProductUpdate p;
                     if (u.NewVersion == null)
                     {
-                        ProductUpdates.TryTake(out p);
+                        ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Except(new[] { u }));
                         logger.Debug("ProductUpdater_UpdateDownloaded: removed {0} because no newer version", u.Name);
                         continue;
                     }
                     if (string.IsNullOrEmpty(u.DownloadURI))
                     {
-                        ProductUpdates.TryTake(out p);
+                        ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Except(new[] { u }));
                         logger.Debug("ProductUpdater_UpdateDownloaded: removed {0} because no download uri", u.Name);
                         continue;
                     }
@@ -199,13 +198,13 @@ namespace Workbench.UI.Classes
                     string filePath = GetFinalDownloadLocation(u);
                     if (u.NewVersion == null)
                     {
-                        ProductUpdates.TryTake(out u);
+                        lock (syncRoot) ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Except(new[] { u }));
                         logger.Debug("ProductUpdater_UpdateDownloaded: removed {0} because no newer version", u.Name);
                         return;
                     }
                     if (string.IsNullOrEmpty(u.DownloadURI))
                     {
-                        ProductUpdates.TryTake(out u);
+                        lock (syncRoot) ProductUpdates = new ConcurrentBag<ProductUpdate>(ProductUpdates.Except(new[] { u }));
                         logger.Debug("ProductUpdater_UpdateDownloaded: removed {0} because no download uri", u.Name);
                         return;
                     }
@@ -230,7 +229,7 @@ namespace Workbench.UI.Classes
                     {
                         u.Download.Status = DownloadStatus.Complete;
                         u.Download.Finished = true;
-                        string file = Path.Combine(DownloadFolderPath, u.Download.LocalFilePath, filePath);
+                        string file = Path.Combine(DownloadFolderPath, u.Download.LocalFilePath);
                         if (File.Exists(file))
                             File.Move(Path.Combine(DownloadFolderPath, u.Download.LocalFilePath), filePath);
 
@@ -522,7 +521,7 @@ namespace Workbench.UI.Classes
                                 if (firmwareFiles.Count() == 1)
                                 {
                                     //we found a file, store it
-                                    if (firmwareFiles[0].ToLower().Contains(".hex") || firmwareFiles[0].ToLower().Contains(".zip"))
+                                    if (new DirectoryInfo(releaseFolder).Name.ToLower() == "firmware" && (firmwareFiles[0].ToLower().Contains(".hex") || firmwareFiles[0].ToLower().Contains(".zip")))
                                     {
                                         Core.Printers.PrinterModelType _modelType = Core.Printers.Model.GetModelType(new DirectoryInfo(productFolder).Name);
                                         Core.Printers.Model m = Core.Printers.PrinterManager.Instance.LoadedModels.FirstOrDefault(o => o.ModelType == _modelType);
@@ -531,7 +530,7 @@ namespace Workbench.UI.Classes
                                             CreateProductUpdate(m.GetModelString() + Properties.Resources.FirmwareDescriptionStringWithLeadingSpace, new DirectoryInfo(versionFolder).Name, firmwareFiles[0], ProductType.Firwmare, Convert.ToInt32(m.FirmwareProductID));
                                         }
                                     }
-                                    if (firmwareFiles[0].ToLower().Contains(".zip"))
+                                    if (new DirectoryInfo(releaseFolder).Name.ToLower() == "driver" && firmwareFiles[0].ToLower().Contains(".zip"))
                                     {
                                         Core.Printers.PrinterModelType _modelType = Core.Printers.Model.GetModelType(new DirectoryInfo(productFolder).Name);
                                         Core.Printers.Model m = Core.Printers.PrinterManager.Instance.LoadedModels.FirstOrDefault(o => o.ModelType == _modelType);
@@ -563,7 +562,7 @@ namespace Workbench.UI.Classes
                                     if (id != 0)
                                     {
                                         Version v = new Version();
-                                        if (Global.ParseVersion(versionFolder, out v))
+                                        if (Global.ParseVersion(new DirectoryInfo(versionFolder).Name, out v))
                                         {
                                             if (v != null)
                                             {
