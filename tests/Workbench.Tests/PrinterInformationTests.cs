@@ -397,6 +397,19 @@ namespace Workbench.Tests
             Assert.True(MainFormTests.Until(() => Get<LabelControl>(screen, "cboFirmwares").Text == "4.3.9.9"));
         }
 
+        // A refresh of the screen shown, as after a cancelled printer change, loads it again.
+        [Fact]
+        public void ShownScreenIsLoadedAgainOnRefresh()
+        {
+            PrinterInformation screen = Open("DTC4500e_FrontDesk");
+            LabelControl serial = Get<LabelControl>(screen, "printedserialNumber");
+            serial.Text = string.Empty;
+
+            ControlManager.Instance.UpdateCurrentControl();
+
+            Assert.True(MainFormTests.Until(() => serial.Text == "B4500117"));
+        }
+
         [Fact]
         public void UpdatesLinkOpensTheUpdatesScreen()
         {
@@ -419,6 +432,10 @@ namespace Workbench.Tests
             Call(Get<PictureBox>(panel, "downButton"), "OnClick", EventArgs.Empty);
 
             Assert.True(MainFormTests.Until(() => panel.PanelText.Contains(">Serial")));
+
+            // Text the screen gives the panel shows at once.
+            panel.PanelText = Resources.WaitingForPrinter;
+            Assert.StartsWith(Resources.WaitingForPrinter, Get<string>(Get<object>(panel, "lcdDisplay"), "displayText"));
             Get<XtraTabControl>(screen, "detailTabs").SelectedTabPage = Get<XtraTabPage>(screen, "detailTabOne");
         }
 

@@ -422,6 +422,7 @@ namespace Workbench.UI
                     MainPanel.Controls[MainPanel.Controls.IndexOf(CurrentControl)].BringToFront();
 
                 }
+                CurrentManagerThreadControl = CurrentControl;
                 ParentForm.ResumeDrawing();
                 ParentForm.HideWaitForm();
                 // Optional tabs are hidden first, then only the tab of the current control is

@@ -406,9 +406,9 @@ namespace Workbench.UI.Controls.User_Controls.LEDControl
             }
             set
             {
-                // panelText is set before polling, so if the next poll returns this same text,
-                // SetPanelText skips the redraw and PanelUpdated.
-                panelText = value;
+                // The text is shown at once; a later poll that returns this same text skips the
+                // redraw and PanelUpdated.
+                SetPanelText(value);
                 StartUpdate();
             }
         }
