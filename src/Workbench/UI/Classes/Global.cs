@@ -327,8 +327,9 @@ namespace Workbench.UI.Classes
                 // Attempt to get a list of security permissions from the folder. 
                 // This will raise an exception if the path is read only or do not have access to view the permissions. 
                 DirectorySecurity ds = Directory.GetAccessControl(dir);
-                // Success only shows that the ACL could be read; it does not prove that writing is
-                // allowed.
+                // A readable ACL does not prove that writing is allowed: a file is created and
+                // deleted again, which throws if the user may not write here.
+                using (File.Create(Path.Combine(dir, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
                 return true;
             }
             catch (Exception e)
